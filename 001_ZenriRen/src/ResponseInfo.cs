@@ -13,5 +13,10 @@ namespace ZenriRen
         }
 
         public string Msg="";
+
+        /// <summary>
+        /// Reply data handed back to the caller for display; PortWrite does not fill it, so it may be null.
+        /// </summary>
+        public byte[] OutPutArray;
     }
 }

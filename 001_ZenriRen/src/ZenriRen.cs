@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace ZenriRen
 {
-    public class UserInfo
+    public class Mm
     {
         private int ida;
         private string str;
@@ -92,6 +92,14 @@ namespace ZenriRen
         {
             get { return hasGetVersion; }
             set { hasGetVersion = value; }
+        }
+
+        /// <summary>
+        /// MOS and ambient temperature sensors exist: the firmware version starts with "P".
+        /// </summary>
+        public bool HasMosTemp
+        {
+            get { return Version != null && Version.StartsWith("P"); }
         }
 
         /// <summary>

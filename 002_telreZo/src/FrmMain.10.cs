@@ -1,6 +1,6 @@
-using AutoSearchComm;
 using PaceDaL;
 using ZenriRen;
+using ZenriRen.EnumObj;
 using telreZo.Common;
 using telreZo.Common.Protocol;
 using telreZo.Frms;
@@ -16,12 +16,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using BmsAutoTest.Frms;
-using TelreZoPertocol;
-using PaceDaL.TableEntity;
-using BmsAutoTest.Test;
 using NPOI.SS.UserModel;
-using BmsAutoTest.Helper;
 
 
 namespace telreZo

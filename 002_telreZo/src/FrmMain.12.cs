@@ -1,20 +1,9 @@
-using telreZo.bll;
 using System;
 using System.Transactions;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenriRen.entity;
-using Aspose.Cells;
-using LorroRix.dal;
-using LorroRix.dal.oracle;
-using telreZo.config;
 using System.Net.Sockets;
-using LorroRix.dal.aid.impl;
-using telreZo.Dal;
-using telreZo.Dal.entity;
-using telreZo.param;
 using DevComponents.DotNetBar;
-using ewoipeo.dal.aid.impl;
 
 namespace telreZo
 {

@@ -22,18 +22,8 @@ namespace telreZo
     {
         #region 变量
 
-        private delegate void RemovePortsCallBack();
         private delegate void RealTimeDataToListViewCallBack(List<Dictionary<double, string>> rows);
-        private delegate void LabelColorCallback(Control ctrl, Color color);
-        private delegate void SetBarColorCb(Color color);
-        private delegate void ClearMemoryCallBack();
-        private delegate void LoadTableNameListCallBack();
-        private delegate void GridViewClearCallback(DataGridView grdvw);
-        private delegate void SetStorageInfoGridViewCallback(DataGridView grdvw, StorageRow row);
         private delegate void SelectTabPageCallBack();
-        private delegate void ButtonEventCallback();
-        private delegate void SetParamComboBoxCallback(System.Windows.Forms.ComboBox comboBox, string value);
-        private delegate void CmbxAddEventCallBack(System.Windows.Forms.ComboBox cmbx,int type = 1);
         private delegate bool OpenOrClosePortCallBack(bool toOpen,bool isShowMsg);
 
         #endregion
@@ -207,10 +197,10 @@ namespace telreZo
                 IWorkbook workbook = new HSSFWorkbook();
                 // 标题样式
                 ICellStyle headStyle = workbook.CreateCellStyle();
-                headStyle.Alignment = HorizontalAlignment.Left;
+                headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 headStyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont font = workbook.CreateFont();
-                font.Boldweight = (short)FontBoldWeight.Bold;
+                font.IsBold = true;
                 headStyle.SetFont(font);
 
                 // 创建sheet
@@ -245,19 +235,19 @@ namespace telreZo
 
                 // 内容样式
                 ICellStyle bodyStyle = workbook.CreateCellStyle();
-                bodyStyle.Alignment = HorizontalAlignment.Left;
+                bodyStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 bodyStyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont bodyFont = workbook.CreateFont();
 
-                bodyFont.Color = HSSFColor.BLACK.index;
+                bodyFont.Color = HSSFColor.Black.Index;
                 bodyStyle.SetFont(bodyFont);
 
                 ICellStyle errorstyle = workbook.CreateCellStyle();
-                errorstyle.Alignment = HorizontalAlignment.Left;
+                errorstyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 errorstyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont errFont = workbook.CreateFont();
 
-                errFont.Color = HSSFColor.RED.index;
+                errFont.Color = HSSFColor.Red.Index;
                 errorstyle.SetFont(errFont);
 
                 for (int i = 0; i < mDataView.Rows.Count; i++)
@@ -313,7 +303,7 @@ namespace telreZo
                             length += 10;
                         }
                         int width = (int)(290 * length * k);
-                        int width2 = sheet.GetColumnWidth(j);
+                        int width2 = (int)sheet.GetColumnWidth(j);
                         // Other columns only ever grow. Column 0 of stored data is reset by every
                         // row, so its final width comes from the last row. The header-based width
                         // set earlier does not survive there.
@@ -650,10 +640,10 @@ namespace telreZo
                 IWorkbook workbook = new HSSFWorkbook();
                 // 标题样式
                 ICellStyle headStyle = workbook.CreateCellStyle();
-                headStyle.Alignment = HorizontalAlignment.Left;
+                headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 headStyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont font = workbook.CreateFont();
-                font.Boldweight = (short)FontBoldWeight.Bold;
+                font.IsBold = true;
                 headStyle.SetFont(font);
 
                 // 创建sheet
@@ -683,42 +673,42 @@ namespace telreZo
 
 
                 ICellStyle bodyStyle = workbook.CreateCellStyle();
-                bodyStyle.Alignment = HorizontalAlignment.Left;
+                bodyStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 bodyStyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont bodyFont = workbook.CreateFont();
-                bodyFont.Color = HSSFColor.BLACK.index;
+                bodyFont.Color = HSSFColor.Black.Index;
                 bodyStyle.SetFont(bodyFont);
 
                 ICellStyle bodyBoldStyle = workbook.CreateCellStyle();
-                bodyBoldStyle.Alignment = HorizontalAlignment.Left;
+                bodyBoldStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 bodyBoldStyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont bodyBoldFont = workbook.CreateFont();
-                bodyBoldFont.Color = HSSFColor.BLACK.index;
-                bodyBoldFont.Boldweight = (short)FontBoldWeight.Bold;
+                bodyBoldFont.Color = HSSFColor.Black.Index;
+                bodyBoldFont.IsBold = true;
                 bodyBoldStyle.SetFont(bodyBoldFont);
 
                 ICellStyle errorstyle = workbook.CreateCellStyle();
-                errorstyle.Alignment = HorizontalAlignment.Left;
+                errorstyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 errorstyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont errFont = workbook.CreateFont();
-                errFont.Color = HSSFColor.RED.index;
-                errFont.Boldweight = (short)FontBoldWeight.Bold;
+                errFont.Color = HSSFColor.Red.Index;
+                errFont.IsBold = true;
                 errorstyle.SetFont(errFont);
 
                 ICellStyle orgstyle = workbook.CreateCellStyle();
-                orgstyle.Alignment = HorizontalAlignment.Left;
+                orgstyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 orgstyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont orgFont = workbook.CreateFont();
-                orgFont.Color = HSSFColor.ORANGE.index;
-                orgFont.Boldweight = (short)FontBoldWeight.Bold;
+                orgFont.Color = HSSFColor.Orange.Index;
+                orgFont.IsBold = true;
                 orgstyle.SetFont(orgFont);
 
                 ICellStyle bluestyle = workbook.CreateCellStyle();
-                bluestyle.Alignment = HorizontalAlignment.Left;
+                bluestyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
                 bluestyle.VerticalAlignment = VerticalAlignment.Center;
                 IFont blueFont = workbook.CreateFont();
-                blueFont.Color = HSSFColor.BLUE.index;
-                blueFont.Boldweight = (short)FontBoldWeight.Bold;
+                blueFont.Color = HSSFColor.Blue.Index;
+                blueFont.IsBold = true;
                 bluestyle.SetFont(blueFont);
 
 
@@ -775,7 +765,7 @@ namespace telreZo
                             length += 10;
                         }
                         int width = (int)(290 * length * k);
-                        int width2 = sheet.GetColumnWidth(j);
+                        int width2 = (int)sheet.GetColumnWidth(j);
                         if (width > width2)
                         {
                             sheet.SetColumnWidth(j, width);

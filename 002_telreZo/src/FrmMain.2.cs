@@ -7,9 +7,9 @@ using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using ZenriRen;
+using EnumObj = ZenriRen.EnumObj;
 using telreZo.Properties;
 using Encoding = System.Text.Encoding;
 
@@ -241,7 +241,7 @@ namespace telreZo
                     var bytes = Encoding.Default.GetBytes(_encryptKey);
                     _encryptKey = Convert.ToBase64String(bytes, 0, bytes.Length);
                     _bootPath = AppDomain.CurrentDomain.BaseDirectory;
-                    var bookPath = _bootPath + @"Config\Image\book.jpg";
+                    var bookPath = _bootPath + @"Config/Image/book.jpg";
                     // Image.FromFile throws if the picture is missing, and that aborts the rest of
                     // this work item, including LoadParams.
                     UiMethod.SetPcitureBoxImg(picBook, Image.FromFile(bookPath));

@@ -5,17 +5,12 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing;
 using ZenriRen;
-using PaceBll;
+using EnumObj = ZenriRen.EnumObj;
 using DevComponents.DotNetBar;
-using telreZo.Setting;
 using System.Media;
 using System.Xml.Serialization;
 using System.Net.Sockets;
-using Push2Server;
-using WhmsProtocolPacket;
-using CommProtocol;
 using telreZo;
-using XPower_Bms;
 namespace telreZo
 {
     public partial class FrmMain : Form

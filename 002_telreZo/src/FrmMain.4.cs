@@ -7,17 +7,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using telreZo.BMS54.Models;
-using telreZo.HAL;
-using paceEwoIpeo;
-using ZenriRen.ViewModels.Custom;
-using McAs.PaceDaL;
-using paceCommon;
-using ZenriRen.ViewModels.Custom.BmsSetting;
-using paceProject;
-using McAs.BmsTools.Models;
 using ZenriRen;
-using paceSetup;
 using Guid = System.Guid;
 using System.Runtime.CompilerServices;
 

@@ -1,6 +1,6 @@
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using ZenriRen;
+using EnumObj = ZenriRen.EnumObj;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,17 +6,10 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.DotNetBar.SuperGrid;
 using telreZo.Properties;
-using PaceDAL;
 using ZenriRen;
-using ZenriRen.Network;
-using DevComponents.DotNetBar.Controls;
 
 using telreZo;
-using Aspose.Cells;
-using PaceDAL.JSONHelper;
 using ZenriRen;
 using ZenriRen.EnumObj;
 using System.Collections.Concurrent;
@@ -24,12 +17,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.DotNetBar.SuperGrid;
 using telreZo.Properties;
-using PaceDAL;
 using ZenriRen;
-using DevComponents.DotNetBar.Controls;
 using System.Threading;
 
 namespace telreZo

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using System.Text;
 using ZenriRen;
 using PaceDaL;
+using telreZo.Frms;
 using System.IO.Ports;
 using ZenriRen.EnumObj;
-using DevComponents.DotNetBar.Controls;
 using System.Drawing;
 
 namespace telreZo

@@ -1,9 +1,9 @@
 namespace telreZo
 {
-    using Aspose.Cells;
     using DevComponents.DotNetBar;
     using telreZo.Common;
     using PaceDaL;
+    using telreZo.Frms;
     using ZenriRen;
     using System;
     using System.Collections.Generic;
@@ -217,7 +217,7 @@ namespace telreZo
         /// <summary>
         /// 打开或者关闭串口
         /// </summary>
-        private bool OpenOrClosePort(bool toOpen, bool isShowMsg)
+        private bool OpenOrClosePort(bool toOpen = true, bool isShowMsg = false)
         {
 
             // When called off the UI thread, the call is marshalled and run again synchronously on
@@ -719,8 +719,8 @@ namespace telreZo
                 UiMethod.ControlEnableInvoke(false, this, new Control[] { tbcMain, pnlCmd });
                 if (ManualSendAndReply(fmInfo))
                 {
-                    SetControlEnabled(btnIPwrite, true);
-                    SetControlEnabled(btnIPread, true);
+                    UiMethod.SetControlEnabled(btnIPwrite, true);
+                    UiMethod.SetControlEnabled(btnIPread, true);
 
                     WaitingShowThenClose(ImgType.正确, LanguagePack.GetLanguageText(59, "操作成功。", null) + "\r\n" + LanguagePack.GetLanguageText(605, "写串数成功。", null));
 

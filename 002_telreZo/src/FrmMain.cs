@@ -1,4 +1,5 @@
 using PaceDaL;
+using telreZo.Frms;
 using ZenriRen;
 using System;
 using System.Collections;
@@ -751,9 +752,10 @@ namespace telreZo
         }
 
         //手工模式数据发送
-        private void ManualSendCmd(Control byButton, FrameInfo fmInfo, bool isShowMsg = true)
+        private bool ManualSendCmd(Control byButton, FrameInfo fmInfo, bool isShowMsg = true)
         {
-            if (IsStoreReading()) return;
+            bool isSucceed = false;
+            if (IsStoreReading()) return false;
 
             if (bms_SerialPort.IsOpen)
             {
@@ -772,6 +774,7 @@ namespace telreZo
                     }
                     MonitorPause();
                     ResponseInfo reSpInfo = PortWrite(fmInfo);
+                    isSucceed = reSpInfo.Result == RequestResult.Succeed;
                     if (reSpInfo.Result == RequestResult.Succeed)
                     {
                         // A successful command 0xA4 returns early and leaves the dialog open.
@@ -790,7 +793,7 @@ namespace telreZo
                                 SetButtonEvent();
                             }); 
                             Thread.Sleep(1);
-                            return;
+                            return true;
                         }
                         else
                         {
@@ -831,6 +834,7 @@ namespace telreZo
             {
                 WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(30, "请先打开串口"), 500);
             }
+            return isSucceed;
         }
 
         //手工控制指令发送指令
@@ -930,6 +934,7 @@ namespace telreZo
                             Thread.Sleep(50);
                         }
                         if (failed) break;
+                        _paramsFinishedCount++;
                         WaitingShow(ImgType.Succed, reSpInfo.Msg);
                     }
                     WaitingClose(500);

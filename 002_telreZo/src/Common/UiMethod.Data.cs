@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
+using ZenriRen;
+
+namespace telreZo
+{
+    public static partial class UiMethod
+    {
+        /// <summary>
+        /// 密码列表，由 LoadMmList 从数据库读出，Encryption.IsOK 用它比对
+        /// </summary>
+        public static List<Mm> MmList = new List<Mm>();
+
+        public static void LoadMmList()
+        {
+            try
+            {
+                MmList = new PaceDaL.MmDal().GetMmList();
+            }
+            catch (Exception)
+            {
+                MmList = new List<Mm>();
+            }
+        }
+
+        /// <summary>
+        /// 由输入的字符（至少 6 个）得出 Excel 密码：MD5 的前 8 个十六进制字符
+        /// </summary>
+        public static string GetExcelPwd(string code)
+        {
+            using (var md5 = MD5.Create())
+            {
+                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes((code ?? "").Trim()));
+                return BitConverter.ToString(hash, 0, 4).Replace("-", "");
+            }
+        }
+    }
+}

@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using ZenriRen;
+using ZenriRen.EnumObj;
+using telreZo.Common.Protocol;
+
+namespace telreZo
+{
+    /// <summary>
+    /// 主窗体：字段、委托及各处调用到的辅助方法
+    /// </summary>
+    public partial class FrmMain : Form
+    {
+        #region 定时器、内存
+
+        private System.Threading.Timer _clockTimer;
+        private System.Threading.Timer _progressBarTimer;
+        private System.Threading.Timer _atuoSendTimer;
+        private System.Threading.Timer _analysisTimer;
+        private System.Threading.Timer _uiShowTimer;
+
+        /// <summary>
+        /// 解析定时器已执行过一次
+        /// </summary>
+        private bool IsAnalysisTimerRuning = false;
+
+        /// <summary>
+        /// 时钟计数，用于定时 ClearMemory
+        /// </summary>
+        private int _clearMemoryInterval = 0;
+
+        /// <summary>
+        /// 最近一次非模态提示框
+        /// </summary>
+        private Form frmDialog;
+
+        private ToolTip _toolTip1;
+        private int _x;
+
+        [DllImport("kernel32.dll")]
+        private static extern bool SetProcessWorkingSetSize(IntPtr h, int min, int max);
+
+        private delegate void SetTextHandler(ImgType icon, string text);
+        private delegate void StartOrStopListenCallBack(bool flag);
+
+        #endregion
+
+        #region 串口
+
+        /// <summary>
+        /// 当前发送中的请求
+        /// </summary>
+        private FrameInfo _serialPortFrmInfo = new FrameInfo();
+        private int _recErrorCount = 0;
+        private bool IsPortOpen = false;
+        private bool IsMonitorPause = false;
+        private bool IsConnectTrying = false;
+        /// <summary>
+        /// 是否记录收发数据（与 chkIsRecSendShow 初始状态一致：不勾选）
+        /// </summary>
+        private bool IsShowRecSendData = false;
+
+        #endregion
+
+        #region 监控
+
+        private PackInfo _monitorInfo = new PackInfo();
+        private byte _addr;
+        private bool _uhaoleng = false;
+        private int _errorCount = 0;
+        private int _resetTime = 0;
+        private bool _isFf = false;
+        private int _packCount = 1;
+        private int _monitorCount = 0;
+        private bool _isMonitorstartAnew = false;
+        private int UiRefreshNum = 0;
+        private int _analogCellCount = 0;
+        private int _analogTempCount = 0;
+        private bool _isDiasplayPackChanging = false;
+        private int _showNum = 0;
+        private bool _isAutoPolling = false;
+        private bool IsAutoWriteBmsTime = false;
+        private int _bmsWriteTimeNum = 0;
+
+        #endregion
+
+        #region 手动命令
+
+        private volatile bool _isManualRequesting = false;
+        private ResponseInfo _result;
+        private byte[] _serBuff;
+        private int _manualRec;
+        private int _mosStatus0x02RWaitTimeLong = 0;
+        private int _delayRecvTimeMs = 0;
+        private bool IsPackSnNoRepeat = false;
+        private bool IsBmsNotRepeat = false;
+        private bool IsAutoClearInput = false;
+
+        /// <summary>
+        /// 手动发送并等待应答，返回是否成功
+        /// </summary>
+        private bool ManualSendAndReply(FrameInfo fmInfo)
+        {
+            return ManualSendCmd(null, fmInfo, true);
+        }
+
+        /// <summary>
+        /// 控制指令：kind 对应 CID2
+        /// </summary>
+        private void cmdSetMos(byte[] data, int kind, string title, string code, int waitMs, object sender)
+        {
+            byte cid2;
+            switch (kind)
+            {
+                case 1:
+                    cid2 = 0x9A;
+                    break;
+                case 2:
+                    cid2 = 0x9B;
+                    break;
+                case 7:
+                    cid2 = 0x9C;
+                    break;
+                case 11:
+                    cid2 = 0xA5;
+                    break;
+                default:
+                    cid2 = 0x99;
+                    break;
+            }
+            ControlerSendCmd(cid2, 0, data);
+            if (waitMs > 0) Thread.Sleep(waitMs);
+        }
+
+        /// <summary>
+        /// 校准类命令：发送 fmInfo（点击的按钮作为 sender）
+        /// </summary>
+        private sealed class OperationAdjustZero
+        {
+            private readonly FrmMain _form;
+            private readonly object _sender;
+            public FrameInfo fmInfo;
+
+            public OperationAdjustZero(object sender)
+            {
+                _sender = sender;
+                Control ctrl = sender as Control;
+                _form = (ctrl == null ? null : ctrl.FindForm() as FrmMain) ?? Application.OpenForms.OfType<FrmMain>().FirstOrDefault();
+            }
+
+            public void ThreadDoWork(object state)
+            {
+                if (_form == null) return;
+                _form.ManualSendCmd(_sender as Control, fmInfo, true);
+            }
+        }
+
+        /// <summary>
+        /// 恢复默认/读取起始电流等（RevCmd）
+        /// </summary>
+        private void RevCmdStart(object sender, FrameInfo fmInfo)
+        {
+            ManualSendCmd(sender as Control, fmInfo, true);
+        }
+
+        /// <summary>
+        /// 设置起始电流
+        /// </summary>
+        private void ChangeTransactionStartCurrent(byte[] data)
+        {
+            ControlerSendCmd(0xEE, 0, data);
+        }
+
+        /// <summary>
+        /// 显示"正在执行中"
+        /// </summary>
+        public void WaitingShow()
+        {
+            WaitingShow(ImgType.loading, LanguagePack.GetLanguageText(592, "正在执行中，请稍候..."));
+        }
+
+        /// <summary>
+        /// 失败提示：应答消息，为空时为"通讯超时"
+        /// </summary>
+        private string ResultDeal(ResponseInfo r)
+        {
+            return r == null || string.IsNullOrEmpty(r.Msg) ? LanguagePack.GetLanguageText(79, "通讯超时") : r.Msg;
+        }
+
+        /// <summary>
+        /// 输出应答数据（可为空）
+        /// </summary>
+        private void OutPutInfo(string title, byte[] data)
+        {
+            if (data == null || data.Length == 0) return;
+            System.Diagnostics.Debug.WriteLine(title + ": " + BitConverter.ToString(data));
+        }
+
+        /// <summary>
+        /// 写入成功后更新界面数据，"97" 为条码
+        /// </summary>
+        private void SetData(string key, string value)
+        {
+            switch (key)
+            {
+                case "97":
+                    UiMethod.SetControlText(lblBarcode, (value ?? "").Trim());
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 启用/禁用点击的控件
+        /// </summary>
+        private void SetControlEnabledByContainEnabled(object sender, bool enabled)
+        {
+            Control ctrl = sender as Control;
+            if (ctrl != null)
+            {
+                UiMethod.SetControlEnabled(ctrl, enabled);
+            }
+        }
+
+        /// <summary>
+        /// 解析手动命令的应答
+        /// </summary>
+        private void AnalysisManual(Entity entity)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 写 Pack SN（线程参数为 FrameInfo）
+        /// </summary>
+        private void setBmsPackSn(object state)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 读取 IP（线程参数为 FrameInfo）
+        /// </summary>
+        private void readIPHandle(object state)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 发送命令（切换语言等）
+        /// </summary>
+        private void SendMessage(ePro_Cid2 cid2)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        #region 参数
+
+        private int _paramsTotalCount = 0;
+        private int _paramsFinishedCount = 0;
+        private bool _isChangeCommitted = false;
+
+        /// <summary>
+        /// 批量写参数
+        /// </summary>
+        private ParamsOperation _paramsOperation
+        {
+            get { return new ParamsOperation(this); }
+        }
+
+        private sealed class ParamsOperation
+        {
+            private readonly FrmMain _form;
+
+            public ParamsOperation(FrmMain form)
+            {
+                _form = form;
+            }
+
+            public void ThreadDoWork(Queue<FrameInfo> queue)
+            {
+                _form.ParamsSendCmd(queue);
+            }
+        }
+
+        /// <summary>
+        /// 读取参数后显示到参数界面
+        /// </summary>
+        private void UpdatePackConfigLanguageUi(PackInfo packInfo)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void CopyPackInfoToUiPackInfo(int packNo, PackInfo packInfo)
+        {
+            PackInfo pack = (PackInfo)ObjectCopy.Copy(packInfo);
+            pack.AnalogPackNinfo = (AnalogInfo)ObjectCopy.Copy(packInfo.AnalogPackNinfo);
+            pack.AlarmPackNinfo = (AlarmInfo)ObjectCopy.Copy(packInfo.AlarmPackNinfo);
+            lock (UiPacksInfoDic)
+            {
+                UiPacksInfoDic[packNo] = pack;
+            }
+        }
+
+        private void ShowUiPackInfo(int packNo)
+        {
+            ShowMonitorInfoToUi((byte)packNo);
+        }
+
+        /// <summary>
+        /// 读取失败时按钮标红，否则恢复
+        /// </summary>
+        private void SetButtonColor(Control btn, bool failed)
+        {
+            UiMethod.SetControlBackColor(btn, failed ? Color.Red : Color.DodgerBlue);
+        }
+
+        #endregion
+
+        #region 存储信息
+
+        private int StoredHasReadRowCount = 0;
+        private bool _isStoreReading = false;
+        private bool _isStorageReadPause = false;
+        private bool _isStorageReadRestart = false;
+        private bool _isStoreToBottom = false;
+
+        /// <summary>
+        /// DataGridView 导出为 .xls
+        /// </summary>
+        public void oldMethod(DataGridView mDataView, string FileName, string sheetName, bool isStorageData)
+        {
+            new GridExcelExportTask { mDataView = mDataView, FileName = FileName, sheetName = sheetName, isStorageData = isStorageData, form = this }.Run(null);
+        }
+
+        #endregion
+
+        #region 数据表
+
+        private bool _isAutoSave = false;
+        private int _totalRecordRowCount = 0;
+        private bool _isReSaveRealTable = false;
+        private bool _isRealDataSaving = false;
+        private bool _isRealDataToBottom = false;
+
+        #endregion
+
+        #region 登录
+
+        private bool IsLogin = false;
+        private bool User1Login = false;
+        private bool IsTemPwd = false;
+        private int TemPwdTimeLeng = 0;
+
+        #endregion
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using telreZo;
+
+namespace telreZo.Tests
+{
+    /// <summary>
+    /// Runs the main form as Main does (Application.Run on an STA thread) and lets a test work on it.
+    /// </summary>
+    public sealed class FormHost : IDisposable
+    {
+        private readonly Thread _thread;
+        public FrmMain Form { get; private set; }
+
+        static FormHost()
+        {
+            // The program builds its file paths as BaseDirectory + "Config/...", which needs the
+            // trailing separator that an exe's base directory has and the test host's lacks.
+            var setup = (AppDomainSetup)typeof(AppDomain)
+                .GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(AppDomain.CurrentDomain);
+            if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
+        }
+
+        public FormHost(int settleMs = 4000)
+        {
+            var ready = new ManualResetEventSlim();
+            _thread = new Thread(() =>
+            {
+                Form = new FrmMain();
+                Form.Shown += (s, e) => ready.Set();
+                Application.Run(Form);
+            });
+            _thread.SetApartmentState(ApartmentState.STA);
+            _thread.IsBackground = true;
+            _thread.Start();
+            if (!ready.Wait(60000)) throw new TimeoutException("main form did not show");
+            Thread.Sleep(settleMs);
+        }
+
+        /// <summary>Runs a function on the form's UI thread.</summary>
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+
+        public void Ui(Action a) => Form.Invoke(a);
+
+        /// <summary>A private member of the form (control or field), read on the UI thread.</summary>
+        public T Get<T>(string name) => Ui(() => (T)Member(Form, name));
+
+        public static object Member(object o, string name)
+        {
+            var t = o.GetType();
+            const BindingFlags f = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            var fi = t.GetField(name, f);
+            if (fi != null) return fi.GetValue(o);
+            return t.GetProperty(name, f).GetValue(o);
+        }
+
+        /// <summary>Calls a private method of the form on the UI thread.</summary>
+        public object Call(string method, params object[] args) => Ui(() =>
+            Form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(Form, args));
+
+        /// <summary>Waits until a condition read on the UI thread holds.</summary>
+        public bool WaitFor(Func<bool> cond, int timeoutMs = 15000)
+        {
+            var end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                if (Ui(cond)) return true;
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        private static readonly Lazy<FormHost> _shared = new Lazy<FormHost>(() => new FormHost());
+
+        /// <summary>One started form for the tests that don't need a fresh start.</summary>
+        public static FormHost Shared => _shared.Value;
+
+        /// <summary>
+        /// Hides the form. Closing it would end the test process: its FormClosing handler calls
+        /// Environment.Exit, as the program does on exit.
+        /// </summary>
+        public void Dispose()
+        {
+            if (!_shared.IsValueCreated || this != _shared.Value) Ui(() => Form.Hide());
+        }
+    }
+}
