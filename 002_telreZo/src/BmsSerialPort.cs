@@ -20,8 +20,8 @@ namespace telreZo
             typeof(SerialDataReceivedEventArgs).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialData) }, null)
                 .Invoke(new object[] { SerialData.Chars }) };
 
-        private Thread _reader;
-        private volatile bool _stopReader;
+        // 当前的读线程；换成别的线程或 null 时旧线程退出
+        private volatile Thread _reader;
 
         public BmsSerialPort()
         {
@@ -54,15 +54,14 @@ namespace telreZo
         {
             if (RaiseDataReceived == null) return;
             StopReader();
-            _stopReader = false;
-            _reader = new Thread(ReadLoop) { IsBackground = true, Name = "BmsSerialPort reader" };
-            _reader.Start();
+            var reader = new Thread(ReadLoop) { IsBackground = true, Name = "BmsSerialPort reader" };
+            _reader = reader;
+            reader.Start();
         }
 
         private void StopReader()
         {
             var reader = _reader;
-            _stopReader = true;
             _reader = null;
             // 处理函数在读线程上运行；从那里关闭时不能等待自己。
             if (reader != null && reader != Thread.CurrentThread) reader.Join(1000);
@@ -73,7 +72,7 @@ namespace telreZo
         {
             try
             {
-                while (!_stopReader && IsOpen)
+                while (_reader == Thread.CurrentThread && IsOpen)
                 {
                     int before = BytesToRead;
                     if (before > 0)

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using PaceDaL;
 using ZenriRen;
 using ZenriRen.EnumObj;
 using telreZo.Common.Protocol;
@@ -231,7 +232,66 @@ namespace telreZo
         /// </summary>
         private void AnalysisManual(Entity entity)
         {
-            throw new NotImplementedException();
+            // 只处理仍在等待应答的手动请求（同 AnalysisMonitor 的判断），迟到的应答不改结果
+            if (entity.OperationType != OperationType.Storage || _serialPortFrmInfo.OperationType != OperationType.Storage
+                || _serialPortFrmInfo.ReqestStatus != RequestResult.Requesting) return;
+            string msg;
+            RequestResult status = RequestResult.Error;
+            try
+            {
+                if (!CommonMethod.ChkResponseData(entity.Data))
+                {
+                    msg = LanguagePack.GetLanguageText(651.5, "协议不匹配");
+                }
+                else
+                {
+                    // 第 7-8 个字符为 RTN，INFO 从第 13 个字符到倒数第 6 个字符
+                    byte rtn = Convert.ToByte(System.Text.Encoding.ASCII.GetString(entity.Data, 7, 2), 16);
+                    msg = GetMsgByRtn(rtn);
+                    if (rtn == 0)
+                    {
+                        string hex = System.Text.Encoding.ASCII.GetString(entity.Data, 13, entity.Data.Length - 18);
+                        byte[] d = new byte[hex.Length / 2];
+                        for (int i = 0; i < d.Length; i++)
+                        {
+                            d[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+                        }
+                        switch (entity.Cmd)
+                        {
+                            case 0xB1://BMS时间：年-2000、月、日、时、分、秒
+                                BmsTimeStr = new DateTime(2000 + d[0], d[1], d[2], d[3], d[4], d[5]).ToString("yyyy-MM-dd HH:mm:ss");
+                                UiMethod.SetControlText(txtBMStime, BmsTimeStr);
+                                break;
+                            case 0xA6://容量：剩余、满充、设计，各 BE16，单位 10mAh（同 0xA7）
+                                UiMethod.SetControlText(textBox71, (((d[0] << 8) | d[1]) * 10).ToString());
+                                UiMethod.SetControlText(textBox70, (((d[2] << 8) | d[3]) * 10).ToString());
+                                UiMethod.SetControlText(textBox8, (((d[4] << 8) | d[5]) * 10).ToString());
+                                break;
+                            case 0xED://起始电流 BE16（同 0xEE）
+                                UiMethod.SetComboBoxItem(cmbxStartCurrent, ((d[0] << 8) | d[1]).ToString());
+                                break;
+                            case (byte)ePro_Cid2.GetIP://IP：[ip1..ip4][端口 BE16]（同 0xF0）
+                                UiMethod.SetControlText(txtip1, d[0].ToString());
+                                UiMethod.SetControlText(txtip2, d[1].ToString());
+                                UiMethod.SetControlText(txtip3, d[2].ToString());
+                                UiMethod.SetControlText(txtip4, d[3].ToString());
+                                UiMethod.SetControlText(txtPort, ((d[4] << 8) | d[5]).ToString());
+                                break;
+                        }
+                        status = RequestResult.Succeed;
+                    }
+                }
+            }
+            catch
+            {
+                msg = LanguagePack.GetLanguageText(651.5, "协议不匹配");
+                status = RequestResult.Error;
+            }
+            lock (CommonMethod.RecStatusLock)
+            {
+                _serialPortFrmInfo.Msg = msg;
+                _serialPortFrmInfo.ReqestStatus = status;
+            }
         }
 
         /// <summary>
@@ -239,7 +299,11 @@ namespace telreZo
         /// </summary>
         private void setBmsPackSn(object state)
         {
-            throw new NotImplementedException();
+            FrameInfo pi = (FrameInfo)state;
+            if (!ManualSendCmd(btnPackSn, pi)) return;
+            // 写入成功后记录（去掉空格，与 btnPackSn_Click 的查重相同），供"不重复"检查
+            new PaceDbHelper().SaveBmsSn(BmsConstant.MacId, pi.Msg.Replace(" ", ""), UiMethod.GetControlText(lblVersion), BmsOperation.厂内修改, SN_Type.PackSN);
+            if (IsAutoClearInput) UiMethod.SetControlText(txtPksn, "");
         }
 
         /// <summary>
@@ -247,15 +311,43 @@ namespace telreZo
         /// </summary>
         private void readIPHandle(object state)
         {
-            throw new NotImplementedException();
+            // 应答 [ip1..ip4][端口 高字节在前] 由 AnalysisManual 填入 txtip1..4、txtPort
+            ManualSendCmd(btnIPread, (FrameInfo)state);
         }
 
         /// <summary>
-        /// 发送命令（切换语言等）
+        /// 供 PaceDaL.bms.BmsDevice 使用：经已打开的串口发送一帧，暂停监控并等待应答。
+        /// 正在手动请求或读取存储信息时不发送，返回 null
+        /// </summary>
+        internal ResponseInfo DeviceSendCmd(FrameInfo fmInfo)
+        {
+            if (_isManualRequesting || IsStoreReading()) return null;
+            if (!bms_SerialPort.IsOpen)
+            {
+                return new ResponseInfo { Result = RequestResult.Error, Msg = LanguagePack.GetLanguageText(30, "请先打开串口") };
+            }
+            try
+            {
+                _isManualRequesting = true;
+                WaitingShow();
+                MonitorPause();
+                return PortWrite(fmInfo);
+            }
+            finally
+            {
+                _isManualRequesting = false;
+                MonitorContinue();
+            }
+        }
+
+        /// <summary>
+        /// 切换语言后的一步（只有 LanguageSet）：同 UpperSettingLoadTask，重新加载设置和所选语言包，
+        /// 非管理员登录时重新输入密码以恢复权限。语言只在本机切换，不发往 BMS 板。
         /// </summary>
         private void SendMessage(ePro_Cid2 cid2)
         {
-            throw new NotImplementedException();
+            if (cid2 != ePro_Cid2.LanguageSet) return;
+            new UpperSettingLoadTask { oldLogin = User1Login, pwd = UiMethod.GetControlText(txt_AdminPwd), form = this }.Run(null);
         }
 
         #endregion
@@ -294,7 +386,26 @@ namespace telreZo
         /// </summary>
         private void UpdatePackConfigLanguageUi(PackInfo packInfo)
         {
-            throw new NotImplementedException();
+            // 值来自 AnalysisParamsRead（_paramsReadValues），显示后清空，下次读取重新收集
+            Dictionary<string, double> values;
+            lock (_paramsReadValues)
+            {
+                values = new Dictionary<string, double>(_paramsReadValues);
+                _paramsReadValues.Clear();
+            }
+            foreach (var kv in values)
+            {
+                var finds = tabpgParamsSetting.Controls.Find(kv.Key, true);
+                if (finds.Length < 1) continue;
+                if (finds[0] is CheckBox)
+                {
+                    UiMethod.SetCheckBoxChecked((CheckBox)finds[0], kv.Value != 0);
+                }
+                else if (finds[0] is ComboBox)
+                {
+                    SetParamComboBox((ComboBox)finds[0], FormatParamValue(kv.Key, kv.Value));
+                }
+            }
         }
 
         private void CopyPackInfoToUiPackInfo(int packNo, PackInfo packInfo)
@@ -347,6 +458,14 @@ namespace telreZo
         private int _totalRecordRowCount = 0;
         private bool _isReSaveRealTable = false;
         private bool _isRealDataSaving = false;
+
+        /// <summary>
+        /// 界面实时数据（gridvwRealData）写成 .xls：标题行及带颜色标记的数据行（ExcelExport.ExportToExcel 用）
+        /// </summary>
+        internal void RealDataToExcel(string fileName)
+        {
+            new RealDataExcelExportTask { FileName = fileName, form = this }.Run(null);
+        }
         private bool _isRealDataToBottom = false;
 
         #endregion

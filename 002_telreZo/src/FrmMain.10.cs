@@ -123,9 +123,14 @@ namespace telreZo
                                   IsIpShow = chkIP.Checked?1:0 
                               };
             ushort tempValue;
-            // An empty or non-numeric entry, or a number outside 0..65535, fails to parse and is
-            // saved as 0.
-            ushort.TryParse(txtStoreMaxInput.Text, out tempValue);
+            // An empty or non-numeric entry, a number outside 0..65535 or 0 is rejected: the
+            // stored-record range check needs 1..65535.
+            if (!ushort.TryParse(txtStoreMaxInput.Text, out tempValue) || tempValue == 0)
+            {
+                WaitingShowThenClose(ImgType.warning, LanguagePack.GetLanguageText(651.15, "输入有误"), 500);
+                IsSettingSaving = false;
+                return;
+            }
             setting.StoreInfoMaxCount = tempValue;
             bool blnResult = dal.CommSetting(setting);
             if (blnResult)
@@ -140,7 +145,7 @@ namespace telreZo
             }
             else
             {
-                WaitingShowThenClose(ImgType.ok, LanguagePack.GetLanguageText(65, "操作失败。"), 500);
+                WaitingShowThenClose(ImgType.warning, LanguagePack.GetLanguageText(65, "操作失败。"), 500);
             }
             IsSettingSaving = false;
         }
@@ -207,12 +212,11 @@ namespace telreZo
             else
             {
                 gridvw.Rows.InsertRange(0, rws);
-                // The grid is capped by removing as many bottom rows as were just inserted, and
-                // only once it passes 50. For example, 48 rows plus a batch of 5 makes 53, then 5
-                // are removed and 48 remain.
+                // The grid is capped at 50 rows by removing the oldest rows at the bottom. For
+                // example, 48 rows plus a batch of 5 makes 53, then 3 are removed and 50 remain.
                 if (gridvw.Rows.Count > 50)
                 {
-                    for (int i = 0; i < rws.Length; i++)
+                    for (int i = gridvw.Rows.Count - 50; i > 0; i--)
                     {
                         gridvw.Rows.RemoveAt(gridvw.Rows.Count - 1);
                     }
@@ -240,6 +244,7 @@ namespace telreZo
         {
             // Highlighting works only when User1Login is set.
             if (!User1Login) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             DataGridViewCell cell = gridvwRealData.Rows[e.RowIndex].Cells[e.ColumnIndex];
             DataGridViewRow row = gridvwRealData.Rows[e.RowIndex];
             // Cell state is kept in Style.Tag as a colour's ToString text: Red, DodgerBlue or
@@ -405,8 +410,8 @@ namespace telreZo
                 }
                 _isRealDataSaving = false;
                 IsShowMonitor = isShowMonitor;
-                LanguagePack.GetLanguageText(3, "启动监控", prBar);
-                LanguagePack.GetLanguageText(4, "停止监控", prBar);
+                if (IsShowMonitor) LanguagePack.GetLanguageText(3, "启动监控", prBar);
+                else LanguagePack.GetLanguageText(4, "停止监控", prBar);
             });
             th.Start();
         }
@@ -543,10 +548,9 @@ namespace telreZo
             if (!User1Login) return;
             var lbl = sender as Label;
             var listSystemParams = InitSystemParams();
-            // The label text must equal the Name of one of the combo boxes from InitSystemParams.
-            // If none matches, Find returns null.
+            // The double-clicked label is matched by Name with the labels of InitSystemParams.
             SystemParams target = listSystemParams.Find(
-                input => input.ComboBox.Name == lbl.Text);
+                input => input.Label.Name == lbl.Name);
             var paramSetting = new FrmParamsetting(target.ComboBox, lbl.Text);
             paramSetting.ShowDialog();
         }
@@ -568,7 +572,7 @@ namespace telreZo
             var diaSave = new SaveFileDialog
             {
                 Filter =
-                    "Word Files (.doc)|.doc",
+                    "Word Files (*.doc)|*.doc",
                 RestoreDirectory = true,
                 FileName = "PbmsTools V2.5上位机使用说明书"
             };
@@ -814,7 +818,8 @@ namespace telreZo
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string path = AppDomain.CurrentDomain.BaseDirectory + "Config\\File\\book.doc";
-            System.Diagnostics.Process.Start("explorer.exe", path);
+            // 路径加引号：含空格时仍是一个参数（Mono 解析参数时也保留引号内的反斜杠）
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + path + "\"");
         }
         /// <summary>
         /// 切换语言

@@ -629,10 +629,10 @@ namespace telreZo
             public FrmMain form;
             public void Run(Object e)
             {
-                // The sheet is named from the text after the last backslash, with every ".xls"
+                // The sheet is named from the text after the last path separator, with every ".xls"
                 // removed. Example: "…\run1.xls" becomes "run1", but "…\run1.xlsx" becomes
                 // "run1x".
-                string sheetName = FileName.Substring(FileName.LastIndexOf("\\") + 1).Replace(".xls", "");
+                string sheetName = FileName.Substring(FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".xls", "");
                 string msg = LanguagePack.GetLanguageText(592, "正在执行中，请稍候...", null);
                 form.WaitingShow(ImgType.UpArrow, msg);
                 Application.DoEvents();

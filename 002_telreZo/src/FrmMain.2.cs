@@ -242,9 +242,9 @@ namespace telreZo
                     _encryptKey = Convert.ToBase64String(bytes, 0, bytes.Length);
                     _bootPath = AppDomain.CurrentDomain.BaseDirectory;
                     var bookPath = _bootPath + @"Config/Image/book.jpg";
-                    // Image.FromFile throws if the picture is missing, and that aborts the rest of
-                    // this work item, including LoadParams.
-                    UiMethod.SetPcitureBoxImg(picBook, Image.FromFile(bookPath));
+                    // A missing picture is skipped: Image.FromFile would throw on this pool thread
+                    // and end the process before LoadMmList and LoadParams.
+                    if (System.IO.File.Exists(bookPath)) UiMethod.SetPcitureBoxImg(picBook, Image.FromFile(bookPath));
                     UiMethod.LoadMmList();
                     LoadParams();
                 });

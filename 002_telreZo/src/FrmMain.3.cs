@@ -20,8 +20,8 @@ namespace telreZo
         {
             try
             {
-                // While monitoring is running, the panel is refreshed only when User1Login is set.
-                // Otherwise each reading returns here without touching any control.
+                // While the board is flagged counterfeit (Monitoring = MosStatus), the panel is
+                // refreshed only for an admin (User1Login); otherwise this returns at once.
                 if (MonitorCommStatus == EnumObj.Communication.Monitoring && !User1Login)
                 { return; }
                 if (!UiPacksInfoDic.ContainsKey(packNo))
@@ -99,17 +99,17 @@ namespace telreZo
                     // packs differs from the cached counts. Each rebuild clears gridvwRealData.
                     if (_analogCellCount != tempCellCount || _analogTempCount != tempTempCount)
                     {
-                        _analogCellCount = monitorInfoTemp.AnalogPackNinfo.CellCount;
+                        _analogCellCount = tempCellCount;
                         GridViewClear(gridvwRealData);
                         CreateRealTable(false);
                         //电芯温度
                         int tableRowNo = -1;
                         int maxRowHeigth = 35;
-                        // The temperature layout is rebuilt only when this pack's own sensor count
+                        // The temperature layout is rebuilt only when the largest sensor count
                         // differs from the cached one.
-                        if (_analogTempCount != monitorInfoTemp.AnalogPackNinfo.TempCount)
+                        if (_analogTempCount != tempTempCount)
                         {
-                            _analogTempCount = monitorInfoTemp.AnalogPackNinfo.TempCount;
+                            _analogTempCount = tempTempCount;
                             // This gives two sensors per row, rounded up. For example, 7 sensors
                             // give 3 + 1 = 4 rows. Zero sensors are forced to 1 row to avoid
                             // dividing by zero below.
@@ -121,7 +121,7 @@ namespace telreZo
                             // This is each row's share in percent. For example, 4 rows give 25.
                             float bili2 = (1 / rowMaxCount) * 100;
                             tableLayoutPanelSetting(maxRowHeigth, rowMaxCount);
-                            for (int i = 1; i <= monitorInfoTemp.AnalogPackNinfo.TempCount; i++)
+                            for (int i = 1; i <= _analogTempCount; i++)
                             {
                                 System.Windows.Forms.Label lblTempNo = new System.Windows.Forms.Label();
                                 System.Windows.Forms.TextBox txtTemp = new System.Windows.Forms.TextBox();
@@ -722,9 +722,9 @@ namespace telreZo
                 validRow[610] = dtValid.AlarmPackNinfo.ProtectStr;
                 validRow[611] = dtValid.AlarmPackNinfo.FaultStr;
                 #region 定时清理数据表
-                // When the clear flag is set, the table is cleared, the database queue is emptied,
-                // and the method returns. No row from this batch is queued, including rows already
-                // built for earlier packs.
+                // When the clear flag is set, the table is cleared, the database and list-view
+                // queues are emptied, and the method returns. No row from this batch is queued,
+                // including rows already built for earlier packs.
                 if (IsClearRealTb)
                 {
                     btnDbTbClear_Click(btnReSaveRealData, null);
@@ -732,9 +732,9 @@ namespace telreZo
                     {
                         _realRowsToDataBaseQue.Clear();
                     }
-                    lock (_realRowsToDataBaseQue)
+                    lock (_realRowsToListViewQue)
                     {
-                        _realRowsToDataBaseQue.Clear();
+                        _realRowsToListViewQue.Clear();
                     }
                     IsClearRealTb = false;
                     return;

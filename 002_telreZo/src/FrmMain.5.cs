@@ -39,10 +39,10 @@ namespace telreZo
                 #endregion
                 #region 解析
                 // A reply is parsed only when all of these hold: it is a read, its command is one
-                // of the monitoring commands, monitoring or a connect attempt is running, and the
+                // of the monitoring or parameter-read commands, monitoring or a connect attempt is running, and the
                 // request is still in Run. A late reply to a request that has already finished
                 // therefore cannot overwrite its result.
-                bool analysengine = entity.OperationType == EnumObj.OperationType.Read && _monitorCmdList.ContainsValue(entity.Cmd) && _monitorInfo != null && ((IsMonitoring || IsConnectTrying) && _serialPortFrmInfo.OperationType == EnumObj.OperationType.Read) && _serialPortFrmInfo.ReqestStatus == EnumObj.RequestResult.Run;
+                bool analysengine = entity.OperationType == EnumObj.OperationType.Read && (_monitorCmdList.ContainsValue(entity.Cmd) || Array.IndexOf(_paramsReadCmds, entity.Cmd) >= 0) && _monitorInfo != null && ((IsMonitoring || IsConnectTrying) && _serialPortFrmInfo.OperationType == EnumObj.OperationType.Read) && _serialPortFrmInfo.ReqestStatus == EnumObj.RequestResult.Run;
                 if (!analysengine) return;
                 //地址 范围结果 
                 byte addr = byte.Parse(Encoding.ASCII.GetString(entity.Data, 3, 2), System.Globalization.NumberStyles.HexNumber);
@@ -752,6 +752,8 @@ namespace telreZo
                         break;
 
                     default:
+                        // 参数读取应答（btnParamsRead）
+                        AnalysisParamsRead(entity.Cmd, recDatas);
                         break;
                 }
                 #endregion

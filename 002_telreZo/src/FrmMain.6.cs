@@ -1005,9 +1005,16 @@ namespace telreZo
         /// </summary>
         private void btnParamsRead_Click(object sender, EventArgs e)
         {
-            // A read already in progress makes a new click do nothing. The flag is cleared when
-            // the worker finishes.
+            // A read already in progress makes a new click do nothing. The flag is set below
+            // before the worker is queued and cleared when the worker finishes.
             if (_isManualRequesting == true) return;
+            // The reads are Monitor frames: without running monitoring PortWrite cancels them and
+            // the worker would wait on MonitorPause_Event for ever.
+            if (!IsMonitoring)
+            {
+                WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(3.3, "请先启动监控", null), 1000);
+                return;
+            }
             var readCmdList = new Queue<FrameInfo>();
             readCmdList.Enqueue(new FrameInfo { PurposeType = PurposeType.CommandBms, OperationType = OperationType.Read, Cmd = 0xD1, CmdIndex = CmdIndex.Start });
             readCmdList.Enqueue(new FrameInfo { PurposeType = PurposeType.CommandBms, OperationType = OperationType.Read, Cmd = 0xD5, CmdIndex = CmdIndex.Middle });
@@ -1036,6 +1043,7 @@ namespace telreZo
             // requires exactly this many successful replies.
             _paramsTotalCount = readCmdList.Count;
             _paramsFinishedCount = 0;
+            _isManualRequesting = true;
             ThreadPool.QueueUserWorkItem(q =>
             {
                 while (true)

@@ -28,9 +28,12 @@ namespace telreZo
                     InfoBytes = new byte[] { (byte)(mos >> 8), (byte)mos }, Adr = 0X00, Cmd = 0xBD };
                 Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                     {
+                        if (IsStoreReading()) return;
                         _isManualRequesting = true;
                         WaitingShow();
+                        MonitorPause();
                         _result = PortWrite(fmInfo);
+                        MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
                         string s = ResultDeal(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
@@ -113,7 +116,9 @@ namespace telreZo
                     {
                         _isManualRequesting = true;
                         WaitingShow();
+                        MonitorPause();
                         _result = PortWrite(fmInfo);
+                        MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
                         string s = ResultDeal(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
@@ -132,7 +137,7 @@ namespace telreZo
 
                             SetData("97", fmInfo.Msg);
 
-                            pace.SaveBmsSn(BmsConstant.MacId, BmsConstant.RemoteModelSn.Replace(" ", ""), productionVersion, BmsOperation.厂内修改);
+                            pace.SaveBmsSn(BmsConstant.MacId, fmInfo.Msg.Replace(" ", ""), productionVersion, BmsOperation.厂内修改);
                         }
                        
                         else
@@ -164,14 +169,17 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
+                    if (IsStoreReading()) return;
                     _isManualRequesting = true;
                     WaitingShow();
+                    MonitorPause();
                     _result = PortWrite(fmInfo);
+                    MonitorContinue();
                     OutPutInfo((sender as Control).Text, _result.OutPutArray);
                     string s = ResultDeal(_result);
                     if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                     {
-                        WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(618, "设置成功"));
+                        WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541.1, "设置成功"));
                     }
                     else
                     {
@@ -199,32 +207,16 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
+                    if (IsStoreReading()) return;
                     _isManualRequesting = true;
                     WaitingShow();
+                    MonitorPause();
                     _result = PortWrite(fmInfo);
+                    MonitorContinue();
                     OutPutInfo((sender as Control).Text, _result.OutPutArray);
                     string s = ResultDeal(_result);
                     if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                     {
-                        string t = "";
-                        // Byte 7 of the reply flags a valid clock. Bytes 8..13 hold year offset
-                        // from 2000, month, day, hour, minute and second, so a zero month or day
-                        // would make the DateTime constructor throw.
-                        if (_serBuff[7] == 1)
-                        {
-                            DateTime dt = new DateTime(2000 + _serBuff[8], _serBuff[9], _serBuff[10], _serBuff[11], _serBuff[12], _serBuff[13]);
-                            t = dt.ToString("yyyy-MM-dd HH:mm:ss");
-                        }
-
-                        // The text box is updated only through Invoke. This thread is never the UI
-                        // thread, so the branch is always taken.
-                        if (txtBMStime.InvokeRequired)
-                        {
-                            txtBMStime.Invoke(new Action(() =>
-                                {
-                                    txtBMStime.Text = t;
-                                }));
-                        }
                         WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541, "读取成功"));
                     }
                     else
@@ -252,9 +244,12 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
+                    if (IsStoreReading()) return;
                     _isManualRequesting = true;
                     WaitingShow();
+                    MonitorPause();
                     _result = PortWrite(fmInfo);
+                    MonitorContinue();
                     OutPutInfo((sender as Control).Text, _result.OutPutArray);
                     string s = ResultDeal(_result);
                     if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
@@ -440,7 +435,7 @@ namespace telreZo
                                     case StoreAnalysisResult.Success://--下一条
                                         lostCount = 0;
                                         step++;
-                                        break;
+                                        continue;
                                     case StoreAnalysisResult.End://--数据读完
                                         if (!IsShowMonitor)
                                         {
@@ -935,7 +930,7 @@ namespace telreZo
             if (File.Exists(FileName))
                 File.Delete(FileName);
             // The sheet is named after the file name without folder and without ".xls".
-            string sheetName = FileName.Substring(FileName.LastIndexOf("\\") + 1).Replace(".xls", "");
+            string sheetName = FileName.Substring(FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".xls", "");
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {

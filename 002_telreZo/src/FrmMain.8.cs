@@ -385,7 +385,7 @@ namespace telreZo
                     else
                     {
                         string text = string.Format("{0}:{1};{2}:{3}", LanguagePack.GetLanguageText(10, "命令类型", null), fmInfo.OperationType, LanguagePack.GetLanguageText(10.1, "命令名称", null), fmInfo.PurposeType);
-                        WaitingShowThenClose(ImgType.正确, text, 1500);
+                        WaitingShowThenClose(ImgType.错误, text, 1500);
                     }
 
                     #endregion
@@ -448,7 +448,7 @@ namespace telreZo
 
                         if (ManualSendAndReply(fmInfo2))
                         {
-                            cmdSetMos(data2, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                            cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
 
                         }
                         #endregion
@@ -457,7 +457,7 @@ namespace telreZo
                     else
                     {
                         string text = string.Format("{0}:{1};{2}:{3}", LanguagePack.GetLanguageText(10, "命令类型", null), fmInfo.OperationType, LanguagePack.GetLanguageText(10.1, "命令名称", null), fmInfo.PurposeType);
-                        WaitingShowThenClose(ImgType.正确, text, 1500);
+                        WaitingShowThenClose(ImgType.错误, text, 1500);
                     }
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -683,8 +683,8 @@ namespace telreZo
                 UiMethod.ControlEnableInvoke(false, this, new Control[] { tbcMain, pnlCmd });
                 if (ManualSendAndReply(fmInfo))
                 {
-                    OpLog.Instance.AddOpLog(OpType.系统参数, LanguagePack.GetLanguageText(131, "操作成功.", null), XmlCatType.Op, fmInfo);
-                    WaitingShowThenClose(ImgType.正确, LanguagePack.GetLanguageText(59, "操作成功。", null) + "\r\n" + LanguagePack.GetLanguageText(131, "操作成功.", null));
+                    OpLog.Instance.AddOpLog(OpType.系统参数, LanguagePack.GetLanguageText(131.1, "操作成功.", null), XmlCatType.Op, fmInfo);
+                    WaitingShowThenClose(ImgType.正确, LanguagePack.GetLanguageText(59, "操作成功。", null) + "\r\n" + LanguagePack.GetLanguageText(131.1, "操作成功.", null));
 
                 }
                 UiMethod.ControlEnableInvoke(true, this, new Control[] { tbcMain, pnlCmd });
@@ -722,7 +722,7 @@ namespace telreZo
                     UiMethod.SetControlEnabled(btnIPwrite, true);
                     UiMethod.SetControlEnabled(btnIPread, true);
 
-                    WaitingShowThenClose(ImgType.正确, LanguagePack.GetLanguageText(59, "操作成功。", null) + "\r\n" + LanguagePack.GetLanguageText(605, "写串数成功。", null));
+                    WaitingShowThenClose(ImgType.正确, LanguagePack.GetLanguageText(59, "操作成功。", null) + "\r\n" + LanguagePack.GetLanguageText(140.1, "写串数成功。", null));
 
                 }
                 UiMethod.ControlEnableInvoke(true, this, new Control[] { tbcMain, pnlCmd });

@@ -708,9 +708,8 @@ namespace telreZo
             {
                 cmbox.DroppedDown = false;
                 cmbox.TextChanged -= parameterCmbx_TextChanged;
-                // Type 2 attaches the commit handler to TextChanged rather than the text-filter
-                // handler.
-                ThreadPool.QueueUserWorkItem((obj) => { CmbxAddEvent(cmbox, 2); });
+                // Type 1 re-attaches the type-ahead handler detached above.
+                ThreadPool.QueueUserWorkItem((obj) => { CmbxAddEvent(cmbox, 1); });
                 Thread.Sleep(1);
             }
             _isChangeCommitted = false;
@@ -919,7 +918,7 @@ namespace telreZo
         {
             if (lstTableNames.SelectedIndex<0)
             {
-                WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(659.1,"请在上面的列表中选择要导出的表。"),1200);
+                WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(659.2,"请在上面的列表中选择要删除的表。"),1200);
                 return;
             }
             string tb = lstTableNames.SelectedItem + "";

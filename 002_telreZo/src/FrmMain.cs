@@ -777,9 +777,8 @@ namespace telreZo
                     isSucceed = reSpInfo.Result == RequestResult.Succeed;
                     if (reSpInfo.Result == RequestResult.Succeed)
                     {
-                        // A successful command 0xA4 returns early and leaves the dialog open.
-                        // SetButtonEvent runs on a pool thread after 1 s, so the WaitingClose call
-                        // below is skipped.
+                        // A successful command 0xA4 returns early: the dialog is closed here,
+                        // and SetButtonEvent re-reads the parameters on a pool thread after 1 s.
                         if (fmInfo.Cmd == 0xA4)
                         {
                             if (byButton != null)
@@ -787,6 +786,7 @@ namespace telreZo
                                 UiMethod.SetControlEnabled(byButton, true);
                             }
                             WaitingShow(ImgType.Succed, reSpInfo.Msg);
+                            WaitingClose(500);
 
                             ThreadPool.QueueUserWorkItem(_ => {
                                 Thread.Sleep(1000);
@@ -883,7 +883,7 @@ namespace telreZo
             //正在读取中的提示和阻止
             if (this._isStoreReading)
             {
-                WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(668, "请先打开串口"), 500);
+                WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(668, "正在读取存储信息，请稍候"), 500);
                 return true;
             }
             else return false;

@@ -595,7 +595,7 @@ namespace telreZo
                 // anything outside 0..65535 would be truncated if the config allowed it.
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围："), paramRange.Min, paramRange.Max);
+                    lang = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                     WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
                     return;
                 }
@@ -619,7 +619,7 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围："), paramRange.Min, paramRange.Max);
+                lang = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                 WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
             }
 
@@ -642,7 +642,7 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(513.0, "总电压范围"), paramRange.Min, paramRange.Max);
+                    lang = string.Format(LanguagePack.GetLanguageText(513.1, "总电压范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                     WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
                     return;
                 }
@@ -664,7 +664,7 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(513.0, "总电压范围"), paramRange.Min, paramRange.Max);
+                lang = string.Format(LanguagePack.GetLanguageText(513.1, "总电压范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                 WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
             }
         }
@@ -712,7 +712,7 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(512.0, "充电电流校准范围："), paramRange.Min, paramRange.Max);
+                    lang = string.Format(LanguagePack.GetLanguageText(512.1, "充电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                     WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
                     return;
                 }
@@ -735,7 +735,7 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(512.0, "充电电流校准范围："), paramRange.Min, paramRange.Max);
+                lang = string.Format(LanguagePack.GetLanguageText(512.1, "充电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                 WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
             }
         }
@@ -756,7 +756,7 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(511.0, "数值范围："), paramRange.Min, paramRange.Max);
+                    lang = string.Format(LanguagePack.GetLanguageText(511.1, "数值范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                     WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
                     return;
                 }
@@ -781,7 +781,7 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(511.0, "数值范围："), paramRange.Min, paramRange.Max);
+                lang = string.Format(LanguagePack.GetLanguageText(511.1, "数值范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                 WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
             }
         }
@@ -803,7 +803,7 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(510.0, "放电电流校准范围："), paramRange.Min, paramRange.Max);
+                    lang = string.Format(LanguagePack.GetLanguageText(510.1, "放电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                     WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
                     return;
                 }
@@ -826,7 +826,7 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(510.0, "放电电流校准范围："), paramRange.Min, paramRange.Max);
+                lang = string.Format(LanguagePack.GetLanguageText(510.1, "放电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
                 WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
             }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using ZenriRen;
@@ -12,7 +13,7 @@ namespace telreZo
     /// <summary>
     /// 语言包。每种语言一个文件：Config\Language\&lt;语言名&gt;.txt（UTF-8，制表符分隔）。
     /// 每行：Id [Tab] ControlName [Tab] Text；Id 或 ControlName 可以为空；以 # 开头的行是注释。
-    /// Text 原样使用（不转义），不能含制表符和换行。
+    /// Text 原样使用，不能含制表符和换行；其中的 \r\n 两个转义表示换行（多行标签）。
     /// </summary>
     public static class LanguagePack
     {
@@ -79,7 +80,7 @@ namespace telreZo
                     var entity = new TextLanguageEntity
                     {
                         ControlName = cols[1].Trim(),
-                        Text = cols[2],
+                        Text = cols[2].Replace("\\r\\n", "\r\n"),
                         LanguageName = languageName,
                     };
                     double id;
@@ -120,6 +121,24 @@ namespace telreZo
                 if (recursive && ctrl.HasChildren)
                 {
                     LanguageShowToUi(form, ctrl.Controls, true);
+                }
+            }
+            // 顶层调用时再按字段名设置不在控件树中的成员：移出的 TabPage（及其子控件）、菜单项、表格列
+            if (controls != form.Controls) return;
+            foreach (var field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                TextLanguageEntity entity;
+                var value = field.GetValue(form);
+                var page = value as Control;
+                if (page != null && page.Parent == null)
+                {
+                    if (_textByCtrlName.TryGetValue(prefix + page.Name, out entity)) page.Text = entity.Text;
+                    LanguageShowToUi(form, page.Controls, recursive);
+                }
+                else if (_textByCtrlName.TryGetValue(prefix + field.Name, out entity))
+                {
+                    if (value is ToolStripItem) ((ToolStripItem)value).Text = entity.Text;
+                    if (value is DataGridViewColumn) ((DataGridViewColumn)value).HeaderText = entity.Text;
                 }
             }
         }

@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace telreZo.Tests
+{
+    /// <summary>
+    /// Starts the BMS board stand-in (stubs/BmsBoard) on its own socat pseudo-terminal pair, as run.sh
+    /// does; the program side is a /dev/ttyS name that SerialPort.GetPortNames() lists.
+    /// </summary>
+    public sealed class Board : IDisposable
+    {
+        private static int _next = 40 + Process.GetCurrentProcess().Id % 100;
+        private readonly Process _socat;
+        private readonly Process _board;
+
+        public string PortName { get; }
+
+        public static string Root => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+
+        public Board(int packs = 3)
+        {
+            int n = Interlocked.Increment(ref _next);
+            PortName = "/dev/ttyS" + n;
+            string boardEnd = "/tmp/ttyBMS-test" + n;
+            _socat = Start("socat", $"pty,raw,echo=0,link={PortName} pty,raw,echo=0,link={boardEnd}");
+            for (int i = 0; i < 50 && !(File.Exists(PortName) && File.Exists(boardEnd)); i++) Thread.Sleep(100);
+            _board = Start("mono", $"{Root}/stubs/BmsBoard/bin/Debug/BmsBoard.exe {boardEnd} {packs}");
+            Thread.Sleep(1500);
+        }
+
+        private static Process Start(string file, string args)
+        {
+            var psi = new ProcessStartInfo(file, args)
+            {
+                UseShellExecute = false, RedirectStandardInput = true,
+                RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            psi.EnvironmentVariables.Remove("LD_PRELOAD");
+            var p = Process.Start(psi);
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
+        }
+
+        /// <summary>A line for the stand-in's standard input, e.g. "silent all on".</summary>
+        public void Send(string line)
+        {
+            _board.StandardInput.WriteLine(line);
+            _board.StandardInput.Flush();
+            Thread.Sleep(300);
+        }
+
+        /// <summary>Selects this board's port in the form's list and opens it with the open button.</summary>
+        public void Open(FormHost host)
+        {
+            host.Ui(() =>
+            {
+                var cmb = (ComboBox)FormHost.Member(host.Form, "cmbPort");
+                if (!cmb.Items.Contains(PortName)) cmb.Items.Add(PortName);
+                cmb.SelectedItem = PortName;
+                ((Button)FormHost.Member(host.Form, "btnOpenOrClose")).PerformClick();
+            });
+        }
+
+        public void Dispose()
+        {
+            foreach (var p in new[] { _board, _socat })
+            {
+                try { if (!p.HasExited) p.Kill(); p.WaitForExit(3000); } catch (Exception) { }
+            }
+        }
+    }
+}
