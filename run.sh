@@ -85,7 +85,8 @@ if [ "$BOARD_ONLY" = 1 ]; then
 else
     cd "$PROGRAM_DIR"
     # The shipped language setting "By PC" follows the system language: Chinese unless BMS_LANG says otherwise.
-    LANG=${BMS_LANG:-zh_CN.UTF-8} MONO_IOMAP=all LD_PRELOAD="$SHIM" mono telreZo.exe &
+    # stubs/explorer on PATH: the explorer.exe stand-in that opens the manual (help page).
+    PATH="$ROOT/stubs/explorer:$PATH" LANG=${BMS_LANG:-zh_CN.UTF-8} MONO_IOMAP=all LD_PRELOAD="$SHIM" mono telreZo.exe &
     PROGRAM_PID=$!
     wait "$PROGRAM_PID"
 fi

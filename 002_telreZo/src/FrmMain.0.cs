@@ -58,7 +58,7 @@ namespace telreZo
         /// </summary>
         private FrameInfo _serialPortFrmInfo = new FrameInfo();
         private int _recErrorCount = 0;
-        private bool IsPortOpen = false;
+        internal bool IsPortOpen = false;
         private bool IsMonitorPause = false;
         private bool IsConnectTrying = false;
         /// <summary>

@@ -40,7 +40,7 @@ namespace telreZo
             }
             if (packSN.Length > _packSnLength)
             {
-                WaitingShowThenClose(ImgType.informaction, string.Format(LanguagePack.GetLanguageText(505.1, "不能超过N个字符"), _packSnLength), 1200);
+                WaitingShowThenClose(ImgType.informaction, string.Format(LanguagePack.GetLanguageText(505.1, "不能超过{0}个字符"), _packSnLength), 1200);
                 txtPksn.Focus();
                 return;
             }
@@ -95,7 +95,7 @@ namespace telreZo
             if (txtPksn.Text.Length > _packSnLength)
             {
                 txtPksn.Text = txtPksn.Text.Substring(0, _packSnLength);
-                WaitingShowThenClose(ImgType.informaction, string.Format(LanguagePack.GetLanguageText(505.1, "不能超过N个字符"), _packSnLength), 1200);
+                WaitingShowThenClose(ImgType.informaction, string.Format(LanguagePack.GetLanguageText(505.1, "不能超过{0}个字符"), _packSnLength), 1200);
                 txtPksn.Focus();
                 return;
             }
@@ -382,21 +382,21 @@ namespace telreZo
                                                                 ver, Application.ProductVersion,
                                                                 Environment.NewLine),
                                                   null, LanguagePack.GetLanguageText(31, "序号"),
-                                                  LanguagePack.GetLanguageText(17, "从机地址"),
-                                                  LanguagePack.GetLanguageText(18, "压缩值") + ':',
-                                                  LanguagePack.GetLanguageText(19, "校验值") + ':',
+                                                  LanguagePack.GetLanguageText(664.17, "从机地址"),
+                                                  LanguagePack.GetLanguageText(664.18, "压缩值") + ':',
+                                                  LanguagePack.GetLanguageText(664.19, "校验值") + ':',
                                                   LanguagePack.GetLanguageText(34, "电芯从"),
                                                   LanguagePack.GetLanguageText(35, "号电芯"),
-                                                  LanguagePack.GetLanguageText(20, "合计"),
-                                                  LanguagePack.GetLanguageText(21, "总和"),
-                                                  LanguagePack.GetLanguageText(22, "平均值"),
-                                                  LanguagePack.GetLanguageText(23, "最高值"),
+                                                  LanguagePack.GetLanguageText(664.20, "合计"),
+                                                  LanguagePack.GetLanguageText(664.21, "总和"),
+                                                  LanguagePack.GetLanguageText(664.22, "平均值"),
+                                                  LanguagePack.GetLanguageText(664.23, "最高值"),
                                                   LanguagePack.GetLanguageText(25, "最低值"),
-                                                  LanguagePack.GetLanguageText(26, "压差"),
-                                                  LanguagePack.GetLanguageText(29, "SN码"),
+                                                  LanguagePack.GetLanguageText(664.26, "压差"),
+                                                  LanguagePack.GetLanguageText(664.29, "SN码"),
                                                   LanguagePack.GetLanguageText(32, "电芯需压/N个"),
                                                   LanguagePack.GetLanguageText(33, "温度需压/N个"),
-                                                  LanguagePack.GetLanguageText(30, "Sense需压/N个"));
+                                                  LanguagePack.GetLanguageText(664.30, "Sense需压/N个"));
                 // ExportToExcel returning null counts as a failed export.
                 object oValue = fileInfo;
                 if (oValue == null)
@@ -488,9 +488,10 @@ namespace telreZo
                     blnUserTool = false;
                 }
                 if (blnUserTool) return;
-                // A bitmap already on the clipboard is cleared before the screen is grabbed.
+                // A bitmap already on the clipboard is cleared before the screen is grabbed. Mono
+                // returns null for an empty clipboard.
                 IDataObject data = Clipboard.GetDataObject();
-                if (data.GetDataPresent(DataFormats.Bitmap))
+                if (data != null && data.GetDataPresent(DataFormats.Bitmap))
                 {
                     Clipboard.Clear();
                 }

@@ -20,7 +20,7 @@ namespace telreZo
         private void btnIPwrite_Click(object sender, EventArgs e)
         {
             // The message is formatted with the valid range 0 to 255 as its arguments.
-            string msg = string.Format(LanguagePack.GetLanguageText(651.11, "输入有误。", null), 0, 255);
+            string msg = string.Format(LanguagePack.GetLanguageText(651.11, "输入有误，范围{0}~{1}。", null), 0, 255);
             // Frame payload: four address bytes in entry order, then two port bytes.
             byte[] NetSet = new byte[6];
             /*******检验ip******/
@@ -72,7 +72,7 @@ namespace telreZo
 
             ushort port = 0;//无效端口
             // The same message is reused with the port range 0 to 65535.
-            msg = string.Format(LanguagePack.GetLanguageText(651.11, "输入有误。", null), 0, 65535);
+            msg = string.Format(LanguagePack.GetLanguageText(651.11, "输入有误，范围{0}~{1}。", null), 0, 65535);
             if (!ushort.TryParse(txtPort.Text, out port))
             {
                 UiMethod.SetControlForeColor(txtPort, Color.Red);

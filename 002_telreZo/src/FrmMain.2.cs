@@ -55,7 +55,9 @@ namespace telreZo
         /// 单元格显示内容的字体
         /// </summary>
         private readonly Font _listviewContentFont = new Font("宋体", 11, FontStyle.Regular);
-        DataGridViewCellStyle _realDataGvwContentCellStyle = new DataGridViewCellStyle() { Font = new Font("宋体", 11, FontStyle.Regular), Tag = "Regular" };
+        // ForeColor is given because Mono draws the rows' text in this grid-wide row style's
+        // colour, and an empty colour leaves the text invisible.
+        DataGridViewCellStyle _realDataGvwContentCellStyle = new DataGridViewCellStyle() { Font = new Font("宋体", 11, FontStyle.Regular), ForeColor = Color.Black, Tag = "Regular" };
         /// <summary>
         /// 当前表格显示粗体字体
         /// </summary>

@@ -211,7 +211,7 @@ namespace telreZo
             this.gridvwRealData.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
             this.gridvwRealData.RowHeadersVisible = false;
             this.gridvwRealData.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.gridvwRealData.RowTemplate.Height = 23;
+            this.gridvwRealData.RowTemplate.Height = 24;
             this.gridvwRealData.Size = new System.Drawing.Size(1105, 517);
             this.gridvwRealData.TabIndex = 10;
             this.gridvwRealData.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridvwRealData_CellDoubleClick);

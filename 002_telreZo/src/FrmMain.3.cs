@@ -272,12 +272,13 @@ namespace telreZo
                         }
                     }
 
-                    // Numbered temperature boxes up to 20 are blanked beyond this pack's count.
-                    // The MOS and environment boxes are blanked only when fewer than 2
-                    // temperatures are present.
+                    // Numbered temperature boxes up to 20 are blanked beyond the ones this pack
+                    // fills (with MOS sensors its last two go to the MOS and environment boxes),
+                    // since the layout is sized for the largest pack. The MOS and environment
+                    // boxes are blanked only when fewer than 2 temperatures are present.
                     if (monitorInfoTemp.AnalogPackNinfo.TempDic.Count < 20)
                     {
-                        for (int i = monitorInfoTemp.AnalogPackNinfo.TempDic.Count + 1; i <= 20; i++)
+                        for (int i = monitorInfoTemp.AnalogPackNinfo.TempDic.Count + (_hasMosTemp ? -1 : 1); i <= 20; i++)
                         {
                             Control[] tbox = tableLayoutPanel2.Controls.Find("temp_TextBox" + i, false);
                             if (tbox.Length > 0)

@@ -184,10 +184,9 @@ namespace telreZo
                 var j = 0;
                 var k = 0;
                 var count = UiMethod.GetComboxItemCount(cmbPort);
+                // With no port the box is shown once, by finally.
                 if (count < 1)
                 {
-                    frmDialog = UiMethod.MessageBox(
-                        this, LanguagePack.GetLanguageText(7, "没有串口...",null), null);
                     return;
                 }
 
@@ -1062,7 +1061,7 @@ namespace telreZo
                         else
                         {
                             Thread.Sleep(1);
-                            var msg = LanguagePack.GetLanguageText(4, "参数读取失败",null);
+                            var msg = LanguagePack.GetLanguageText(4.1, "参数读取失败",null);
                             UiMethod.MessageBox(this, msg, this.Text);
                             SetButtonColor(btnParamsRead, true);
                         }

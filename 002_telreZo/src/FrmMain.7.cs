@@ -123,7 +123,7 @@ namespace telreZo
                         string s = ResultDeal(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                         {
-                            WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(618, "写入成功，正在重启..."), 2000);
+                            WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(618.1, "写入成功，正在重启..."), 2000);
                         }
 
                         //--如果修改包号成功，则更新数据表
@@ -864,7 +864,9 @@ namespace telreZo
                 Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                     {
                         _isManualRequesting = true;
+                        MonitorPause();
                         _result = _result = PortWrite(fmInfo);
+                        MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
                         string s = ResultDeal(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)

@@ -432,8 +432,23 @@ namespace telreZo
             }
         }
 
-        //写入端口处理控制
+        private readonly object _portWriteLock = new object();
+
+        /// <summary>
+        /// One request at a time on the port: MonitorSend and the parameter read (whose Monitor-type
+        /// frames can't pause the monitor loop) send from their own threads and share
+        /// _serialPortFrmInfo and _surplusByte.
+        /// </summary>
         public ResponseInfo PortWrite(FrameInfo frmInfo)
+        {
+            lock (_portWriteLock)
+            {
+                return PortWriteLocked(frmInfo);
+            }
+        }
+
+        //写入端口处理控制
+        private ResponseInfo PortWriteLocked(FrameInfo frmInfo)
         {
             try
             {

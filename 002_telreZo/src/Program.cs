@@ -28,7 +28,7 @@ namespace telreZo
             this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle());
             this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 5f));
             this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle());
-            this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 10f));
+            this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30f));
             this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle());
             this.tbpnlBottom.ColumnStyles.Add(new ColumnStyle());

@@ -165,7 +165,7 @@ namespace BmsBoard
                     if (u16 == 0) p.CurrentCal.Remove(f.Cid2); else p.CurrentCal[f.Cid2] = u16;
                     return Rtn.Ok;
                 case Cid2.ChgMosOrTotalVolt:    // [1] ask to switch, [0] read the charge MOS; 2 bytes: total voltage (mV)
-                case Cid2.DsgMosOrBalance:      // [1] ask to switch, [0] read the discharge MOS; 5 bytes: balancing parameters
+                case Cid2.DsgMosOrBalance:      // [1] ask to switch, [0] read the discharge MOS; 5 bytes: pack cut-off parameters
                     if (d.Length == 1)
                     {
                         if (d[0] == 0) o.Add((byte)((f.Cid2 == Cid2.ChgMosOrTotalVolt ? p.ChgMos : p.DsgMos) ? 1 : 0));

@@ -90,9 +90,9 @@ namespace BmsBoard
                 { 0xDA, new byte[] { 1, 0, 105, 0, 110, 10 } }, // discharge over-current
                 { 0xE2, Be(300).Concat(new byte[] { 300 / 25 }).ToArray() }, // short circuit: current (A), delay/25 (no enable flag)
                 { 0xE4, new byte[] { 250 / 25 } },
-                { 0xB5, Be(3200, 50) },
+                { 0xB5, Be(3400, 30) },                         // balancing: start mV, difference mV
                 { 0xA8, Be(3300, 20) },
-                { 0xAE, Be(3400, 30).Concat(new byte[] { 1 }).ToArray() }, // balancing: start mV, difference mV, flag
+                { 0xAE, Be(n * 3500, 500).Concat(new byte[] { 20 }).ToArray() }, // pack cut-off mV, cut-off mA, low-SOC alarm %
                 { 0xDC, Temp(50, 55, 50, 55, 60, 55) },         // charge / discharge high temperature: alarm, protect, release
                 { 0xDE, Temp(2, 0, 5, -15, -20, -10) },         // charge / discharge low temperature
                 { 0xE0, Temp(90, 100, 85) },                    // MOS high temperature
@@ -165,7 +165,7 @@ namespace BmsBoard
             s[3] = (byte)((Buzzer ? 0x01 : 0) | (LimitOn ? 0 : 0x10) | (LightOn ? 0 : 0x20)); // Status4: switches
             if (r.TempCodes.Contains((byte)0xF0)) s[4] |= 0x04;         // Status5: NTC fault
             for (int i = 0; i < r.Cells.Length; i++)                      // Status6/7: balancing
-                if (r.Cells[i] >= U16(0xAE, 0) && r.Cells[i] - min >= U16(0xAE, 2)) s[5 + i / 8] |= (byte)(1 << (i % 8));
+                if (r.Cells[i] >= U16(0xB5, 0) && r.Cells[i] - min >= U16(0xB5, 2)) s[5 + i / 8] |= (byte)(1 << (i % 8));
             if (r.CellCodes.Contains((byte)2)) s[7] |= 0x01;             // Status8: alarms
             if (r.CellCodes.Contains((byte)1)) s[7] |= 0x02;
             if (r.VoltState == 2) s[7] |= 0x04;

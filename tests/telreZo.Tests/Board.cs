@@ -15,6 +15,7 @@ namespace telreZo.Tests
         private static int _next = 40 + Process.GetCurrentProcess().Id % 100;
         private readonly Process _socat;
         private readonly Process _board;
+        private readonly string _boardEnd;
 
         public string PortName { get; }
 
@@ -24,7 +25,7 @@ namespace telreZo.Tests
         {
             int n = Interlocked.Increment(ref _next);
             PortName = "/dev/ttyS" + n;
-            string boardEnd = "/tmp/ttyBMS-test" + n;
+            string boardEnd = _boardEnd = "/tmp/ttyBMS-test" + n;
             _socat = Start("socat", $"pty,raw,echo=0,link={PortName} pty,raw,echo=0,link={boardEnd}");
             for (int i = 0; i < 50 && !(File.Exists(PortName) && File.Exists(boardEnd)); i++) Thread.Sleep(100);
             _board = Start("mono", $"{Root}/stubs/BmsBoard/bin/Debug/BmsBoard.exe {boardEnd} {packs}");
@@ -73,6 +74,9 @@ namespace telreZo.Tests
             {
                 try { if (!p.HasExited) p.Kill(); p.WaitForExit(3000); } catch (Exception) { }
             }
+            // a killed socat leaves its links behind, and the program would list the stale port
+            File.Delete(PortName);
+            File.Delete(_boardEnd);
         }
     }
 }

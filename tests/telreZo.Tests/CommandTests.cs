@@ -11,16 +11,17 @@ namespace telreZo.Tests
     /// </summary>
     public class CommandTests
     {
-        private static FormHost Host => FormHost.Shared;
+        static void L(string m) => System.IO.File.AppendAllText("/tmp/h5/t.log", System.DateTime.Now.ToString("HH:mm:ss.fff ")+m+"\n");
+        private static FormHost Host { get { L("host"); var h = FormHost.Shared; L("host ok"); return h; } }
 
         /// <summary>Parses a reply with this RTN and INFO to a manual request of this CID2.</summary>
         private static FrameInfo Reply(byte cmd, byte rtn, params byte[] info)
         {
-            var req = new FrameInfo { OperationType = OperationType.Storage, Cmd = cmd, ReqestStatus = RequestResult.Requesting };
+            L("reply "+cmd);var req = new FrameInfo { OperationType = OperationType.Storage, Cmd = cmd, ReqestStatus = RequestResult.Requesting };
             Host.Ui(() => typeof(FrmMain).GetField("_serialPortFrmInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Host.Form, req));
             var data = new FrameInfo { Cmd = rtn, InfoBytes = info.Length > 0 ? info : null }.SendBytes();
             Host.Call("AnalysisManual", new Entity { Cmd = cmd, Data = data, OperationType = OperationType.Storage });
-            return req;
+            L("reply done");return req;
         }
 
         [Fact]
@@ -45,6 +46,37 @@ namespace telreZo.Tests
             var req = Reply(0xB1, 0, 24, 5, 1, 10, 0, 30);
             Assert.Equal(RequestResult.Succeed, req.ReqestStatus);
             Assert.Equal("2024-05-01 10:00:30", Host.Ui(() => Host.Get<TextBox>("txtBMStime").Text));
+        }
+
+        [Fact]
+        public void CapacityWrittenToTheBoardIsReadBack()
+        {
+            using (var board = new Board(1))
+            using (var host = new FormHost())
+            {
+                L("e2e start");board.Open(host);L("opened");
+                Assert.True(host.WaitFor(() => (bool)FormHost.Member(host.Form, "IsPortOpen")));
+                TextBox remain = host.Get<TextBox>("textBox71"), full = host.Get<TextBox>("textBox70"), design = host.Get<TextBox>("textBox8");
+                void Click(string button) => host.Call(button + "_Click", host.Get<Button>(button), System.EventArgs.Empty);
+                bool Idle() => !(bool)FormHost.Member(host.Form, "_isManualRequesting");
+                try
+                {
+                    host.Ui(() => { remain.Text = "30000"; full.Text = "58000"; design.Text = "60000"; });
+                    Click("button41");L("clicked");
+                    System.Threading.Thread.Sleep(300);
+                    Assert.True(host.WaitFor(Idle));
+                    host.Ui(() => { remain.Text = full.Text = design.Text = ""; });
+
+                    L("read");Click("btn_ReadBatteryCapacity");L("read clicked");
+                    Assert.True(host.WaitFor(() => design.Text == "60000"));
+                    Assert.Equal(new[] { "30000", "58000" }, host.Ui(() => new[] { remain.Text, full.Text }));
+                }
+                finally
+                {
+                    host.WaitFor(Idle);
+                    L("fin");host.Call("OpenOrClosePort", false, false);L("closed");
+                }
+            }
         }
     }
 }

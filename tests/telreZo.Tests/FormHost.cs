@@ -3,6 +3,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using telreZo;
+using Xunit;
+
+// Mono's GDI+ (libgdiplus with pango) is not thread-safe: forms of several tests drawing at once crash the
+// test host, so the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace telreZo.Tests
 {

@@ -85,7 +85,7 @@ namespace telreZo.Tests
                 send.Invoke(H.Form, new object[] { ePro_Cid2.LanguageSet });
                 Assert.Equal("Monitor", H.Ui(() => C<TabPage>("tabPage1").Text));
                 // a page out of the tab control (admin only), a menu item and a column
-                Assert.Equal("CMD DATA", H.Ui(() => C<TabPage>("tbpgCmd").Text));
+                Assert.Equal("CMD", H.Ui(() => C<TabPage>("tbpgCmd").Text));
                 Assert.Equal("Export to Excel", H.Ui(() => H.Get<ToolStripMenuItem>("tsmiRecord").Text));
                 Assert.Equal("Direction", H.Ui(() => H.Get<DataGridViewColumn>("colRecSendDirection").HeaderText));
                 // text and id from GetLanguageText(600, "关", label)

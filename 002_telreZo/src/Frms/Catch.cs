@@ -69,10 +69,9 @@ namespace telreZo.Frms
             _isDragging = false;
             _rect.Intersect(new Rectangle(Point.Empty, BackgroundImage.Size));
             if (_rect.Width < 1 || _rect.Height < 1) return;
-            using (var part = ((Bitmap)BackgroundImage).Clone(_rect, BackgroundImage.PixelFormat))
-            {
-                Clipboard.SetImage(part);
-            }
+            // 不释放：Mono 的剪贴板保存的是这张图本身，别的程序粘贴时才读取
+            var part = ((Bitmap)BackgroundImage).Clone(_rect, BackgroundImage.PixelFormat);
+            Clipboard.SetImage(part);
             DialogResult = DialogResult.OK;
         }
 

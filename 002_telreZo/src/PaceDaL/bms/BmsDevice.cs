@@ -28,7 +28,7 @@ namespace PaceDaL.bms
         /// </summary>
         public void Start(FrameInfo f, TimeSpan timeout)
         {
-            FrmMain form = Application.OpenForms.OfType<FrmMain>().First();
+            FrmMain form = Application.OpenForms.OfType<FrmMain>().OrderByDescending(m => m.IsPortOpen).First();
             ResponseInfo r = null;
             Task send = Task.Run(() => r = form.DeviceSendCmd(f));
             bool finished = send.Wait(timeout);
