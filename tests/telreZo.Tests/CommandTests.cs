@@ -11,17 +11,16 @@ namespace telreZo.Tests
     /// </summary>
     public class CommandTests
     {
-        static void L(string m) => System.IO.File.AppendAllText("/tmp/h5/t.log", System.DateTime.Now.ToString("HH:mm:ss.fff ")+m+"\n");
-        private static FormHost Host { get { L("host"); var h = FormHost.Shared; L("host ok"); return h; } }
+        private static FormHost Host => FormHost.Shared;
 
         /// <summary>Parses a reply with this RTN and INFO to a manual request of this CID2.</summary>
         private static FrameInfo Reply(byte cmd, byte rtn, params byte[] info)
         {
-            L("reply "+cmd);var req = new FrameInfo { OperationType = OperationType.Storage, Cmd = cmd, ReqestStatus = RequestResult.Requesting };
+            var req = new FrameInfo { OperationType = OperationType.Storage, Cmd = cmd, ReqestStatus = RequestResult.Requesting };
             Host.Ui(() => typeof(FrmMain).GetField("_serialPortFrmInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Host.Form, req));
             var data = new FrameInfo { Cmd = rtn, InfoBytes = info.Length > 0 ? info : null }.SendBytes();
             Host.Call("AnalysisManual", new Entity { Cmd = cmd, Data = data, OperationType = OperationType.Storage });
-            L("reply done");return req;
+            return req;
         }
 
         [Fact]
@@ -54,7 +53,7 @@ namespace telreZo.Tests
             using (var board = new Board(1))
             using (var host = new FormHost())
             {
-                L("e2e start");board.Open(host);L("opened");
+                board.Open(host);
                 Assert.True(host.WaitFor(() => (bool)FormHost.Member(host.Form, "IsPortOpen")));
                 TextBox remain = host.Get<TextBox>("textBox71"), full = host.Get<TextBox>("textBox70"), design = host.Get<TextBox>("textBox8");
                 void Click(string button) => host.Call(button + "_Click", host.Get<Button>(button), System.EventArgs.Empty);
@@ -62,19 +61,19 @@ namespace telreZo.Tests
                 try
                 {
                     host.Ui(() => { remain.Text = "30000"; full.Text = "58000"; design.Text = "60000"; });
-                    Click("button41");L("clicked");
+                    Click("button41");
                     System.Threading.Thread.Sleep(300);
                     Assert.True(host.WaitFor(Idle));
                     host.Ui(() => { remain.Text = full.Text = design.Text = ""; });
 
-                    L("read");Click("btn_ReadBatteryCapacity");L("read clicked");
+                    Click("btn_ReadBatteryCapacity");
                     Assert.True(host.WaitFor(() => design.Text == "60000"));
                     Assert.Equal(new[] { "30000", "58000" }, host.Ui(() => new[] { remain.Text, full.Text }));
                 }
                 finally
                 {
                     host.WaitFor(Idle);
-                    L("fin");host.Call("OpenOrClosePort", false, false);L("closed");
+                    host.Call("OpenOrClosePort", false, false);
                 }
             }
         }

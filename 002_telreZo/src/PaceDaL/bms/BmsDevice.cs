@@ -28,7 +28,8 @@ namespace PaceDaL.bms
         /// </summary>
         public void Start(FrameInfo f, TimeSpan timeout)
         {
-            FrmMain form = Application.OpenForms.OfType<FrmMain>().OrderByDescending(m => m.IsPortOpen).First();
+            var forms = Application.OpenForms.OfType<FrmMain>().ToList();
+            FrmMain form = forms.LastOrDefault(m => m.IsPortOpen) ?? forms.First();
             ResponseInfo r = null;
             Task send = Task.Run(() => r = form.DeviceSendCmd(f));
             bool finished = send.Wait(timeout);
