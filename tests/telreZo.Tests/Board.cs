@@ -19,7 +19,7 @@ namespace telreZo.Tests
 
         public string PortName { get; }
 
-        public static string Root => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        public static string Root => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Board).Assembly.Location), "../../../.."));
 
         public Board(int packs = 3)
         {

@@ -18,6 +18,9 @@ namespace telreZo.Tests
 {
     public class DataTableTests
     {
+        // the database lies under the base directory that FormHost sets
+        static DataTableTests() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(FormHost).TypeHandle);
+
         private static List<Dictionary<double, string>> Rows(params Dictionary<double, string>[] rows) => rows.ToList();
 
         [Fact]

@@ -12,35 +12,58 @@ using Xunit;
 namespace telreZo.Tests
 {
     /// <summary>
-    /// Runs the main form as Main does (Application.Run on an STA thread) and lets a test work on it.
+    /// Shows a main form on the tests' one UI thread (an STA thread with a message loop, as Main runs) and lets a test work on it.
     /// </summary>
     public sealed class FormHost : IDisposable
     {
-        private readonly Thread _thread;
         public FrmMain Form { get; private set; }
 
         static FormHost()
         {
-            // The program builds its file paths as BaseDirectory + "Config/...", which needs the
-            // trailing separator that an exe's base directory has and the test host's lacks.
+            // The tests run in the test host's own domain (xunit.runner.json: unloading a test domain
+            // aborts the forms' threads and the host spins), whose base directory is the host's. The
+            // program builds its file paths as BaseDirectory + "Config/...": point it at the test folder,
+            // with the trailing separator that an exe's base directory has.
             var setup = (AppDomainSetup)typeof(AppDomain)
                 .GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic)
                 .GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
+            setup.ApplicationBase = System.IO.Path.GetDirectoryName(typeof(FormHost).Assembly.Location) + "/";
+            // Each form re-arms its monitor timer every millisecond; with several forms in one process the
+            // pool would start a task (BmsDevice's send) only after seconds.
+            ThreadPool.SetMinThreads(32, 32);
         }
+
+        /// <summary>
+        /// The one UI thread of all test forms, as the program has one: Mono's GDI+ corrupts its heap
+        /// when forms of several threads draw at once.
+        /// </summary>
+        private static readonly Lazy<Control> _ui = new Lazy<Control>(() =>
+        {
+            Control pump = null;
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                pump = new Control();
+                var handle = pump.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            return pump;
+        });
 
         public FormHost(int settleMs = 4000)
         {
             var ready = new ManualResetEventSlim();
-            _thread = new Thread(() =>
+            _ui.Value.Invoke((Action)(() =>
             {
                 Form = new FrmMain();
                 Form.Shown += (s, e) => ready.Set();
-                Application.Run(Form);
-            });
-            _thread.SetApartmentState(ApartmentState.STA);
-            _thread.IsBackground = true;
-            _thread.Start();
+                Form.Show();
+            }));
             if (!ready.Wait(60000)) throw new TimeoutException("main form did not show");
             Thread.Sleep(settleMs);
         }

@@ -63,7 +63,7 @@ namespace telreZo.Tests
             }
         }
 
-        [Fact(Skip = "passes alone, fails after the other test classes in one run: open")]
+        [Fact]
         public void IpWrittenToTheBoardIsReadBack()
         {
             using (var board = new Board(1))
@@ -76,9 +76,13 @@ namespace telreZo.Tests
                 Func<string[]> Shown = () => host.Ui(() => Array.ConvertAll(boxes, b => host.Get<TextBox>(b).Text));
                 try
                 {
-                    host.Ui(() => { for (int i = 0; i < boxes.Length; i++) host.Get<TextBox>(boxes[i]).Text = written[i]; });
+                    Label msg = host.Get<Label>("lblMsgContent");
+                    host.Ui(() => { for (int i = 0; i < boxes.Length; i++) host.Get<TextBox>(boxes[i]).Text = written[i]; msg.Text = ""; });
                     Click(host, "btnIPwrite");
-                    Thread.Sleep(300);
+                    // the write goes through BmsDevice on a thread of its own and ends with its success text
+                    string ok = LanguagePack.GetLanguageText(59, "操作成功。");
+                    host.WaitFor(() => msg.Text == ok);
+                    Assert.Equal(ok, host.Ui(() => msg.Text));
                     Assert.True(host.WaitFor(() => Idle(host)));
                     host.Ui(() => { foreach (var b in boxes) host.Get<TextBox>(b).Text = ""; });
 

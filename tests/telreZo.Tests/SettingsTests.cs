@@ -111,7 +111,7 @@ namespace telreZo.Tests
             var backup = File.ReadAllBytes(file);
             try
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "telreZo.exe.config"), file, true);
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormHost).Assembly.Location), "telreZo.exe.config"), file, true);
                 H.Ui(() => C<CheckBox>("chkPackSnNoRepeat").Checked = !C<CheckBox>("chkPackSnNoRepeat").Checked);
                 var expected = H.Ui(() => C<CheckBox>("chkPackSnNoRepeat").Checked) ? "1" : "0";
                 var config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
