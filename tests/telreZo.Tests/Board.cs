@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace telreZo.Tests
 {
@@ -56,7 +57,7 @@ namespace telreZo.Tests
             Thread.Sleep(300);
         }
 
-        /// <summary>Selects this board's port in the form's list and opens it with the open button.</summary>
+        /// <summary>Selects this board's port in the form's list, opens it with the open button and checks it is open.</summary>
         public void Open(FormHost host)
         {
             host.Ui(() =>
@@ -66,6 +67,7 @@ namespace telreZo.Tests
                 cmb.SelectedItem = PortName;
                 ((Button)FormHost.Member(host.Form, "btnOpenOrClose")).PerformClick();
             });
+            Assert.True(host.WaitFor(() => (bool)FormHost.Member(host.Form, "IsPortOpen")));
         }
 
         public void Dispose()

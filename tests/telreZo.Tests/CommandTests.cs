@@ -54,25 +54,22 @@ namespace telreZo.Tests
             using (var host = new FormHost())
             {
                 board.Open(host);
-                Assert.True(host.WaitFor(() => (bool)FormHost.Member(host.Form, "IsPortOpen")));
                 TextBox remain = host.Get<TextBox>("textBox71"), full = host.Get<TextBox>("textBox70"), design = host.Get<TextBox>("textBox8");
-                void Click(string button) => host.Call(button + "_Click", host.Get<Button>(button), System.EventArgs.Empty);
-                bool Idle() => !(bool)FormHost.Member(host.Form, "_isManualRequesting");
                 try
                 {
                     host.Ui(() => { remain.Text = "30000"; full.Text = "58000"; design.Text = "60000"; });
-                    Click("button41");
+                    host.Click("button41");
                     System.Threading.Thread.Sleep(300);
-                    Assert.True(host.WaitFor(Idle));
+                    Assert.True(host.WaitFor(() => host.Idle));
                     host.Ui(() => { remain.Text = full.Text = design.Text = ""; });
 
-                    Click("btn_ReadBatteryCapacity");
+                    host.Click("btn_ReadBatteryCapacity");
                     Assert.True(host.WaitFor(() => design.Text == "60000"));
                     Assert.Equal(new[] { "30000", "58000" }, host.Ui(() => new[] { remain.Text, full.Text }));
                 }
                 finally
                 {
-                    host.WaitFor(Idle);
+                    host.WaitFor(() => host.Idle);
                     host.Call("OpenOrClosePort", false, false);
                 }
             }

@@ -90,6 +90,12 @@ namespace telreZo.Tests
             Form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(Form, args));
 
+        /// <summary>Calls a button's click handler on the UI thread with the button as sender.</summary>
+        public void Click(string button) => Call(button + "_Click", Get<Button>(button), EventArgs.Empty);
+
+        /// <summary>No manual request (command or write) is running on the form.</summary>
+        public bool Idle => !(bool)Member(Form, "_isManualRequesting");
+
         /// <summary>Waits until a condition read on the UI thread holds.</summary>
         public bool WaitFor(Func<bool> cond, int timeoutMs = 15000)
         {

@@ -10,10 +10,6 @@ namespace telreZo.Tests
     /// </summary>
     public class IdentityTests
     {
-        private static void Click(FormHost host, string button) => host.Call(button + "_Click", host.Get<Button>(button), EventArgs.Empty);
-
-        private static bool Idle(FormHost host) => !(bool)FormHost.Member(host.Form, "_isManualRequesting");
-
         [Fact]
         public void WrittenBarcodeAndPackSnAreRefusedAgainWithNoRepeat()
         {
@@ -36,12 +32,12 @@ namespace telreZo.Tests
                         bmsNoRepeat.Checked = snNoRepeat.Checked = true;
                         host.Get<TextBox>("txtBarcode").Text = host.Get<TextBox>("txtPksn").Text = code;
                     });
-                    Click(host, "button48");
+                    host.Click("button48");
                     Thread.Sleep(300);
-                    Assert.True(host.WaitFor(() => Idle(host)));
-                    Click(host, "btnPackSn");
+                    Assert.True(host.WaitFor(() => host.Idle));
+                    host.Click("btnPackSn");
                     Thread.Sleep(300);
-                    Assert.True(host.WaitFor(() => Idle(host)));
+                    Assert.True(host.WaitFor(() => host.Idle));
                     // the board took both: the next poll shows them on the bottom bar
                     Assert.True(host.WaitFor(() => bar.Text == code && sn.Text == code));
 
@@ -49,14 +45,14 @@ namespace telreZo.Tests
                     foreach (var button in new[] { "button48", "btnPackSn" })
                     {
                         host.Ui(() => msg.Text = "");
-                        Click(host, button);
+                        host.Click(button);
                         Assert.Equal(refused, host.Ui(() => msg.Text));
-                        Assert.True(Idle(host));
+                        Assert.True(host.Idle);
                     }
                 }
                 finally
                 {
-                    host.WaitFor(() => Idle(host));
+                    host.WaitFor(() => host.Idle);
                     host.Ui(() => { bmsNoRepeat.Checked = was[0]; snNoRepeat.Checked = was[1]; });
                     host.Call("OpenOrClosePort", false, false);
                 }
@@ -70,7 +66,6 @@ namespace telreZo.Tests
             using (var host = new FormHost())
             {
                 board.Open(host);
-                Assert.True(host.WaitFor(() => (bool)FormHost.Member(host.Form, "IsPortOpen")));
                 var boxes = new[] { "txtip1", "txtip2", "txtip3", "txtip4", "txtPort" };
                 string[] written = { "10", "7", "250", "33", "8081" };
                 Func<string[]> Shown = () => host.Ui(() => Array.ConvertAll(boxes, b => host.Get<TextBox>(b).Text));
@@ -78,21 +73,21 @@ namespace telreZo.Tests
                 {
                     Label msg = host.Get<Label>("lblMsgContent");
                     host.Ui(() => { for (int i = 0; i < boxes.Length; i++) host.Get<TextBox>(boxes[i]).Text = written[i]; msg.Text = ""; });
-                    Click(host, "btnIPwrite");
+                    host.Click("btnIPwrite");
                     // the write goes through BmsDevice on a thread of its own and ends with its success text
                     string ok = LanguagePack.GetLanguageText(59, "操作成功。");
                     host.WaitFor(() => msg.Text == ok);
                     Assert.Equal(ok, host.Ui(() => msg.Text));
-                    Assert.True(host.WaitFor(() => Idle(host)));
+                    Assert.True(host.WaitFor(() => host.Idle));
                     host.Ui(() => { foreach (var b in boxes) host.Get<TextBox>(b).Text = ""; });
 
-                    Click(host, "btnIPread");
+                    host.Click("btnIPread");
                     Assert.True(host.WaitFor(() => Shown()[4] != ""));
                     Assert.Equal(written, Shown());
                 }
                 finally
                 {
-                    host.WaitFor(() => Idle(host));
+                    host.WaitFor(() => host.Idle);
                     host.Call("OpenOrClosePort", false, false);
                 }
             }

@@ -155,7 +155,7 @@ namespace telreZo.Tests
                 var ask = Dialog(f => f is FrmAsk && f.Visible);
                 _h.Ui(() => ((Button)(ok ? ask.AcceptButton : ask.CancelButton)).PerformClick());
                 Thread.Sleep(300);
-                Assert.True(_h.WaitFor(() => !_h.Get<bool>("_isManualRequesting")));
+                Assert.True(_h.WaitFor(() => _h.Idle));
                 Read(40);
                 Assert.Equal(ok ? 0 : 40, Rows);
             }
