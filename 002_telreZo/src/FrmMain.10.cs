@@ -499,8 +499,8 @@ namespace telreZo
                 // Only Screen.AllScreens[0] is sized for the capture, and the copy starts at (0,
                 // 0). Other monitors are not part of the image.
                 var img = new Bitmap(Screen.AllScreens[0].Bounds.Width, Screen.AllScreens[0].Bounds.Height);
-                Graphics g = Graphics.FromImage(img);
-                g.CopyFromScreen(new Point(0, 0), new Point(0, 0), new Size(Screen.AllScreens[0].Bounds.Width, Screen.AllScreens[0].Bounds.Height));
+                using (Graphics g = Graphics.FromImage(img))
+                    g.CopyFromScreen(new Point(0, 0), new Point(0, 0), new Size(Screen.AllScreens[0].Bounds.Width, Screen.AllScreens[0].Bounds.Height));
                 var cathForm = new Catch
                                    {
                                        BackgroundImage = img,

@@ -193,7 +193,7 @@ namespace telreZo
 
                 // HSSF writes the .xls format. A sheet holds at most 65,536 rows (header plus
                 // 65,535 data rows) and 256 columns. NPOI rejects widths over 255 * 256 = 65280,
-                // which a value of about 226 characters reaches at factor 1.
+                // so the widths from cell values stop there.
                 IWorkbook workbook = new HSSFWorkbook();
                 // 标题样式
                 ICellStyle headStyle = workbook.CreateCellStyle();
@@ -302,7 +302,7 @@ namespace telreZo
                         {
                             length += 10;
                         }
-                        int width = (int)(290 * length * k);
+                        int width = Math.Min((int)(290 * length * k), 255 * 256);
                         int width2 = (int)sheet.GetColumnWidth(j);
                         // Other columns only ever grow. Column 0 of stored data is reset by every
                         // row, so its final width comes from the last row. The header-based width
@@ -436,8 +436,8 @@ namespace telreZo
                                     continue;
                                 }
 
-                                // A Param without an Index attribute throws here. The empty catch
-                                // then ends the load with no status message, and boxes already set
+                                // A Param without an Index attribute throws here. The catch then
+                                // ends the load with the failure message, and boxes already set
                                 // keep their new values.
                                 string parameterIndex = "parameterText_" + node.Attributes["Index"].Value;
                                 string selectTag = node.InnerText;
@@ -455,7 +455,7 @@ namespace telreZo
                 }
                 catch
                 {
-
+                    form.WaitingShow(ImgType.No, LanguagePack.GetLanguageText(65, "操作失败", null));
                 }
                 finally
                 {
@@ -764,7 +764,7 @@ namespace telreZo
                         {
                             length += 10;
                         }
-                        int width = (int)(290 * length * k);
+                        int width = Math.Min((int)(290 * length * k), 255 * 256);
                         int width2 = (int)sheet.GetColumnWidth(j);
                         if (width > width2)
                         {

@@ -244,9 +244,10 @@ namespace telreZo
                     _encryptKey = Convert.ToBase64String(bytes, 0, bytes.Length);
                     _bootPath = AppDomain.CurrentDomain.BaseDirectory;
                     var bookPath = _bootPath + @"Config/Image/book.jpg";
-                    // A missing picture is skipped: Image.FromFile would throw on this pool thread
-                    // and end the process before LoadMmList and LoadParams.
-                    if (System.IO.File.Exists(bookPath)) UiMethod.SetPcitureBoxImg(picBook, Image.FromFile(bookPath));
+                    // A missing or unreadable picture is logged and skipped: Image.FromFile would
+                    // throw on this pool thread and end the process before LoadMmList and LoadParams.
+                    try { UiMethod.SetPcitureBoxImg(picBook, Image.FromFile(bookPath)); }
+                    catch (Exception ex) { _log.WriteErrorLog(ex.Message, ex); }
                     UiMethod.LoadMmList();
                     LoadParams();
                 });
@@ -413,8 +414,8 @@ namespace telreZo
                 foreach (var param in config)
                 {
                     para = param;
-                    // Dictionary.Add throws on a repeated name, and the empty catch below then
-                    // stops loading every parameter after it.
+                    // Dictionary.Add throws on a repeated name, and the catch below then logs it
+                    // and stops loading every parameter after it.
                     _dicconfig.Add(para.ParamName, para);
                 }
 
@@ -433,18 +434,19 @@ namespace telreZo
                     var cmbParameter = control as ComboBox;
                     var decimalCount = 0;
                     // The number of decimals shown follows the digits after the dot in the
-                    // interval text, for example 0.05 gives "f2" and 1 gives "f0".
-                    var dotIndex = para.Interval.ToString().IndexOf('.');
+                    // interval text, for example 0.05 gives "f2" and 1 gives "f0"; the text is in
+                    // the US culture, whose decimal separator is the dot.
+                    var dotIndex = para.Interval.ToString(UiMethod.FormatAsUS).IndexOf('.');
                     if (dotIndex > 0)
                     {
-                        decimalCount = para.Interval.ToString().Length - dotIndex - 1;
+                        decimalCount = para.Interval.ToString(UiMethod.FormatAsUS).Length - dotIndex - 1;
                     }
 
                     var paramItems = new List<string>();
                     // Items run from Min to Max in Interval steps; with Min 2.5, Max 3.0 and
-                    // Interval 0.1 the list is 2.5, 2.6 ... 3.0, although adding floating steps
-                    // can leave out Max. A zero or negative interval would never end this loop.
-                    for (double i = para.Min; i <= para.Max; i += para.Interval)
+                    // Interval 0.1 the list is 2.5, 2.6 ... 3.0. The steps are added as decimals, so
+                    // no rounding leaves out Max. A zero or negative interval would never end this loop.
+                    for (decimal i = (decimal)para.Min; i <= (decimal)para.Max; i += (decimal)para.Interval)
                     {
                         // Items are formatted with the US culture so the decimal separator stays a
                         // dot whatever the system locale is.
@@ -471,8 +473,9 @@ namespace telreZo
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _log.WriteErrorLog(ex.Message, ex);
             }
         }
 
@@ -776,17 +779,18 @@ namespace telreZo
             {
                 var exeFileName = Application.ExecutablePath;
                 var configuration = ConfigurationManager.OpenExeConfiguration(exeFileName);
-                // The key must already exist in the app settings; otherwise the indexer returns
-                // null and the silent catch drops the change.
-                configuration.AppSettings.Settings[appSettingsKey].Value = val;
+                // A key missing from the app settings is added.
+                if (configuration.AppSettings.Settings[appSettingsKey] == null) configuration.AppSettings.Settings.Add(appSettingsKey, val);
+                else configuration.AppSettings.Settings[appSettingsKey].Value = val;
                 configuration.Save(ConfigurationSaveMode.Modified);
 
                 // The section is refreshed so AppSettings reads return the saved value without
                 // restarting.
                 ConfigurationManager.RefreshSection("appSettings");
             }
-            catch
+            catch (Exception ex)
             {
+                _log.WriteErrorLog(ex.Message, ex);
             }
 
         }

@@ -167,7 +167,8 @@ namespace telreZo
 						gridvwRealData.FirstDisplayedScrollingRowIndex = gridvwRealData.RowCount - 1;
 						gridvwRealData.Rows[gridvwRealData.RowCount - 1].Selected = true;
 					}
-				} catch {
+				} catch (Exception ex) {
+					_log.WriteErrorLog(ex.Message, ex);
 				}
 			}
 

@@ -166,7 +166,7 @@ namespace telreZo
                         var hasPackSn = false;
                         // The first 20 bytes are the barcode and the rest are the pack serial.
                         // With 40 bytes, the serial is 20 bytes long.
-                        _packSnLength = barcodeLen / 2 - 20;
+                        _packSnLength = Math.Max(0, barcodeLen / 2 - 20);
                         var packSnBytes = new byte[_packSnLength];
                         for (int i = 0; i < barcodeLen / 2; i++)
                         {
@@ -277,8 +277,11 @@ namespace telreZo
                                 // but the status is never set to Ok.
                                 if (cellCount > 16)
                                 {
-                                    _serialPortFrmInfo.Msg = LanguagePack.GetLanguageText(79.2, "beyond 16S");
-                                    _serialPortFrmInfo.ReqestStatus = EnumObj.RequestResult.ParsingException;
+                                    lock (CommonMethod.RecStatusLock)
+                                    {
+                                        _serialPortFrmInfo.Msg = LanguagePack.GetLanguageText(79.2, "beyond 16S");
+                                        _serialPortFrmInfo.ReqestStatus = EnumObj.RequestResult.ParsingException;
+                                    }
                                     return;
                                 }
                                 PacksInfoDic[packIndex].AnalogPackNinfo.CellCount = cellCount;
@@ -423,8 +426,11 @@ namespace telreZo
                                 // the analog reply.
                                 if (cellCount > 16)
                                 {
-                                    _serialPortFrmInfo.Msg = LanguagePack.GetLanguageText(79.2, "beyond 16S");
-                                    _serialPortFrmInfo.ReqestStatus = EnumObj.RequestResult.ParsingException;
+                                    lock (CommonMethod.RecStatusLock)
+                                    {
+                                        _serialPortFrmInfo.Msg = LanguagePack.GetLanguageText(79.2, "beyond 16S");
+                                        _serialPortFrmInfo.ReqestStatus = EnumObj.RequestResult.ParsingException;
+                                    }
                                     return;
                                 }
                                 PacksInfoDic[detailIndex].AlarmPackNinfo.CellCount = cellCount;

@@ -500,6 +500,7 @@ namespace telreZo
                                 UiEnable(true);
                             }
                             break;
+                        case Communication.Disconnect:
                         case Communication.Timeout:
                             if (!IsConnectTrying)
                             {

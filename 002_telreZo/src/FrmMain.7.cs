@@ -16,8 +16,8 @@ namespace telreZo
     {
         private void button47_Click(object sender, EventArgs e)//读外部mos(服务器PC端需从主板读出)
         {
-            // _isManualRequesting is set only inside the worker thread, so two quick clicks can
-            // both pass this check before it is set.
+            // _isManualRequesting is set before the worker starts, so a second quick click stops
+            // here.
             if (_isManualRequesting) return;
 
             ushort mos;
@@ -28,8 +28,7 @@ namespace telreZo
                     InfoBytes = new byte[] { (byte)(mos >> 8), (byte)mos }, Adr = 0X00, Cmd = 0xBD };
                 Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                     {
-                        if (IsStoreReading()) return;
-                        _isManualRequesting = true;
+                        if (IsStoreReading()) { _isManualRequesting = false; return; }
                         WaitingShow();
                         MonitorPause();
                         _result = PortWrite(fmInfo);
@@ -46,9 +45,8 @@ namespace telreZo
                         }
                         _isManualRequesting = false;
                     }));
+                _isManualRequesting = true;
                 thrd1.Start();
-                // The short sleep yields so the worker can set _isManualRequesting before the UI
-                // handles the next click.
                 Thread.Sleep(1);
             }
             else
@@ -114,7 +112,6 @@ namespace telreZo
 
                 Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                     {
-                        _isManualRequesting = true;
                         WaitingShow();
                         MonitorPause();
                         _result = PortWrite(fmInfo);
@@ -146,6 +143,7 @@ namespace telreZo
                         }
                         _isManualRequesting = false;
                     }));
+                _isManualRequesting = true;
                 thrd1.Start();
                 Thread.Sleep(1);
 
@@ -169,8 +167,7 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
-                    if (IsStoreReading()) return;
-                    _isManualRequesting = true;
+                    if (IsStoreReading()) { _isManualRequesting = false; return; }
                     WaitingShow();
                     MonitorPause();
                     _result = PortWrite(fmInfo);
@@ -187,6 +184,7 @@ namespace telreZo
                     }
                     _isManualRequesting = false;
                 }));
+            _isManualRequesting = true;
             thrd1.Start();
             Thread.Sleep(1);
 
@@ -207,8 +205,7 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
-                    if (IsStoreReading()) return;
-                    _isManualRequesting = true;
+                    if (IsStoreReading()) { _isManualRequesting = false; return; }
                     WaitingShow();
                     MonitorPause();
                     _result = PortWrite(fmInfo);
@@ -225,6 +222,7 @@ namespace telreZo
                     }
                     _isManualRequesting = false;
                 }));
+            _isManualRequesting = true;
             thrd1.Start();
             Thread.Sleep(1);
         }
@@ -244,8 +242,7 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
-                    if (IsStoreReading()) return;
-                    _isManualRequesting = true;
+                    if (IsStoreReading()) { _isManualRequesting = false; return; }
                     WaitingShow();
                     MonitorPause();
                     _result = PortWrite(fmInfo);
@@ -262,6 +259,7 @@ namespace telreZo
                     }
                     _isManualRequesting = false;
                 }));
+            _isManualRequesting = true;
             thrd1.Start();
             Thread.Sleep(1);
         }
@@ -500,8 +498,10 @@ namespace telreZo
                     WaitingShowThenClose(ImgType.Ok, msg1);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _log.WriteErrorLog(ex.Message, ex);
+                WaitingShowThenClose(ImgType.No, LanguagePack.GetLanguageText(65, "操作失败。"));
             }
             finally
             {
@@ -849,6 +849,7 @@ namespace telreZo
             {
                 FrmAsk fm = new FrmAsk { Msg = LanguagePack.GetLanguageText(303, "数据删除后将无法恢复，确定要删除吗？") };
                 DialogResult result = fm.ShowDialog(this);
+                fm.Dispose();
                 // Any answer other than OK leaves the stored records untouched.
                 if (result != DialogResult.OK)
                     return;
@@ -863,7 +864,6 @@ namespace telreZo
                 };
                 Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                     {
-                        _isManualRequesting = true;
                         MonitorPause();
                         _result = _result = PortWrite(fmInfo);
                         MonitorContinue();
@@ -879,6 +879,7 @@ namespace telreZo
                         }
                         _isManualRequesting = false;
                     }));
+                _isManualRequesting = true;
                 thrd1.Start();
                 Thread.Sleep(1);
             }
@@ -936,7 +937,10 @@ namespace telreZo
 
             Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                 {
-                    oldMethod(mDataView, FileName, sheetName, isStorageData);
+                    // A file that can't be written ends with the failure message, not an
+                    // exception that ends the program.
+                    try { oldMethod(mDataView, FileName, sheetName, isStorageData); }
+                    catch (Exception ex) { WaitingShowThenClose(ImgType.No, LanguagePack.GetLanguageText(65, "操作失败。") + ex.Message, 1500); }
                 }));
             thrd1.Start();
 

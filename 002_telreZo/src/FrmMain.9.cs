@@ -518,7 +518,7 @@ namespace telreZo
         private void cmbInterval_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The interval is chosen in seconds and stored in milliseconds, e.g. "0.5" gives 500.
-            _intervalFromChecked =(int)( double.Parse(cmbInterval.SelectedItem.ToString())*1000);
+            _intervalFromChecked =(int)( double.Parse(cmbInterval.SelectedItem.ToString(), UiMethod.FormatAsUS)*1000);
         }
 
         //UI实时显示时钟的开启

@@ -522,7 +522,9 @@ namespace telreZo
             {
                 string notMachIntText = (LanguagePack.LanguageName ?? "").Contains("中文") ? "执行失败：当前串口没有发挥作用。" : "Failure: serial port doesn't work.";
                 // Any exception during the write or the wait ends up here and returns an Error
-                // result with a localized message.
+                // result with a localized message. The request ends too, so WaitMonitorStop does
+                // not wait for it.
+                if (_serialPortFrmInfo != null) _serialPortFrmInfo.ReqestStatus = RequestResult.Error;
                 OpenWhenError();
                 return new ResponseInfo { Msg = notMachIntText, Result = RequestResult.Error };
             }

@@ -82,6 +82,7 @@ namespace telreZo.Tests
             var host = FormHost.Shared;
             var grid = host.Get<DataGridView>("gridvwRealData");
             FieldInfo autoSave = typeof(FrmMain).GetField("_isAutoSave", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo login = typeof(FrmMain).GetField("User1Login", BindingFlags.Instance | BindingFlags.NonPublic);
             string file = Path.Combine(Path.GetTempPath(), "grid" + Environment.TickCount + ".xls");
             try
             {
@@ -89,6 +90,9 @@ namespace telreZo.Tests
                 host.Call("RealTimeDataToListView", Rows(new Dictionary<double, string> { { 601, "t1" }, { 602, "1" }, { 612, "3600" }, { 613, "3700" } },
                     new Dictionary<double, string> { { 601, "t2" }, { 602, "1" }, { 612, "3650" }, { 613, "3500" } }));
                 host.Ui(() => grid.Rows[1].Cells[3].Style = new DataGridViewCellStyle { ForeColor = Color.Red, Tag = Color.Red.ToString() });
+                // a logged-in user's double-click on a column header (row -1) marks nothing
+                host.Ui(() => login.SetValue(host.Form, true));
+                host.Call("gridvwRealData_CellDoubleClick", grid, new DataGridViewCellEventArgs(3, -1));
 
                 FileInfo result = new FileInfo(file).ExportToExcel(grid, "title", "sheet", "note", null, "seq", "", "", "", "from", "no",
                     "total", "sum", "avg", "max", "min", "diff", "sn", "cells", "temps", "sense");
@@ -109,7 +113,7 @@ namespace telreZo.Tests
             }
             finally
             {
-                host.Ui(() => { autoSave.SetValue(host.Form, false); grid.Rows.Clear(); grid.Columns.Clear(); });
+                host.Ui(() => { autoSave.SetValue(host.Form, false); login.SetValue(host.Form, false); grid.Rows.Clear(); grid.Columns.Clear(); });
                 File.Delete(file);
             }
         }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using telreZo.Common;
 using Xunit;
@@ -96,6 +98,30 @@ namespace telreZo.Tests
             System.Threading.Thread.Sleep(1000);
             Assert.Equal(LanguagePack.GetLanguageText(141), Host.Ui(() => Host.Get<Label>("lblMsgContent").Text));
             Assert.False(Host.Ui(() => Host.Get<Label>("lblParamRed3").Visible));
+        }
+
+        [Fact]
+        public void RangeItemsKeepDecimalsAndMaximumUnderACommaCulture()
+        {
+            var old = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var h = new FormHost())
+                {
+                    Assert.True(h.WaitFor(() => h.Get<ComboBox>("parameterText_53").Items.Count > 1));
+                    // 3.00..4.50 by 0.01 and 20.0..65.0 by 0.1
+                    var p1 = h.Ui(() => h.Get<ComboBox>("parameterText_1").Items.Cast<string>().ToList());
+                    var p5 = h.Ui(() => h.Get<ComboBox>("parameterText_5").Items.Cast<string>().ToList());
+                    Assert.Equal(new[] { "3.00", "3.01", "4.50" }, new[] { p1[0], p1[1], p1.Last() });
+                    Assert.Equal(151, p1.Count);
+                    Assert.Equal(new[] { "20.0", "20.1", "65.0" }, new[] { p5[0], p5[1], p5.Last() });
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = old;
+            }
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using ZenriRen;
@@ -66,6 +68,30 @@ namespace telreZo.Tests
                     var r2 = host.Form.PortWrite(read);
                     Assert.Equal(RequestResult.Error, r2.Result);
                     Assert.Equal(LanguagePack.GetLanguageText(79, "通讯超时"), r2.Msg);
+                }
+                finally
+                {
+                    host.Call("OpenOrClosePort", false, false);
+                }
+            }
+        }
+
+        [Fact]
+        public void MonitorPausesAfterTheBoardIsUnplugged()
+        {
+            var board = new Board(1);
+            using (var host = new FormHost())
+            {
+                board.Open(host);
+                try
+                {
+                    Assert.True(host.WaitFor(() => (bool)FormHost.Member(host.Form, "IsMonitoring")));
+                    // the pseudo-terminal goes away: the monitor loop's writes to the port fail
+                    board.Dispose();
+                    Thread.Sleep(3000);
+                    var pause = Task.Run(() => host.Form.MonitorPause());
+                    Assert.True(pause.Wait(10000));
+                    host.Form.MonitorContinue();
                 }
                 finally
                 {

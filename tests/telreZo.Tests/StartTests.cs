@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -9,7 +10,14 @@ namespace telreZo.Tests
         [Fact]
         public void MainFormLoadsPagesAndSettings()
         {
-            using (var host = new FormHost())
+            // an unreadable help picture is skipped, and the start goes on
+            string book = Path.Combine(Path.GetDirectoryName(typeof(FormHost).Assembly.Location), "Config/Image/book.jpg");
+            byte[] picture = File.ReadAllBytes(book);
+            File.WriteAllText(book, "not a picture");
+            FormHost started;
+            try { started = new FormHost(); }
+            finally { File.WriteAllBytes(book, picture); }
+            using (var host = started)
             {
                 var tabs = host.Get<TabControl>("tabControl1");
                 var pages = host.Ui(() => tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToList());

@@ -161,19 +161,27 @@ namespace telreZo.Tests
             }
         });
 
-        [Fact]
-        public void SaveWritesHeaderAndRowsToXls() => WithBoard(b =>
+        /// <summary>Clicks 保存 and gives Mono's SaveFileDialog the file.</summary>
+        private void SaveAs(string file)
         {
-            Read(40);
-            string file = Path.Combine(Path.GetTempPath(), "stored" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".xls");
             Click("btnStoreSave");
-            var dlg = Dialog(f => f.GetType().Name == "DialogForm"); // Mono's SaveFileDialog
+            var dlg = Dialog(f => f.GetType().Name == "DialogForm");
             _h.Ui(() =>
             {
                 var boxes = dlg.Controls.Cast<Control>();
                 boxes.First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.xls")).Text = file;
                 ((Button)boxes.First(c => c is Button && c.Text == "Save")).PerformClick();
             });
+        }
+
+        [Fact]
+        public void SaveWritesHeaderAndRowsToXls() => WithBoard(b =>
+        {
+            Read(40);
+            // a long text is wider than a sheet column may be: the column stops at the widest
+            _h.Ui(() => Grid.Rows[39].Cells[1].Value = new string('x', 300));
+            string file = Path.Combine(Path.GetTempPath(), "stored" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".xls");
+            SaveAs(file);
             Assert.True(_h.WaitFor(() => File.Exists(file) && !_h.Get<Control>("tableLayoutPanel31").Visible));
             try
             {
@@ -189,6 +197,18 @@ namespace telreZo.Tests
                 }
             }
             finally { File.Delete(file); }
+        });
+
+        [Fact]
+        public void SaveToAFolderThatIsGoneShowsTheFailure() => WithBoard(b =>
+        {
+            Read(2);
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gone" + Guid.NewGuid().ToString("N").Substring(0, 8))).FullName;
+            SaveAs(Path.Combine(dir, "stored.xls"));
+            // the export waits 500 ms before it writes
+            Directory.Delete(dir);
+            Assert.True(_h.WaitFor(() => _h.Get<Label>("lblMsgContent").Text.StartsWith(LanguagePack.GetLanguageText(65, "操作失败。"))));
+            Assert.True(_h.WaitFor(() => !_h.Get<Control>("tableLayoutPanel31").Visible));
         });
     }
 }
