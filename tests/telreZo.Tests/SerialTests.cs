@@ -79,7 +79,7 @@ namespace telreZo.Tests
         [Fact]
         public void MonitorPausesAfterTheBoardIsUnplugged()
         {
-            var board = new Board(1);
+            using (var board = new Board(1))
             using (var host = new FormHost())
             {
                 board.Open(host);
