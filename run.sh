@@ -36,14 +36,14 @@ done
 
 SHIM=$ROOT/stubs/ptyshim/ptyshim.so
 BOARD_EXE=$ROOT/stubs/BmsBoard/bin/Debug/BmsBoard.exe
-PROGRAM_DIR=$ROOT/002_telreZo/bin/Debug
+PROGRAM_DIR=$ROOT/telreZo/bin/Debug
 
 if [ ! -f "$SHIM" ] || [ "$ROOT/stubs/ptyshim/ptyshim.c" -nt "$SHIM" ]; then
     gcc -shared -fPIC -O2 -o "$SHIM" "$ROOT/stubs/ptyshim/ptyshim.c" -ldl
 fi
 if [ "$BUILD" = 1 ]; then
     dotnet build stubs/BmsBoard/BmsBoard.csproj -nologo -v q
-    [ "$BOARD_ONLY" = 1 ] || dotnet build 002_telreZo/telreZo.csproj -nologo -v q
+    [ "$BOARD_ONLY" = 1 ] || dotnet build telreZo/telreZo.csproj -nologo -v q
 fi
 
 if [ -e "$PORT" ] && [ ! -L "$PORT" ]; then

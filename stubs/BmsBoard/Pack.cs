@@ -1,5 +1,5 @@
 // Stands in for a BMS board: one simulated battery pack (drifting values, switches, protection
-// parameters, clock, history). Reply layouts are those the tool's parsers read (FrmMain.5.cs, FrmMain.9.cs).
+// parameters, clock, history). Reply layouts are those the tool's parsers read (FrmMain.MonitorAnalysis.cs, FrmMain.DataAndPageEvents.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;

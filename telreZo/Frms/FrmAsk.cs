@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace telreZo.Frms
 {
     /// <summary>
-    /// 确认对话框：显示 Msg，DialogResult.OK = 确认（7.cs、9.cs、10.cs 删除前询问）
+    /// 确认对话框：显示 Msg，DialogResult.OK = 确认（删除记录、数据表前询问）
     /// </summary>
     public class FrmAsk : Form
     {
