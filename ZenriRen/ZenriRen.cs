@@ -6,14 +6,14 @@ namespace ZenriRen
 {
     public class Mm
     {
-        private int ida;
+        private int id;
         private string str;
         private string userType;
 
         public int Id
         {
-            get { return ida; }
-            set { ida = value; }
+            get { return id; }
+            set { id = value; }
         }
 
         public string Str
@@ -36,7 +36,7 @@ namespace ZenriRen
     public class PackInfo
     {
         private string msg;
-        private string packName;
+        private string languageName;
         private int packIndex;
         private string barcode;
         private string packSn;
@@ -55,8 +55,8 @@ namespace ZenriRen
 
         public string LanguageName
         {
-            get { return packName; }
-            set { packName = value; }
+            get { return languageName; }
+            set { languageName = value; }
         }
         public int PackIndex
         {
@@ -131,13 +131,13 @@ namespace ZenriRen
                 }
                 KeyValuePair<int, double> maxKvp = new KeyValuePair<int, double>();
                 int i = 0;
-                foreach (var i_kvp in AnalogPackNinfo.VoltDic)
+                foreach (var cellVolt in AnalogPackNinfo.VoltDic)
                 {
                     // i is 0 only for the first pair, which seeds maxKvp unconditionally. After
                     // that, i stays non-zero.
-                    if (i == 0 || i_kvp.Value > maxKvp.Value)
+                    if (i == 0 || cellVolt.Value > maxKvp.Value)
                     {
-                        maxKvp = i_kvp;
+                        maxKvp = cellVolt;
                         i++;
                     }
                 }
@@ -158,13 +158,13 @@ namespace ZenriRen
                 }
                 KeyValuePair<int, double> minKvp = new KeyValuePair<int, double>();
                 int i = 0;
-                foreach (var i_kvp in AnalogPackNinfo.VoltDic)
+                foreach (var cellVolt in AnalogPackNinfo.VoltDic)
                 {
                     // The first pair always seeds minKvp. Without this, the zero default value of
                     // the pair would win against every positive voltage.
-                    if (i == 0 || i_kvp.Value < minKvp.Value)
+                    if (i == 0 || cellVolt.Value < minKvp.Value)
                     {
-                        minKvp = i_kvp;
+                        minKvp = cellVolt;
                         i++;
                     }
                 }
