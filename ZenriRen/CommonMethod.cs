@@ -11,7 +11,7 @@ namespace ZenriRen
     public static class CommonMethod
     {
         /// <summary>
-        /// 设备类型码 CID1，每个请求帧都带上。工程里没有给出这个值，0x46 为推定值，需用实际电池板确认。
+        /// 设备类型码 CID1，每个请求帧都带上。
         /// </summary>
         public const byte Cid1 = 0x46;
 
