@@ -25,8 +25,7 @@ namespace telreZo
                 #region 校验和
                 // The checksum is checked first, so no field below is read from a frame whose
                 // characters can't be trusted.
-                bool chkSumRslt = CommonMethod.ChkResponseData(entity.Data);
-                if (!chkSumRslt)
+                if (!CommonMethod.ChkResponseData(entity.Data))
                 {
                     // ReqestStatus is shared with the requesting side, so every write to it in
                     // this method goes through RecStatusLock.
@@ -42,8 +41,8 @@ namespace telreZo
                 // of the monitoring or parameter-read commands, monitoring or a connect attempt is running, and the
                 // request is still in Run. A late reply to a request that has already finished
                 // therefore cannot overwrite its result.
-                bool analysengine = entity.OperationType == EnumObj.OperationType.Read && (_monitorCmdList.ContainsValue(entity.Cmd) || Array.IndexOf(_paramsReadCmds, entity.Cmd) >= 0) && _monitorInfo != null && ((IsMonitoring || IsConnectTrying) && _serialPortFrmInfo.OperationType == EnumObj.OperationType.Read) && _serialPortFrmInfo.ReqestStatus == EnumObj.RequestResult.Run;
-                if (!analysengine) return;
+                bool isToAnalyse = entity.OperationType == EnumObj.OperationType.Read && (_monitorCmdList.ContainsValue(entity.Cmd) || Array.IndexOf(_paramsReadCmds, entity.Cmd) >= 0) && _monitorInfo != null && ((IsMonitoring || IsConnectTrying) && _serialPortFrmInfo.OperationType == EnumObj.OperationType.Read) && _serialPortFrmInfo.ReqestStatus == EnumObj.RequestResult.Run;
+                if (!isToAnalyse) return;
                 //地址 范围结果 
                 byte addr = byte.Parse(Encoding.ASCII.GetString(entity.Data, 3, 2), System.Globalization.NumberStyles.HexNumber);
                 // The frame is ASCII hex. The address is at characters 3-4, the return code at 7-8
@@ -62,8 +61,7 @@ namespace telreZo
                 {
                     lock (CommonMethod.RecStatusLock)
                     {
-                        var rtnMsg = GetMsgByRtn(rtn);
-                        _serialPortFrmInfo.Msg = rtnMsg;
+                        _serialPortFrmInfo.Msg = GetMsgByRtn(rtn);
                         _serialPortFrmInfo.ReqestStatus = EnumObj.RequestResult.ParsingException;
                     }
                     return;
@@ -288,24 +286,24 @@ namespace telreZo
                                 for (int j = 1; j <= cellCount; j++)
                                 {
                                     // Every 16-bit value is big-endian: high byte first.
-                                    ushort rtnByte = (ushort)((allDatas[tempIndex++] << 8) + allDatas[tempIndex++]);
+                                    ushort cellVolt = (ushort)((allDatas[tempIndex++] << 8) + allDatas[tempIndex++]);
                                     if (!PacksInfoDic[packIndex].AnalogPackNinfo.VoltDic.ContainsKey(j))
                                     {
                                         PacksInfoDic[packIndex].AnalogPackNinfo.VoltDic.Add(j, 0);
                                     }
-                                    PacksInfoDic[packIndex].AnalogPackNinfo.VoltDic[j] = rtnByte;
+                                    PacksInfoDic[packIndex].AnalogPackNinfo.VoltDic[j] = cellVolt;
                                 }
 
                                 var tempCount = allDatas[tempIndex++];
                                 PacksInfoDic[packIndex].AnalogPackNinfo.TempCount = tempCount;
                                 for (int j = 1; j <= tempCount; j++)
                                 {
-                                    ushort rtnByte = (ushort)((allDatas[tempIndex++] << 8) + allDatas[tempIndex++]);
+                                    ushort cellTemp = (ushort)((allDatas[tempIndex++] << 8) + allDatas[tempIndex++]);
                                     if (!PacksInfoDic[packIndex].AnalogPackNinfo.TempDic.ContainsKey(j))
                                     {
                                         PacksInfoDic[packIndex].AnalogPackNinfo.TempDic.Add(j, 0);
                                     }
-                                    PacksInfoDic[packIndex].AnalogPackNinfo.TempDic[j] = rtnByte;
+                                    PacksInfoDic[packIndex].AnalogPackNinfo.TempDic[j] = cellTemp;
                                 }
                                 // The current is cast to short, so it is signed. For example,
                                 // 0xFF38 gives -200.
@@ -327,8 +325,8 @@ namespace telreZo
                                 fullCapTemp = fullCapTemp * 10;
                                 PacksInfoDic[packIndex].AnalogPackNinfo.FullyCapacity = fullCapTemp;
                                 //电池组累计充放电次数
-                                ushort packIndexTemp = (ushort)((allDatas[tempIndex++] << 8) + allDatas[tempIndex++]);
-                                PacksInfoDic[packIndex].AnalogPackNinfo.Cycle = packIndexTemp;
+                                ushort cycleTemp = (ushort)((allDatas[tempIndex++] << 8) + allDatas[tempIndex++]);
+                                PacksInfoDic[packIndex].AnalogPackNinfo.Cycle = cycleTemp;
 
                                 //电池额定容量
                                 double designCapTemp = (allDatas[tempIndex++] << 8) + allDatas[tempIndex++];
@@ -353,7 +351,7 @@ namespace telreZo
                                     // to 100, and the result is clamped to the range 0..100. With
                                     // a design capacity of 0, SOH stays 0.
                                     sohTemp = fullCapTemp / designCapTemp * 100;
-                                    if (packIndexTemp < 10)
+                                    if (cycleTemp < 10)
                                     {
                                         sohTemp = 100;
                                     }
@@ -393,13 +391,13 @@ namespace telreZo
                         // Alarm records start at byte 2 and are read back to back. There is no
                         // padding per pack here, unlike the analog reply.
                         var index = 2;
-                        int recIndex = 1;
+                        int alarmPackCount = 1;
                         byte getIndex = 0;
                         // Pack count and index follow the same rules as in the analog reply. Here,
                         // however, a count of 0 in _isFf mode means no pack is processed.
                         if (_isFf)
                         {
-                            recIndex = recDatas[1];
+                            alarmPackCount = recDatas[1];
                         }
                         else
                         {
@@ -410,10 +408,9 @@ namespace telreZo
                             }
                         }
                         var tempList = new List<PackInfo>();
-                        for (int i = 1; i <= recIndex; i++)
+                        for (int i = 1; i <= alarmPackCount; i++)
                         {
-                            byte detailIndex = 0;
-                            detailIndex = entity.CmdAdr == 0xFF ? (byte)i : getIndex;
+                            byte detailIndex = entity.CmdAdr == 0xFF ? (byte)i : getIndex;
                             if (!PacksInfoDic.ContainsKey(detailIndex))
                             {
                                 PacksInfoDic.Add(detailIndex, new PackInfo());
@@ -436,23 +433,23 @@ namespace telreZo
                                 PacksInfoDic[detailIndex].AlarmPackNinfo.CellCount = cellCount;
                                 for (int j = 1; j <= cellCount; j++)
                                 {
-                                    var rtnByte = recDatas[index++];
+                                    var voltAlarm = recDatas[index++];
                                     if (!PacksInfoDic[detailIndex].AlarmPackNinfo.VoltAlarmDic.ContainsKey(j))
                                     {
                                         PacksInfoDic[detailIndex].AlarmPackNinfo.VoltAlarmDic.Add(j, 0x00);
                                     }
-                                    PacksInfoDic[detailIndex].AlarmPackNinfo.VoltAlarmDic[j] = rtnByte;
+                                    PacksInfoDic[detailIndex].AlarmPackNinfo.VoltAlarmDic[j] = voltAlarm;
                                 }
                                 var tempCount = recDatas[index++];
                                 PacksInfoDic[detailIndex].AlarmPackNinfo.TempCount = tempCount;
                                 for (int j = 1; j <= tempCount; j++)
                                 {
-                                    var rtnByte = recDatas[index++];
+                                    var tempAlarm = recDatas[index++];
                                     if (!PacksInfoDic[detailIndex].AlarmPackNinfo.TempAlarmDic.ContainsKey(j))
                                     {
                                         PacksInfoDic[detailIndex].AlarmPackNinfo.TempAlarmDic.Add(j, 0x00);
                                     }
-                                    PacksInfoDic[detailIndex].AlarmPackNinfo.TempAlarmDic[j] = rtnByte;
+                                    PacksInfoDic[detailIndex].AlarmPackNinfo.TempAlarmDic[j] = tempAlarm;
                                 }
                                 var charCurrState = recDatas[index++];
                                 PacksInfoDic[detailIndex].AlarmPackNinfo.CharCurrState = charCurrState;
@@ -717,10 +714,9 @@ namespace telreZo
                             PacksInfoDic[detailIndex].PackSn = _monitorInfo.PackSn;
                             PacksInfoDic[detailIndex].HasGetBarCode = _monitorInfo.HasGetBarCode;
                             PacksInfoDic[detailIndex].CreateTime =_serialPortFrmInfo.CmdTime;
-                            var detailPack = new PackInfo();
                             // The pack and its two nested info objects are each passed through
                             // ObjectCopy.Copy before the result goes to the UI dictionary.
-                            detailPack = (PackInfo)ZenriRen.ObjectCopy.Copy(PacksInfoDic[detailIndex]);
+                            var detailPack = (PackInfo)ZenriRen.ObjectCopy.Copy(PacksInfoDic[detailIndex]);
                             detailPack.AnalogPackNinfo = (AnalogInfo)ZenriRen.ObjectCopy.Copy(PacksInfoDic[detailIndex].AnalogPackNinfo);
                             detailPack.AlarmPackNinfo = (AlarmInfo)ZenriRen.ObjectCopy.Copy(PacksInfoDic[detailIndex].AlarmPackNinfo);
                             // A pack reaches the UI and RealDataFormat only after the barcode,
