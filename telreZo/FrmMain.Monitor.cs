@@ -41,11 +41,11 @@ namespace telreZo
             {
                 try
                 {
-                    var strList = SerialPort.GetPortNames();
-                    var arrList = new List<string>();
-                    foreach (var i in strList)
+                    var portNames = SerialPort.GetPortNames();
+                    var onlinePorts = new List<string>();
+                    foreach (var i in portNames)
                     {
-                        arrList.Add(i);
+                        onlinePorts.Add(i);
                     }
 
                     var removeList = new List<string>();
@@ -55,7 +55,7 @@ namespace telreZo
                     {
                         foreach (string i in cmbPort.Items)
                         {
-                            if (!arrList.Contains(i))
+                            if (!onlinePorts.Contains(i))
                             {
                                 removeList.Add(i);
                             }
@@ -100,15 +100,14 @@ namespace telreZo
             if (cmbPort.InvokeRequired)
             {
                 ShowPortsCallBack d = ShowPortNameList;
-                var ret = (int)cmbPort.Invoke(d);
-                return ret;
+                return (int)cmbPort.Invoke(d);
             }
             else
             {
                 try
                 {
-                    var strList = SerialPort.GetPortNames();
-                    foreach (var i in strList)
+                    var portNames = SerialPort.GetPortNames();
+                    foreach (var i in portNames)
                     {
                         if (cmbPort.Items.Contains(i))
                         {
@@ -117,9 +116,9 @@ namespace telreZo
                         UiMethod.ComboxItemAdd(cmbPort, i);
                     }
                     // When no port is selected yet, the last port in the system list is selected.
-                    if (strList.Length > 0 && cmbPort.SelectedIndex < 0)
+                    if (portNames.Length > 0 && cmbPort.SelectedIndex < 0)
                     {
-                        cmbPort.SelectedIndex = strList.Length - 1;
+                        cmbPort.SelectedIndex = portNames.Length - 1;
                     }
                     return cmbPort.Items.Count;
                 }
@@ -173,16 +172,15 @@ namespace telreZo
 
             // The current IsShowMonitor is saved and forced to true for the search. It is restored
             // in finally whatever the outcome.
-            var isShowMonitor = false;
-            isShowMonitor = IsShowMonitor;
+            var isShowMonitor = IsShowMonitor;
             IsShowMonitor = true;
 
             var isOpen = false;
             try
             {
                 IsConnectTrying = true;
-                var j = 0;
-                var k = 0;
+                var passCount = 0;
+                var tryCount = 0;
                 var count = UiMethod.GetComboxItemCount(cmbPort);
                 // With no port the box is shown once, by finally.
                 if (count < 1)
@@ -198,17 +196,17 @@ namespace telreZo
 
                 var waitMsg = LanguagePack.GetLanguageText(26, "正在搜索可用串口...",null);
                 WaitingShow(ImgType.Waiting, string.Format(waitMsg, 1));
-                UiMethod.SetControlText(prBar, string.Format(waitMsg, k));
+                UiMethod.SetControlText(prBar, string.Format(waitMsg, tryCount));
                 // Each pass tries the ports from the last item back to the first. After three
                 // passes without a reply the search gives up.
                 while (true)
                 {
-                    j++;
+                    passCount++;
                     for (var i = count - 1; i > -1; i--)
                     {
                         Thread.Sleep(100);
-                        k++;
-                        WaitingShow(ImgType.Ok, string.Format(waitMsg, k));
+                        tryCount++;
+                        WaitingShow(ImgType.Ok, string.Format(waitMsg, tryCount));
                         UiMethod.SetComboxSelected(cmbPort, i);
                         if (!OpenOrClosePort())
                         {
@@ -251,7 +249,7 @@ namespace telreZo
                         WaitingShowThenClose(ImgType.Checkmark, msg, 500);
                         break;
                     }
-                    if (j > 2)
+                    if (passCount > 2)
                     {
                         BtnShowDefault();
                         var msg = LanguagePack.GetLanguageText(27, "尝试连接，请接入有效串口。", prBar);
@@ -400,8 +398,7 @@ namespace telreZo
         /// </summary>
         private void StartProgressBarTimer()
         {
-            TimerCallback d = ProgressBarTimerCall;
-            _progressBarTimer = new System.Threading.Timer(d);
+            _progressBarTimer = new System.Threading.Timer(ProgressBarTimerCall);
             _progressBarTimer.Change(1000, System.Threading.Timeout.Infinite);
         }
 
@@ -703,8 +700,7 @@ namespace telreZo
         /// </summary>
         private void MonitorTimerStart()
         {
-            TimerCallback d = MonitorTimerCall;
-            _atuoSendTimer = new System.Threading.Timer(d);
+            _atuoSendTimer = new System.Threading.Timer(MonitorTimerCall);
             _atuoSendTimer.Change(500, System.Threading.Timeout.Infinite);
         }
 
@@ -1115,25 +1111,25 @@ namespace telreZo
                 // matches the two commands that are only read when _hasMosTemp is true.
                 if (_hasMosTemp == false && (i >= 44 && i <= 52)) continue;
 
-                var name1 = "parameterText_" + i;
-                var name3 = "lblParamRed" + i;
-                var finds = tabpgParamsSetting.Controls.Find(name1, true);
+                var paramName = "parameterText_" + i;
+                var redLabelName = "lblParamRed" + i;
+                var finds = tabpgParamsSetting.Controls.Find(paramName, true);
                 if (finds.Length > 0)
                 {
                     if (finds[0].Visible == false) continue;
                     // Every parameterText_N needs a matching lblParamRedN. Indexing [0] on an
                     // empty result throws.
-                    var lbl1 = tabpgParamsSetting.Controls.Find(name3, true)[0];
-                    var cmbx1 = finds[0] as ComboBox;
-                    var text = cmbx1.Text;
+                    var redLabel = tabpgParamsSetting.Controls.Find(redLabelName, true)[0];
+                    var paramCombo = finds[0] as ComboBox;
+                    var text = paramCombo.Text;
                     var isDouble = double.TryParse(text, out var val1);
                     // A visible parameter fails if it is empty, not a number, or outside its
                     // Min..Max. Every visible parameterText_N needs an entry in _paramsRange,
                     // otherwise the dictionary indexer throws.
-                    if (string.IsNullOrEmpty(text) || !isDouble || val1 < _paramsRange[name1].Min || val1 > _paramsRange[name1].Max)
+                    if (string.IsNullOrEmpty(text) || !isDouble || val1 < _paramsRange[paramName].Min || val1 > _paramsRange[paramName].Max)
                     {
-                        UiMethod.SetControlVisible(lbl1, true);
-                        lbl1.Visible = true;
+                        UiMethod.SetControlVisible(redLabel, true);
+                        redLabel.Visible = true;
                         // All parameters are still checked after the first failure, so every
                         // out-of-range field gets its red mark.
                         if (ret)
@@ -1143,7 +1139,7 @@ namespace telreZo
                     }
                     else
                     {
-                        UiMethod.SetControlVisible(lbl1, false);
+                        UiMethod.SetControlVisible(redLabel, false);
                     }
                 }
             }
