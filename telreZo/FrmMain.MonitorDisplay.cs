@@ -119,7 +119,7 @@ namespace telreZo
                             if (rowMaxCount <= 5)
                             { maxRowHeigth = 171 / (int)rowMaxCount + ((171 % rowMaxCount) > 0 ? 1 : 0); }
                             // This is each row's share in percent. For example, 4 rows give 25.
-                            float bili2 = (1 / rowMaxCount) * 100;
+                            float rowPercent = (1 / rowMaxCount) * 100;
                             tableLayoutPanelSetting(maxRowHeigth, rowMaxCount);
                             for (int i = 1; i <= _analogTempCount; i++)
                             {
@@ -150,7 +150,7 @@ namespace telreZo
                                 lblTempNo.Margin = new System.Windows.Forms.Padding(0);
                                 lblTempNo.Anchor = System.Windows.Forms.AnchorStyles.Right;
                                 lblTempNo.AutoSize = true;
-                                txtTemp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+                                txtTemp.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
                                 txtTemp.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
                                 txtTemp.ReadOnly = true;
                                 txtTemp.Size = new System.Drawing.Size(77, 23);
@@ -158,25 +158,25 @@ namespace telreZo
 
                                 System.Windows.Forms.Label lblTempC = new System.Windows.Forms.Label() { Anchor = System.Windows.Forms.AnchorStyles.Left, AutoSize = true, Margin = new System.Windows.Forms.Padding(0, 0, 3, 0), Size = new System.Drawing.Size(21, 14), Text = "℃" };
 
-                                int itmpColumn;
+                                int column;
                                 // Odd-numbered sensors start a new row at column 1. Even-numbered
                                 // ones share that row at column 5. Each sensor uses three columns:
                                 // label, value and the ℃ unit. Every row after the first adds
                                 // height to the panel.
                                 if (i % 2 == 0)
                                 {
-                                    itmpColumn = 5;
+                                    column = 5;
                                 }
                                 else
                                 {
-                                    itmpColumn = 1;
+                                    column = 1;
                                     tableRowNo++;
                                     if (tableRowNo > 0)
-                                    { tableLayoutPanelHeigthAdd(maxRowHeigth, bili2); }
+                                    { tableLayoutPanelHeigthAdd(maxRowHeigth, rowPercent); }
                                 }
-                                TableLayoutPanelAddChild(tableLayoutPanel2, lblTempNo, itmpColumn++, tableRowNo);
-                                TableLayoutPanelAddChild(tableLayoutPanel2, txtTemp, itmpColumn++, tableRowNo);
-                                TableLayoutPanelAddChild(tableLayoutPanel2, lblTempC, itmpColumn, tableRowNo);
+                                TableLayoutPanelAddChild(tableLayoutPanel2, lblTempNo, column++, tableRowNo);
+                                TableLayoutPanelAddChild(tableLayoutPanel2, txtTemp, column++, tableRowNo);
+                                TableLayoutPanelAddChild(tableLayoutPanel2, lblTempC, column, tableRowNo);
                             }
                         }
                     }
@@ -215,18 +215,15 @@ namespace telreZo
                     {
                         // The difference is the highest cell voltage minus the lowest. When only
                         // one extreme is known, the missing one counts as 0.
-                        double voltDiffTemp = monitorInfoTemp.MaxAnalogVolt.Value.Value - monitorInfoTemp.MinAnalogVolt.Value.Value;
-                        UiMethod.SetControlText(txtVoltDiff, voltDiffTemp + "");
+                        UiMethod.SetControlText(txtVoltDiff, monitorInfoTemp.MaxAnalogVolt.Value.Value - monitorInfoTemp.MinAnalogVolt.Value.Value + "");
                     }
                     else if (monitorInfoTemp.MaxAnalogVolt != null)
                     {
-                        double voltDiffTemp = monitorInfoTemp.MaxAnalogVolt.Value.Value;
-                        UiMethod.SetControlText(txtVoltDiff, voltDiffTemp + "");
+                        UiMethod.SetControlText(txtVoltDiff, monitorInfoTemp.MaxAnalogVolt.Value.Value + "");
                     }
                     else if (monitorInfoTemp.MinAnalogVolt != null)
                     {
-                        double voltDiffTemp = 0 - monitorInfoTemp.MinAnalogVolt.Value.Value;
-                        UiMethod.SetControlText(txtVoltDiff, voltDiffTemp + "");
+                        UiMethod.SetControlText(txtVoltDiff, 0 - monitorInfoTemp.MinAnalogVolt.Value.Value + "");
                     }
                     else
                     {
@@ -240,7 +237,7 @@ namespace telreZo
                         // Raw temperatures are in tenths of a kelvin with 2730 as zero. For
                         // example, 2980 gives (2980 - 2730) * 0.1 = 25.0 ℃. The output always uses
                         // the US format, so the decimal point stays a dot.
-                        string strtemp = ((monitorInfoTemp.AnalogPackNinfo.TempDic[i] - 2730d) * 0.1).ToString("f1", UiMethod.FormatAsUS);
+                        string tempText = ((monitorInfoTemp.AnalogPackNinfo.TempDic[i] - 2730d) * 0.1).ToString("f1", UiMethod.FormatAsUS);
                         // This mapping must match the names given when the layout was built:
                         // second-to-last is temp_MOS and last is temp_Env.
                         if (i == monitorInfoTemp.AnalogPackNinfo.TempCount - 1 && _hasMosTemp)
@@ -249,7 +246,7 @@ namespace telreZo
                             Control[] tbox = tableLayoutPanel2.Controls.Find(tempKey, false);
                             if (tbox.Length > 0)
                             {
-                                UiMethod.SetControlText(tbox[0], strtemp);
+                                UiMethod.SetControlText(tbox[0], tempText);
                             }
                             continue;
                         }
@@ -259,7 +256,7 @@ namespace telreZo
                             Control[] tbox = tableLayoutPanel2.Controls.Find(tempKey, false);
                             if (tbox.Length > 0)
                             {
-                                UiMethod.SetControlText(tbox[0], strtemp);
+                                UiMethod.SetControlText(tbox[0], tempText);
                             }
                             continue;
                         }
@@ -268,7 +265,7 @@ namespace telreZo
                         Control[] temptbox = tableLayoutPanel2.Controls.Find(tempKey, false);
                         if (temptbox.Length > 0)
                         {
-                            UiMethod.SetControlText(temptbox[0], strtemp);
+                            UiMethod.SetControlText(temptbox[0], tempText);
                         }
                     }
 
@@ -322,7 +319,7 @@ namespace telreZo
                     }
 
                     // Total voltage is in mV. For example, 52800 gives 52.800.
-                    UiMethod.SetControlText(txtVolt, monitorInfoTemp.AnalogPackNinfo.TotalVolt == null ? "" : ((double)monitorInfoTemp.AnalogPackNinfo.TotalVolt.Value * 0.001).ToString("f3", UiMethod.FormatAsUS));
+                    UiMethod.SetControlText(txtVolt, monitorInfoTemp.AnalogPackNinfo.TotalVolt == null ? "" : (monitorInfoTemp.AnalogPackNinfo.TotalVolt.Value * 0.001).ToString("f3", UiMethod.FormatAsUS));
 
                     UiMethod.SetControlText(txtRemain, monitorInfoTemp.AnalogPackNinfo.RemainingCapacity + "");
                     UiMethod.SetControlText(txtFull, monitorInfoTemp.AnalogPackNinfo.FullyCapacity + "");
@@ -379,8 +376,7 @@ namespace telreZo
                 // from a larger pack do not remain.
                 for (int i = cellNumb + 1; i <= 16; i++)
                 {
-                    string cellTemp = "cell_TextBox" + i;
-                    Control[] tbox = tableLayoutPanel3.Controls.Find(cellTemp, false);
+                    Control[] tbox = tableLayoutPanel3.Controls.Find("cell_TextBox" + i, false);
                     if (tbox.Length > 0)
                     {
                         UiMethod.SetControlBackColor(tbox[0], Color.White);
@@ -400,7 +396,7 @@ namespace telreZo
                 }
                 for (int i = 1; i <= monitorInfoTemp.AlarmPackNinfo.TempAlarmDic.Count; i++)
                 {
-                    string strTemp = "temp_TextBox" + i;
+                    string boxName = "temp_TextBox" + i;
 
                     // As with the readings, the last two alarm entries belong to the MOS and
                     // environment boxes when a MOS sensor is present.
@@ -408,15 +404,15 @@ namespace telreZo
                     {
                         if (i == monitorInfoTemp.AlarmPackNinfo.TempAlarmDic.Count - 1)
                         {
-                            strTemp = "temp_MOS";
+                            boxName = "temp_MOS";
                         }
                         else if (i == monitorInfoTemp.AlarmPackNinfo.TempAlarmDic.Count)
                         {
-                            strTemp = "temp_Env";
+                            boxName = "temp_Env";
                         }
                     }
 
-                    Control[] tbox = tableLayoutPanel2.Controls.Find(strTemp, true);
+                    Control[] tbox = tableLayoutPanel2.Controls.Find(boxName, true);
                     if (tbox.Length > 0)
                     {
                         TextBox txtTemp = (TextBox)tbox[0];
@@ -478,20 +474,20 @@ namespace telreZo
                 else
                 {
                     //设备状态标识   
-                    string str = string.IsNullOrEmpty(monitorInfoTemp.AlarmPackNinfo.AlarmState) ? strNoneProtect : monitorInfoTemp.AlarmPackNinfo.AlarmState;
-                    UiMethod.SetControlText(txtWarnig, str);
-                    string str2 = "";
+                    string alarmText = string.IsNullOrEmpty(monitorInfoTemp.AlarmPackNinfo.AlarmState) ? strNoneProtect : monitorInfoTemp.AlarmPackNinfo.AlarmState;
+                    UiMethod.SetControlText(txtWarnig, alarmText);
+                    string protectText = "";
                     if (!string.IsNullOrEmpty(monitorInfoTemp.AlarmPackNinfo.ProtectStr))
                     {
                         // The "fully" item is removed from the protection text, both with and
                         // without its leading comma. The full-charge state has its own indicator
                         // from bit 0x80 of Status2.
-                        str2 = monitorInfoTemp.AlarmPackNinfo.ProtectStr.Replace("," + LanguagePack.GetLanguageText(173.1, "fully"), "");
-                        str2 = str2.Replace(LanguagePack.GetLanguageText(173.1, "fully"), "");
+                        protectText = monitorInfoTemp.AlarmPackNinfo.ProtectStr.Replace("," + LanguagePack.GetLanguageText(173.1, "fully"), "");
+                        protectText = protectText.Replace(LanguagePack.GetLanguageText(173.1, "fully"), "");
                     }
                     // An empty text shows the localized "none" text instead of a blank box.
-                    str2 = string.IsNullOrEmpty(str2) ? strNoneProtect : str2;
-                    UiMethod.SetControlText(txtProtected, str2);
+                    protectText = string.IsNullOrEmpty(protectText) ? strNoneProtect : protectText;
+                    UiMethod.SetControlText(txtProtected, protectText);
 
                     string strFault = string.IsNullOrEmpty(monitorInfoTemp.AlarmPackNinfo.FaultStr) ? strNoneProtect : monitorInfoTemp.AlarmPackNinfo.FaultStr;
                     UiMethod.SetControlText(txtFault, strFault);
@@ -668,7 +664,7 @@ namespace telreZo
                     // Current is divided by 100 to give amperes, voltage by 1000 to give volts,
                     // and capacities by 1000. All are formatted with a dot for the decimal point.
                     validRow[603] = dtValid.AnalogPackNinfo.ElectricCurrent == null ? "" : (dtValid.AnalogPackNinfo.ElectricCurrent.Value / 100d).ToString("f2", UiMethod.FormatAsUS);
-                    validRow[604] = dtValid.AnalogPackNinfo.TotalVolt == null ? "" : ((double)dtValid.AnalogPackNinfo.TotalVolt.Value / 1000d).ToString("f3", UiMethod.FormatAsUS);
+                    validRow[604] = dtValid.AnalogPackNinfo.TotalVolt == null ? "" : (dtValid.AnalogPackNinfo.TotalVolt.Value / 1000d).ToString("f3", UiMethod.FormatAsUS);
                     validRow[605] = dtValid.AnalogPackNinfo.RemainingCapacity == null ? "" : (dtValid.AnalogPackNinfo.RemainingCapacity.Value / 1000d).ToString("f3", UiMethod.FormatAsUS);
                     validRow[606] = dtValid.AnalogPackNinfo.FullyCapacity == null ? "" : (dtValid.AnalogPackNinfo.FullyCapacity.Value / 1000d).ToString("f3", UiMethod.FormatAsUS);
                     validRow[607] = dtValid.MaxAnalogVolt == null ? "" : dtValid.MaxAnalogVolt.Value.Value + "";
@@ -693,7 +689,7 @@ namespace telreZo
 
                     for (int i = 1; i <= dtValid.AnalogPackNinfo.TempCount; i++)
                     {
-                        string strTempTemp = ((dtValid.AnalogPackNinfo.TempDic[i] - 2730) / 10d).ToString("f1", UiMethod.FormatAsUS);
+                        string tempText = ((dtValid.AnalogPackNinfo.TempDic[i] - 2730) / 10d).ToString("f1", UiMethod.FormatAsUS);
 
                         // The MOS and environment temperatures always go to keys 646 and 647,
                         // whatever the sensor count.
@@ -701,14 +697,14 @@ namespace telreZo
                         {
                             if (!validRow.ContainsKey(646))
                             { validRow.Add(646, ""); }
-                            validRow[646] = strTempTemp;
+                            validRow[646] = tempText;
                             continue;
                         }
                         if (i == dtValid.AnalogPackNinfo.TempCount && _hasMosTemp)
                         {
                             if (!validRow.ContainsKey(647))
                             { validRow.Add(647, ""); }
-                            validRow[647] = strTempTemp;
+                            validRow[647] = tempText;
                             continue;
                         }
 
@@ -754,8 +750,7 @@ namespace telreZo
                     foreach (var item1 in validRowList)
                     {
                         //插入监控界面数据行
-                        Dictionary<double, string> temp = item1;
-                        _realRowsToListViewQue.Enqueue(temp);
+                        _realRowsToListViewQue.Enqueue(item1);
                     }
                 }
             }
@@ -767,8 +762,7 @@ namespace telreZo
                     foreach (var item2 in validRowList)
                     {
                         //插入数据行
-                        Dictionary<double, string> temp = item2;
-                        _realRowsToDataBaseQue.Enqueue(temp);
+                        _realRowsToDataBaseQue.Enqueue(item2);
                     }
                 }
             }
