@@ -109,13 +109,13 @@ namespace telreZo
 						var startRow = (gridvwRealData.RowCount - rows.Count - 1);
 						var endRow = (gridvwRealData.RowCount - 1);
 						for (var rowIndex = startRow + 1; rowIndex <= endRow; rowIndex++) {
-							var lastColIndex = (rowIndex - 1);
+							var prevRowIndex = (rowIndex - 1);
 							// 仅是一个批量写入中的组成才显示 红色，粗体
-							string cstrrowIndex = "" + gridvwRealData.Rows[rowIndex].Cells[1].Value;
-							string cstrlastColIndex = "" + gridvwRealData.Rows[lastColIndex].Cells[1].Value;
+							string packNoText = "" + gridvwRealData.Rows[rowIndex].Cells[1].Value;
+							string prevPackNoText = "" + gridvwRealData.Rows[prevRowIndex].Cells[1].Value;
 							// Rows with a different value in column 1 belong to another group and
 							// keep their existing style.
-							if (cstrrowIndex != cstrlastColIndex) {
+							if (packNoText != prevPackNoText) {
 								continue;
 							}
 
@@ -136,7 +136,7 @@ namespace telreZo
 								if (!double.TryParse("" + gridvwRealData.Rows[rowIndex].Cells[colIndex].Value, out val0))
 									continue;
 								double val1;
-								if (!double.TryParse("" + gridvwRealData.Rows[lastColIndex].Cells[colIndex].Value, out val1))
+								if (!double.TryParse("" + gridvwRealData.Rows[prevRowIndex].Cells[colIndex].Value, out val1))
 									continue;
 								if (Math.Abs(val0 - val1) > 2) {
 									hasDiffGt2 = true;
