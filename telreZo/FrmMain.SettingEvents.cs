@@ -210,9 +210,7 @@ namespace telreZo
                 WaitingShowThenClose(ImgType.Warning, "请输入6个字符");
                 return;
             }
-            string pwd = "+";
-            string text = txtExcelPwd.Text;
-            pwd = pwd = UiMethod.GetExcelPwd(text);
+            string pwd = UiMethod.GetExcelPwd(txtExcelPwd.Text);
             // The derived password replaces the input in the same box.
             txtExcelPwd.Text = pwd;
         }
