@@ -60,8 +60,7 @@ namespace telreZo
                 // Spaces are removed before the lookup, so the padding added above plays no part
                 // in the duplicate check. The check is also tied to the version text in
                 // lblVersion.
-                bool blnResult = helper.IsSnExist(packSN.Replace(" ", ""),version,SN_Type.PackSN);
-                if (blnResult)
+                if (helper.IsSnExist(packSN.Replace(" ", ""),version,SN_Type.PackSN))
                 {
                     WaitingShowThenClose(ImgType.informaction, LanguagePack.GetLanguageText(669, "条形码已经被使用过。"), 1200);
                     txtPksn.Focus();
@@ -132,8 +131,7 @@ namespace telreZo
                 return;
             }
             setting.StoreInfoMaxCount = tempValue;
-            bool blnResult = dal.CommSetting(setting);
-            if (blnResult)
+            if (dal.CommSetting(setting))
             {
                 // On success the settings are reloaded from storage before the reset flags below
                 // are set.
@@ -355,8 +353,7 @@ namespace telreZo
                 FilterIndex = 1,
                 FileName = fileName + " 界面实时数据"
             };
-            DialogResult result = diaSave.ShowDialog();
-            if (result != DialogResult.OK)
+            if (diaSave.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -398,8 +395,7 @@ namespace telreZo
                                                   LanguagePack.GetLanguageText(33, "温度需压/N个"),
                                                   LanguagePack.GetLanguageText(664.30, "Sense需压/N个"));
                 // ExportToExcel returning null counts as a failed export.
-                object oValue = fileInfo;
-                if (oValue == null)
+                if (fileInfo == null)
                 {
                     WaitingShowThenClose(ImgType.wrong,
                                          LanguagePack.GetLanguageText(65, "操作失败。"), 500);
@@ -638,11 +634,9 @@ namespace telreZo
                                           LanguagePack.GetLanguageText(303,
                                                                        "表删除后将无法恢复，确定要删除吗？")
                                   };
-            DialogResult dr = frmAsk.ShowDialog(this);
-            if (dr != DialogResult.OK) return;
+            if (frmAsk.ShowDialog(this) != DialogResult.OK) return;
             var dal = new PaceDbHelper(null);
-            bool blnResult =dal.DeleteTableName(tablesName);
-            if (blnResult)
+            if (dal.DeleteTableName(tablesName))
             {
                 if (lstTableNames.Items.Count > 0)
                 {
@@ -827,12 +821,9 @@ namespace telreZo
         /// </summary>
         private void picLanguage_Click(object sender, EventArgs e)
         {
-            bool oldLogin = false;
-            oldLogin = User1Login;
+            bool oldLogin = User1Login;
             var frmChangeLanuage = new FrmChangeLanuage { LanguageName = LanguagePack.LanguageName };
-            string pwd = txt_AdminPwd.Text;
-            DialogResult result = frmChangeLanuage.ShowDialog();
-            if (result == DialogResult.OK)
+            if (frmChangeLanuage.ShowDialog() == DialogResult.OK)
             {
                 // Picking the language already in use does nothing.
                 if (LanguagePack.LanguageName == frmChangeLanuage.LanguageName) return;
