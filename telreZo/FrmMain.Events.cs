@@ -164,7 +164,7 @@ namespace telreZo
             // is left for the next refresh, not lost.
             if (RecAndSendQue.Count < 1) return;
             if (!_uiEnable) return;
-            var rets = new List<RecOrSend>();
+            var messages = new List<RecOrSend>();
             // Exactly the count read under the lock is dequeued, so producers wait only for the
             // dequeue and not for row building. Items queued after this point are picked up on the
             // next call.
@@ -173,28 +173,28 @@ namespace telreZo
                 int count = RecAndSendQue.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    rets.Add(RecAndSendQue.Dequeue());
+                    messages.Add(RecAndSendQue.Dequeue());
                 }
             }
-            var vals = new List<DataGridViewRow>();
-            foreach (RecOrSend ret in rets)
+            var rows = new List<DataGridViewRow>();
+            foreach (RecOrSend message in messages)
             {
                 var row = new DataGridViewRow();
                 row.CreateCells(grdRecAndSend);
-                row.Cells[0].Value = ret.TimeStr;
-                row.Cells[1].Value = "0x" + ret.Cid2.ToString("X2");
-                row.Cells[2].Value = "0x" + ret.PackIndex.ToString("X2");
-                row.Cells[3].Value = ret.Direction;
-                row.Cells[4].Value = ret.PurposeType.ToString();
-                row.Cells[5].Value = ret.OperationType;
-                row.Cells[6].Value = ret.DataHexStr;
-                row.Cells[7].Value = ret.DataAsciiStr;
+                row.Cells[0].Value = message.TimeStr;
+                row.Cells[1].Value = "0x" + message.Cid2.ToString("X2");
+                row.Cells[2].Value = "0x" + message.PackIndex.ToString("X2");
+                row.Cells[3].Value = message.Direction;
+                row.Cells[4].Value = message.PurposeType.ToString();
+                row.Cells[5].Value = message.OperationType;
+                row.Cells[6].Value = message.DataHexStr;
+                row.Cells[7].Value = message.DataAsciiStr;
                 // Inserting each row at index 0 reverses the batch, so the last message dequeued
                 // comes first. Together with InsertRange(0, ...) below, the newest traffic always
                 // sits at the top of the grid.
-                vals.Insert(0, row);
+                rows.Insert(0, row);
             }
-            UpdateGridViewData(grdRecAndSend, vals.ToArray());
+            UpdateGridViewData(grdRecAndSend, rows.ToArray());
         }
         private delegate void UpdateGridViewDataCallBack(DataGridView gridvw, DataGridViewRow[] rws);
 
@@ -250,25 +250,25 @@ namespace telreZo
             // DodgerBlue.
             if (cell.Style.Tag == null || cell.Style.Tag.ToString() == Color.Orange.ToString())
             {
-                int ret1 = 0;
-                int ret2 = 0;
+                int redCount = 0;
+                int blueCount = 0;
                 foreach (DataGridViewCell gvCell in row.Cells)
                 {
                     if (gvCell.Style.Tag != null)
                     {
                         if (gvCell.Style.Tag.ToString() == Color.Red.ToString())
                         {
-                            ret1++;
+                            redCount++;
                         }
                         else if (gvCell.Style.Tag.ToString() == Color.DodgerBlue.ToString())
                         {
-                            ret2++;
+                            blueCount++;
                         }
                     }
                 }
                 // The whole row turns Orange only while it has no Red or DodgerBlue cell yet.
                 // Cells that already carry a tag keep their own style.
-                if (ret1 < 1 && ret2 < 1)
+                if (redCount < 1 && blueCount < 1)
                 {
                     row.DefaultCellStyle = new DataGridViewCellStyle { ForeColor = Color.Orange, Font = new Font("宋体", 11, FontStyle.Bold), Tag = "Bold" };
                     foreach (DataGridViewCell gvCell in row.Cells)
@@ -284,26 +284,26 @@ namespace telreZo
                 // Red cells cannot be cleared by double-click.
                 if (cell.Style.Tag.ToString() == Color.Red.ToString()) return;
                 cell.Style = new DataGridViewCellStyle { ForeColor = Color.Black, Tag = null, Font = new Font("宋体", 11, FontStyle.Regular) };
-                int ret1 = 0;
-                int ret2 = 0;
+                int redCount = 0;
+                int blueCount = 0;
                 foreach (DataGridViewCell gvCell in row.Cells)
                 {
                     if (gvCell.Style.Tag != null)
                     {
                         if (gvCell.Style.Tag.ToString() == Color.Red.ToString())
                         {
-                            ret1++;
+                            redCount++;
                         }
                         else if (gvCell.Style.Tag.ToString() == Color.DodgerBlue.ToString())
                         {
-                            ret2++;
+                            blueCount++;
                         }
                     }
                 }
                 // The row stays highlighted while any Red or DodgerBlue cell remains. Only
                 // clearing the last one resets every cell in the row to plain black.
-                if (ret1 > 0) return;
-                if (ret2 > 0) return;
+                if (redCount > 0) return;
+                if (blueCount > 0) return;
                 row.DefaultCellStyle = new DataGridViewCellStyle { ForeColor = Color.Black, Font = new Font("宋体", 11, FontStyle.Regular), Tag = "Regular" };
                 foreach (DataGridViewCell gvCell in row.Cells)
                 {
@@ -464,7 +464,7 @@ namespace telreZo
         {
             try
             {
-                bool blnUserTool = true;
+                bool isToolStarted = true;
                 // The external screenshot tool under Config\Tools is preferred. The built-in
                 // capture runs only when that file is missing or fails to start.
                 string toolPath = Application.StartupPath + "\\Config\\Tools\\screenShot.exe";
@@ -476,14 +476,14 @@ namespace telreZo
                     }
                     catch
                     {
-                        blnUserTool = false;
+                        isToolStarted = false;
                     }
                 }
                 else
                 {
-                    blnUserTool = false;
+                    isToolStarted = false;
                 }
-                if (blnUserTool) return;
+                if (isToolStarted) return;
                 // A bitmap already on the clipboard is cleared before the screen is grabbed. Mono
                 // returns null for an empty clipboard.
                 IDataObject data = Clipboard.GetDataObject();
@@ -497,13 +497,13 @@ namespace telreZo
                 var img = new Bitmap(Screen.AllScreens[0].Bounds.Width, Screen.AllScreens[0].Bounds.Height);
                 using (Graphics g = Graphics.FromImage(img))
                     g.CopyFromScreen(new Point(0, 0), new Point(0, 0), new Size(Screen.AllScreens[0].Bounds.Width, Screen.AllScreens[0].Bounds.Height));
-                var cathForm = new Catch
+                var catchForm = new Catch
                                    {
                                        BackgroundImage = img,
                                        Text = LanguagePack.LanguageName.Contains("中文") ? " 截 图" : " Screenshot",
                                        mainFrm=this
                                    };
-                if (cathForm.ShowDialog() == DialogResult.OK)
+                if (catchForm.ShowDialog() == DialogResult.OK)
                 {
                     Show();
                 }
@@ -643,7 +643,7 @@ namespace telreZo
                     lstTableNames.SelectedIndex = 0;
                 }
                 // The table list is reloaded on a pool thread after the delete.
-                ThreadPool.QueueUserWorkItem(fuShow => LoadTableNameList());
+                ThreadPool.QueueUserWorkItem(state => LoadTableNameList());
 
                 WaitingShowThenClose(ImgType.ok, LanguagePack.GetLanguageText(59, "操作成功。"), 500);
             }
@@ -830,7 +830,7 @@ namespace telreZo
                 // Without a prior login, admin status is set to User before the language message
                 // is sent.
                 if (!oldLogin) { SetAdminStatus(UserType.User); }
-                ThreadPool.QueueUserWorkItem(wake =>
+                ThreadPool.QueueUserWorkItem(state =>
                 {
                     // The language message is sent from a pool thread so the serial exchange does
                     // not hold up the form.
