@@ -26,8 +26,8 @@ namespace telreZo
             // an empty or non-numeric box, and nothing in this method catches that.
             if (!IsRangePass())
             {
-                var lang = "(*)" + LanguagePack.GetLanguageText(504.1, "信息不能为空");
-                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 1000);
+                var msg = "(*)" + LanguagePack.GetLanguageText(504.1, "信息不能为空");
+                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 1000);
                 return;
             }
 
@@ -581,7 +581,7 @@ namespace telreZo
         {
             if (_isManualRequesting) return;
 
-            var lang = "";
+            var msg = "";
 
             // The dictionary indexer throws if this key is absent from the loaded config.
             var paramRange = _dicconfig["VoltageReference"];
@@ -595,8 +595,8 @@ namespace telreZo
                 // anything outside 0..65535 would be truncated if the config allowed it.
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                    msg = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
                     return;
                 }
 
@@ -619,8 +619,8 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                msg = string.Format(LanguagePack.GetLanguageText(514.0, "电压基准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
             }
 
         }
@@ -632,7 +632,7 @@ namespace telreZo
         {
             if (_isManualRequesting) return;
 
-            var lang = "";
+            var msg = "";
 
             var paramRange = _dicconfig["TotalVoltage"];
 
@@ -642,8 +642,8 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(513.1, "总电压范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                    msg = string.Format(LanguagePack.GetLanguageText(513.1, "总电压范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
                     return;
                 }
 
@@ -664,8 +664,8 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(513.1, "总电压范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                msg = string.Format(LanguagePack.GetLanguageText(513.1, "总电压范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
             }
         }
         #endregion
@@ -701,7 +701,7 @@ namespace telreZo
         {
             if (_isManualRequesting) return;
 
-            var lang = "";
+            var msg = "";
 
             var paramRange = _dicconfig["ChgCurrent"];
 
@@ -712,8 +712,8 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(512.1, "充电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                    msg = string.Format(LanguagePack.GetLanguageText(512.1, "充电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
                     return;
                 }
 
@@ -735,8 +735,8 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(512.1, "充电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                msg = string.Format(LanguagePack.GetLanguageText(512.1, "充电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
             }
         }
         #endregion
@@ -746,7 +746,7 @@ namespace telreZo
         {
             if (_isManualRequesting) return;
 
-            var lang = "";
+            var msg = "";
 
             //---  HDsgCurrent 放电电流
             var paramRange = _dicconfig["HDsgCurrent"];
@@ -756,8 +756,8 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(511.1, "数值范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                    msg = string.Format(LanguagePack.GetLanguageText(511.1, "数值范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
                     return;
                 }
 
@@ -781,8 +781,8 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(511.1, "数值范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                msg = string.Format(LanguagePack.GetLanguageText(511.1, "数值范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
             }
         }
         #endregion
@@ -792,7 +792,7 @@ namespace telreZo
         {
             if (_isManualRequesting) return;
 
-            var lang = "";
+            var msg = "";
 
             // This is the low-current range key, kept separate from HDsgCurrent so the two can
             // have different limits.
@@ -803,8 +803,8 @@ namespace telreZo
             {
                 if (par > paramRange.Max || par < paramRange.Min)
                 {
-                    lang = string.Format(LanguagePack.GetLanguageText(510.1, "放电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                    msg = string.Format(LanguagePack.GetLanguageText(510.1, "放电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                    WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
                     return;
                 }
 
@@ -826,8 +826,8 @@ namespace telreZo
             }
             else
             {
-                lang = string.Format(LanguagePack.GetLanguageText(510.1, "放电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
-                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, lang, 500);
+                msg = string.Format(LanguagePack.GetLanguageText(510.1, "放电电流校准范围：{0}~{1}"), paramRange.Min, paramRange.Max);
+                WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, msg, 500);
             }
         }
         #endregion
@@ -838,9 +838,9 @@ namespace telreZo
 
             if (_isManualRequesting) return;
 
-            bool isOkCurrent = false,
-                isOkTime = false,
-                isOkCount = false;
+            bool isDesignOk = false,
+                isRemainOk = false,
+                isFullOk = false;
 
             // Layout: [0..1] remaining, [2..3] full, [4..5] design. Each value is stored as mAh /
             // 10, big-endian.
@@ -854,10 +854,10 @@ namespace telreZo
             // reopening the form.
             this.lblDesignMsg.Text = string.Format("{0}~{1}mAH", paramRange.Min, paramRange.Max);
 
-            uint par;
+            uint designCapacity;
             // All three fields are checked before any of them is rejected. Each one shows or hides
             // its own hint, so every bad field is flagged in one click.
-            if (!uint.TryParse(textBox8.Text, out par) || par > paramRange.Max || par < paramRange.Min)
+            if (!uint.TryParse(textBox8.Text, out designCapacity) || designCapacity > paramRange.Max || designCapacity < paramRange.Min)
             {
                 this.lblDesignMsg.Visible = true;
             }
@@ -866,46 +866,46 @@ namespace telreZo
                 this.lblDesignMsg.Visible = false;
                 // Example: 20000 mAh is sent as 2000 = 0x07, 0xD0. Remainders under 10 mAh are
                 // dropped, and values of 655360 or more wrap.
-                infoBytes[4] = (byte)((par / 10) >> 8);
-                infoBytes[5] = (byte)(par / 10);
-                isOkCurrent = true;
+                infoBytes[4] = (byte)((designCapacity / 10) >> 8);
+                infoBytes[5] = (byte)(designCapacity / 10);
+                isDesignOk = true;
             }
 
             //剩余容量
             paramRange = _dicconfig["RemainCapacity"];
             this.lblRemainMsg.Text = string.Format("{0}~{1}mAH", paramRange.Min, paramRange.Max);
-            uint par2;
-            if (!uint.TryParse(textBox71.Text, out par2) || par2 > paramRange.Max || par2 < paramRange.Min)
+            uint remainCapacity;
+            if (!uint.TryParse(textBox71.Text, out remainCapacity) || remainCapacity > paramRange.Max || remainCapacity < paramRange.Min)
             {
                 this.lblRemainMsg.Visible = true;
             }
             else
             {
                 this.lblRemainMsg.Visible = false;
-                infoBytes[0] = (byte)((par2 / 10) >> 8);
-                infoBytes[1] = (byte)(par2 / 10);
-                isOkTime = true;
+                infoBytes[0] = (byte)((remainCapacity / 10) >> 8);
+                infoBytes[1] = (byte)(remainCapacity / 10);
+                isRemainOk = true;
             }
 
             //满电容量
             paramRange = _dicconfig["TotalCapacity"];
             this.lblFullMsg.Text = string.Format("{0}~{1}mAH", paramRange.Min, paramRange.Max);
-            uint par3;
-            if (!uint.TryParse(textBox70.Text, out par3) || par3 > paramRange.Max || par3 < paramRange.Min)
+            uint fullCapacity;
+            if (!uint.TryParse(textBox70.Text, out fullCapacity) || fullCapacity > paramRange.Max || fullCapacity < paramRange.Min)
             {
                 this.lblFullMsg.Visible = true;
             }
             else
             {
                 this.lblFullMsg.Visible = false;
-                infoBytes[2] = (byte)((par3 / 10) >> 8);
-                infoBytes[3] = (byte)(par3 / 10);
-                isOkCount = true;
+                infoBytes[2] = (byte)((fullCapacity / 10) >> 8);
+                infoBytes[3] = (byte)(fullCapacity / 10);
+                isFullOk = true;
             }
 
-            // The flag names do not match the fields they track. Each flag marks one field as
+            // Each flag marks one field as
             // valid, and all three must be set before anything is written.
-            if (!isOkCurrent || !isOkCount || !isOkTime)
+            if (!isDesignOk || !isFullOk || !isRemainOk)
             {
                 WaitingShowThenClose(ZenriRen.EnumObj.ImgType.Error, LanguagePack.GetLanguageText(651.15, "操作失败：输入错误"), 1200);
                 return;
