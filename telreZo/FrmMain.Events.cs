@@ -121,16 +121,16 @@ namespace telreZo
                                   IsVoltGroupShow = chkIsVoltGroupShow.Checked ? 1 : 0,
                                   IsIpShow = chkIP.Checked?1:0 
                               };
-            ushort tempValue;
+            ushort storeMaxCount;
             // An empty or non-numeric entry, a number outside 0..65535 or 0 is rejected: the
             // stored-record range check needs 1..65535.
-            if (!ushort.TryParse(txtStoreMaxInput.Text, out tempValue) || tempValue == 0)
+            if (!ushort.TryParse(txtStoreMaxInput.Text, out storeMaxCount) || storeMaxCount == 0)
             {
                 WaitingShowThenClose(ImgType.warning, LanguagePack.GetLanguageText(651.15, "输入有误"), 500);
                 IsSettingSaving = false;
                 return;
             }
-            setting.StoreInfoMaxCount = tempValue;
+            setting.StoreInfoMaxCount = storeMaxCount;
             if (dal.CommSetting(setting))
             {
                 // On success the settings are reloaded from storage before the reset flags below
