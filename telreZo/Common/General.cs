@@ -64,8 +64,7 @@ namespace telreZo.Common
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(fileName);
                 var notFound = new List<string>();
-                XmlNodeList childNode = xmldoc.SelectNodes("//Param");
-                foreach (XmlNode node in childNode)
+                foreach (XmlNode node in xmldoc.SelectNodes("//Param"))
                 {
                     var index = node.Attributes == null ? null : node.Attributes["Index"];
                     if (index == null || !form.SetParamComboBoxByName("parameterText_" + index.Value, node.InnerText))

@@ -269,10 +269,9 @@ namespace PaceDaL
         {
             try
             {
-                object ret = SqliteDb.ExecuteScalar(
+                return Convert.ToInt64(SqliteDb.ExecuteScalar(
                     "SELECT COUNT(*) FROM SnRecord WHERE Sn = @sn AND Version = @version AND SnType = @type",
-                    "@sn", sn ?? "", "@version", version ?? "", "@type", (int)type);
-                return Convert.ToInt64(ret) > 0;
+                    "@sn", sn ?? "", "@version", version ?? "", "@type", (int)type)) > 0;
             }
             catch (Exception)
             {
@@ -295,11 +294,10 @@ namespace PaceDaL
         {
             try
             {
-                int n = SqliteDb.ExecuteNonQuery(
+                return SqliteDb.ExecuteNonQuery(
                     "INSERT INTO SnRecord (MacId, Sn, Version, SnType, Operation, CreateTime) VALUES (@mac, @sn, @version, @type, @op, @time)",
                     "@mac", macId ?? "", "@sn", sn ?? "", "@version", version ?? "", "@type", (int)type,
-                    "@op", op.ToString(), "@time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-                return n > 0;
+                    "@op", op.ToString(), "@time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)) > 0;
             }
             catch (Exception)
             {

@@ -40,10 +40,9 @@ namespace PaceDaL
             if (p == null || p.Interval <= 0 || p.Min > p.Max) return false;
             try
             {
-                int n = SqliteDb.ExecuteNonQuery(
+                return SqliteDb.ExecuteNonQuery(
                     "UPDATE ParamSetting SET Min = @min, Max = @max, Interval = @interval, DefaultValue = @def WHERE ParamName = @name",
-                    "@min", p.Min, "@max", p.Max, "@interval", p.Interval, "@def", p.DefaultValue, "@name", p.ParamName);
-                return n > 0;
+                    "@min", p.Min, "@max", p.Max, "@interval", p.Interval, "@def", p.DefaultValue, "@name", p.ParamName) > 0;
             }
             catch (Exception)
             {
