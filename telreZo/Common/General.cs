@@ -29,12 +29,12 @@ namespace telreZo.Common
                     {
                         continue;
                     }
-                    XmlElement noteuser = currentXML.CreateElement("Param");
-                    noteuser.InnerText = UiMethod.GetComboxSelectedItem(param.ComboBox);
+                    XmlElement paramElement = currentXML.CreateElement("Param");
+                    paramElement.InnerText = UiMethod.GetComboxSelectedItem(param.ComboBox);
                     //Index 去掉 "parameterText_" 前缀，导入时再加上
-                    noteuser.SetAttribute("Index", param.ComboBox.Name.Replace("parameterText_", ""));
-                    noteuser.SetAttribute("Name", UiMethod.GetControlText(param.Label));
-                    root.AppendChild(noteuser);
+                    paramElement.SetAttribute("Index", param.ComboBox.Name.Replace("parameterText_", ""));
+                    paramElement.SetAttribute("Name", UiMethod.GetControlText(param.Label));
+                    root.AppendChild(paramElement);
                 }
                 currentXML.Save(fileName);
             }
@@ -46,12 +46,12 @@ namespace telreZo.Common
 
         /// <summary>
         /// 读取 XML 写到参数页的 "parameterText_" + Index 下拉框；
-        /// error = 读取失败，error2 = 没有找到控件的参数；都为空表示成功
+        /// error = 读取失败，notFoundError = 没有找到控件的参数；都为空表示成功
         /// </summary>
-        public static void ParameterReadeFromXml(List<SystemParams> paramsControlList, string fileName, out string error, out string error2)
+        public static void ParameterReadeFromXml(List<SystemParams> paramsControlList, string fileName, out string error, out string notFoundError)
         {
             error = "";
-            error2 = "";
+            notFoundError = "";
             try
             {
                 FrmMain form = paramsControlList.Count > 0 ? paramsControlList[0].ComboBox.FindForm() as FrmMain : null;
@@ -74,7 +74,7 @@ namespace telreZo.Common
                 }
                 if (notFound.Count > 0)
                 {
-                    error2 = (LanguagePack.LanguageName.Contains("中文") ? "未找到参数：" : "Parameters not found: ") + string.Join(",", notFound);
+                    notFoundError = (LanguagePack.LanguageName.Contains("中文") ? "未找到参数：" : "Parameters not found: ") + string.Join(",", notFound);
                 }
             }
             catch (Exception ex)
