@@ -84,8 +84,7 @@ namespace telreZo
             // attempt, so the list in use is not changed underneath a session.
             if (m.Msg == 0x0219)//WM_DEVICECHANGE 设备变化消息
             {
-                IntPtr ip = m.WParam;
-                switch (ip.ToInt32())
+                switch (m.WParam.ToInt32())
                 {
                     case 0x8004://DBT_DEVICEREMOVECOMPLETE 拔出U盘或者硬盘
                         {
@@ -199,11 +198,11 @@ namespace telreZo
                 // Of the packs present among addresses 1..15, the most severe status is returned,
                 // in this order: Running, PortError, AddrSnError, OffLine, CommError, then
                 // Connect.
-                int comErr1 = 0;                                //电池包离线                                     
-                int comErr2 = 0;                                //超过0次的通讯错误                                                          
-                int comErr3 = 0;                                //串口问题导致超过0次的问题                                                    
-                int comErr4 = 0;                                //能确定是BMS的SN,地址不对                   
-                int comErr5 = 0;                                //提示运行中    
+                int offLineCount = 0;                                //电池包离线                                     
+                int commErrorCount = 0;                                //超过0次的通讯错误                                                          
+                int portErrorCount = 0;                                //串口问题导致超过0次的问题                                                    
+                int addrSnErrorCount = 0;                                //能确定是BMS的SN,地址不对                   
+                int runningCount = 0;                                //提示运行中    
 
                 for (int i = 1; i <= 15; i++)
                 {
@@ -220,29 +219,29 @@ namespace telreZo
                     switch (packinfo.CommStatus)
                     {
                         case Communication.Running:
-                            comErr5++;
+                            runningCount++;
                             break;
                         case Communication.OffLine:
-                            comErr1++;
+                            offLineCount++;
                             break;
                         case Communication.CommError:
-                            comErr2++;
+                            commErrorCount++;
                             break;
                         case Communication.PortError:
-                            comErr3++;
+                            portErrorCount++;
                             break;
                         case Communication.AddrSnError:
-                            comErr4++;
+                            addrSnErrorCount++;
                             break;
                     }
                 }
                 _prMsg = msg;
 
-                if (comErr5 > 0) return Communication.Running;
-                if (comErr3 > 0) return Communication.PortError;
-                if (comErr4 > 0) return Communication.AddrSnError;
-                if (comErr1 > 0) return Communication.OffLine;
-                if (comErr2 > 0) return Communication.CommError;
+                if (runningCount > 0) return Communication.Running;
+                if (portErrorCount > 0) return Communication.PortError;
+                if (addrSnErrorCount > 0) return Communication.AddrSnError;
+                if (offLineCount > 0) return Communication.OffLine;
+                if (commErrorCount > 0) return Communication.CommError;
                 else return Communication.Connect;
             }
         }
@@ -298,10 +297,10 @@ namespace telreZo
                 // lower three nibbles, and those lower twelve bits give the payload length. For
                 // example, if the length is 0x012, the nibble sum is 0+1+2 = 3, so the check
                 // nibble is (-3) & 0xF = 0xD and the field reads "D012".
-                ushort lenReverse = ushort.Parse(Encoding.ASCII.GetString(_surplusByte, 9, 4), NumberStyles.HexNumber);
+                ushort lengthField = ushort.Parse(Encoding.ASCII.GetString(_surplusByte, 9, 4), NumberStyles.HexNumber);
 
-                byte lenSumAscCheckSum = (byte)(lenReverse >> 12);
-                int lenSum = (lenReverse & 0x000F) + ((lenReverse & 0x00F0) >> 4) + ((lenReverse & 0x0F00) >> 8);
+                byte lenSumAscCheckSum = (byte)(lengthField >> 12);
+                int lenSum = (lengthField & 0x000F) + ((lengthField & 0x00F0) >> 4) + ((lengthField & 0x0F00) >> 8);
                 // This is the two's complement of the nibble sum, modulo 16. When the check nibble
                 // does not match, the method returns and keeps the buffered bytes. The bytes from
                 // the next read are then appended and the check runs again over the combined
@@ -311,7 +310,7 @@ namespace telreZo
                 if (lenSumAscCheckSum != lenSumAsc) { return; }
                 #endregion
 
-                int recDataLen = lenReverse & 0xfff;
+                int recDataLen = lengthField & 0xfff;
                 // A frame is 18 fixed bytes plus the payload. While the frame is still short, the
                 // method returns and the next DataReceived event appends more bytes.
                 if (_surplusByte.Length < 18 + recDataLen) return;
@@ -477,9 +476,9 @@ namespace telreZo
 
                 _serialPortFrmInfo.FirstByteRecStatus = RequestResult.Requesting;
                 _serialPortFrmInfo.ReqestStatus = RequestResult.Requesting;
-                byte[] DataSend = frmInfo.SendBytes();
+                byte[] sendBytes = frmInfo.SendBytes();
 
-                bms_SerialPort.Write(DataSend, 0, DataSend.Length);
+                bms_SerialPort.Write(sendBytes, 0, sendBytes.Length);
                 result = new ResponseInfo();
 
                 switch (frmInfo.OperationType)
@@ -504,7 +503,7 @@ namespace telreZo
                     {
                         Adr = frmInfo.Adr,
                         Cid2 = frmInfo.Cmd,
-                        AllSendBytes = DataSend,
+                        AllSendBytes = sendBytes,
                         OperationType = frmInfo.OperationType,
                         PurposeType = frmInfo.PurposeType,
                         Direction = "  ↓",
@@ -520,13 +519,13 @@ namespace telreZo
             }
             catch
             {
-                string notMachIntText = (LanguagePack.LanguageName ?? "").Contains("中文") ? "执行失败：当前串口没有发挥作用。" : "Failure: serial port doesn't work.";
+                string failureText = (LanguagePack.LanguageName ?? "").Contains("中文") ? "执行失败：当前串口没有发挥作用。" : "Failure: serial port doesn't work.";
                 // Any exception during the write or the wait ends up here and returns an Error
                 // result with a localized message. The request ends too, so WaitMonitorStop does
                 // not wait for it.
                 if (_serialPortFrmInfo != null) _serialPortFrmInfo.ReqestStatus = RequestResult.Error;
                 OpenWhenError();
-                return new ResponseInfo { Msg = notMachIntText, Result = RequestResult.Error };
+                return new ResponseInfo { Msg = failureText, Result = RequestResult.Error };
             }
         }
 
@@ -553,9 +552,7 @@ namespace telreZo
         /// <returns></returns>
         public ResponseInfo WaitFinishRec_Monitor()
         {
-            DateTime time1;
-            time1 = new DateTime();
-            time1 = DateTime.Now.AddMilliseconds(1200);
+            DateTime time1 = DateTime.Now.AddMilliseconds(1200);
             //  等待接收要在超时时间内接收完成
             while (_serialPortFrmInfo.FirstByteRecStatus == RequestResult.Requesting && DateTime.Now < time1)
             {
@@ -781,8 +778,7 @@ namespace telreZo
                     _isManualRequesting = true;
                     if (isShowMsg)
                     {
-                        string materialText = LanguagePack.GetLanguageText(592, "正在执行中，请稍候...");
-                        WaitingShow(ImgType.Process, materialText);
+                        WaitingShow(ImgType.Process, LanguagePack.GetLanguageText(592, "正在执行中，请稍候..."));
                     }
 
                     if (byButton != null)
@@ -863,8 +859,7 @@ namespace telreZo
             {
                 try
                 {
-                    string sd = LanguagePack.GetLanguageText(592, "正在执行中，请稍候...");
-                    WaitingShow(ImgType.Process, sd);
+                    WaitingShow(ImgType.Process, LanguagePack.GetLanguageText(592, "正在执行中，请稍候..."));
                     // There is a short pause after showing the wait dialog, before the port is
                     // used.
                     Thread.Sleep(100);
@@ -919,8 +914,7 @@ namespace telreZo
                 try
                 {
                     _isManualRequesting = true;
-                    string material = LanguagePack.GetLanguageText(592, "正在执行中，请稍候...");
-                    WaitingShow(ImgType.Process, material);
+                    WaitingShow(ImgType.Process, LanguagePack.GetLanguageText(592, "正在执行中，请稍候..."));
 
                     MonitorPause();
                     // The count is taken once at the start, so the loop dequeues exactly the
@@ -964,8 +958,7 @@ namespace telreZo
             }
             else
             {
-                string msgStr = LanguagePack.GetLanguageText(30, "请先打开串口");
-                WaitingShowThenClose(ImgType.Warning, msgStr, 500);
+                WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(30, "请先打开串口"), 500);
             }
         }
 
