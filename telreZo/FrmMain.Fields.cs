@@ -299,10 +299,10 @@ namespace telreZo
         /// </summary>
         private void setBmsPackSn(object state)
         {
-            FrameInfo pi = (FrameInfo)state;
-            if (!ManualSendCmd(btnPackSn, pi)) return;
+            FrameInfo frmInfo = (FrameInfo)state;
+            if (!ManualSendCmd(btnPackSn, frmInfo)) return;
             // 写入成功后记录（去掉空格，与 btnPackSn_Click 的查重相同），供"不重复"检查
-            new PaceDbHelper().SaveBmsSn(BmsConstant.MacId, pi.Msg.Replace(" ", ""), UiMethod.GetControlText(lblVersion), BmsOperation.厂内修改, SN_Type.PackSN);
+            new PaceDbHelper().SaveBmsSn(BmsConstant.MacId, frmInfo.Msg.Replace(" ", ""), UiMethod.GetControlText(lblVersion), BmsOperation.厂内修改, SN_Type.PackSN);
             if (IsAutoClearInput) UiMethod.SetControlText(txtPksn, "");
         }
 
@@ -445,9 +445,9 @@ namespace telreZo
         /// <summary>
         /// DataGridView 导出为 .xls
         /// </summary>
-        public void oldMethod(DataGridView mDataView, string FileName, string sheetName, bool isStorageData)
+        public void oldMethod(DataGridView mDataView, string fileName, string sheetName, bool isStorageData)
         {
-            new GridExcelExportTask { mDataView = mDataView, FileName = FileName, sheetName = sheetName, isStorageData = isStorageData, form = this }.Run(null);
+            new GridExcelExportTask { mDataView = mDataView, FileName = fileName, sheetName = sheetName, isStorageData = isStorageData, form = this }.Run(null);
         }
 
         #endregion
