@@ -157,7 +157,7 @@ namespace telreZo
             {
                 // The timer is one-shot and re-armed here after each tick, so ticks never overlap
                 // and the clock keeps running even when the body throws.
-                _clockTimer.Change(1000, -1);
+                _clockTimer.Change(1000, Timeout.Infinite);
             }
         }
 
@@ -367,16 +367,16 @@ namespace telreZo
 
         private void SetButtunsEnable(bool isEnable)
         {
-            List<string> childIndex = new List<string>() { "picLanguage", "tableLayoutPanel4", "tableLayoutPanel6", "tableLayoutPanel10", "tableLayoutPanel9", "tableLayoutPanel30", "tableLayoutPanelParamAll", "groupBox34", "tbpnlParamsAll", "tbpnlSysSetting" };
+            List<string> childNames = new List<string>() { "picLanguage", "tableLayoutPanel4", "tableLayoutPanel6", "tableLayoutPanel10", "tableLayoutPanel9", "tableLayoutPanel30", "tableLayoutPanelParamAll", "groupBox34", "tbpnlParamsAll", "tbpnlSysSetting" };
 
-            foreach (string index in childIndex)
+            foreach (string childName in childNames)
             {
                 // Names are searched recursively under tableLayoutPanelOut, and names with no
                 // match are skipped.
-                var child = tableLayoutPanelOut.Controls.Find(index, true);
-                if (child.Length > 0)
+                var matches = tableLayoutPanelOut.Controls.Find(childName, true);
+                if (matches.Length > 0)
                 {
-                    UiMethod.SetControlEnabled(child[0], isEnable);
+                    UiMethod.SetControlEnabled(matches[0], isEnable);
                 }
             }
 
@@ -450,9 +450,7 @@ namespace telreZo
                     {
                         // Items are formatted with the US culture so the decimal separator stays a
                         // dot whatever the system locale is.
-                        var paramVal = i.ToString(string.Format("f{0}", decimalCount), UiMethod.FormatAsUS);
-
-                        paramItems.Add(paramVal);
+                        paramItems.Add(i.ToString(string.Format("f{0}", decimalCount), UiMethod.FormatAsUS));
                     }
 
                     // The change handlers are detached while items are filled and the selection is
@@ -551,17 +549,13 @@ namespace telreZo
 
             // Each checkbox is ticked only when its app setting is exactly "1"; a missing key
             // leaves it unticked.
-            var autoWrite = ConfigurationManager.AppSettings["AutoWriteTime"];
-            chkBmsTimeAutoWrite.Checked = autoWrite == "1";
+            chkBmsTimeAutoWrite.Checked = ConfigurationManager.AppSettings["AutoWriteTime"] == "1";
 
-            var clearInput = ConfigurationManager.AppSettings["ClearInput"];
-            chkAutoClearInput.Checked = clearInput == "1";
+            chkAutoClearInput.Checked = ConfigurationManager.AppSettings["ClearInput"] == "1";
 
-            var bmsRepeat = ConfigurationManager.AppSettings["BmsNotRepeat"];
-            chkIsBmsNotRepeat.Checked = bmsRepeat == "1";
+            chkIsBmsNotRepeat.Checked = ConfigurationManager.AppSettings["BmsNotRepeat"] == "1";
 
-            var packSnRepeat = ConfigurationManager.AppSettings["PkSnNoRepeat"];
-            chkPackSnNoRepeat.Checked = packSnRepeat == "1";
+            chkPackSnNoRepeat.Checked = ConfigurationManager.AppSettings["PkSnNoRepeat"] == "1";
 
             chkRealDataToBottom.Checked = true;
             panel18.Paint += UiMethod.Panel_Paint;
@@ -777,8 +771,7 @@ namespace telreZo
         {
             try
             {
-                var exeFileName = Application.ExecutablePath;
-                var configuration = ConfigurationManager.OpenExeConfiguration(exeFileName);
+                var configuration = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
                 // A key missing from the app settings is added.
                 if (configuration.AppSettings.Settings[appSettingsKey] == null) configuration.AppSettings.Settings.Add(appSettingsKey, val);
                 else configuration.AppSettings.Settings[appSettingsKey].Value = val;
