@@ -187,8 +187,7 @@ namespace telreZo
             public bool isStorageData;
             public void Run(Object e)
             {
-                string msg = LanguagePack.GetLanguageText(592, "正在执行中，请稍候...", null);
-                form.WaitingShow(ImgType.UpArrow, msg);
+                form.WaitingShow(ImgType.UpArrow, LanguagePack.GetLanguageText(592, "正在执行中，请稍候...", null));
                 Thread.Sleep(500);
 
                 // HSSF writes the .xls format. A sheet holds at most 65,536 rows (header plus
@@ -254,9 +253,7 @@ namespace telreZo
                 {
                     // The header occupies row 0, so LastRowNum + 1 places the first grid row at 1
                     // and each later one directly below.
-                    int rowIndex = sheet.LastRowNum;
-                    int nowIndex = rowIndex + 1;
-                    IRow row = sheet.CreateRow(nowIndex);
+                    IRow row = sheet.CreateRow(sheet.LastRowNum + 1);
 
                     // A row is flagged when any column tagged 128, 130 or 131 has a non-empty
                     // value. The flag is set before any cell is written, so every cell in the row
@@ -291,7 +288,7 @@ namespace telreZo
 
                         // The factor 2.5 applies only to columns 7 to 9 when the UI language name
                         // contains "中文". Every other cell is measured at 1.
-                        float k = LanguagePack.LanguageName.Contains("中文") && j > 6 && j < 10 ? 2.5f : 1f; ;
+                        float k = LanguagePack.LanguageName.Contains("中文") && j > 6 && j < 10 ? 2.5f : 1f;
 
                         int length = Encoding.ASCII.GetBytes(string.Concat(rowValue)).Length;
                         length = length > 5 ? length : 5;
@@ -369,25 +366,25 @@ namespace telreZo
                             continue;
                         }
                         //创建子节点
-                        XmlNode noteuser = currentXML.CreateNode(XmlNodeType.Element, "Param", "");
-                        noteuser.InnerText = UiMethod.GetComboxSelectedItem(param.ComboBox);
+                        XmlNode paramNode = currentXML.CreateNode(XmlNodeType.Element, "Param", "");
+                        paramNode.InnerText = UiMethod.GetComboxSelectedItem(param.ComboBox);
 
-                        root.AppendChild(noteuser);
+                        root.AppendChild(paramNode);
                         //为元素添加属性
-                        XmlAttribute xe1 = currentXML.CreateAttribute("Index");
+                        XmlAttribute attribute = currentXML.CreateAttribute("Index");
                         // The "parameterText_" prefix is stripped here and added back on load.
                         // Combo box names must keep that prefix for the round trip. Example:
                         // "parameterText_12" is stored as Index "12".
-                        xe1.Value = param.ComboBox.Name.Replace("parameterText_", "");
-                        if (noteuser.Attributes != null)
+                        attribute.Value = param.ComboBox.Name.Replace("parameterText_", "");
+                        if (paramNode.Attributes != null)
                         {
-                            noteuser.Attributes.Append(xe1);
+                            paramNode.Attributes.Append(attribute);
 
                             // Name is written for readers of the file. Loading reads only Index
                             // and the element text.
-                            xe1 = currentXML.CreateAttribute("Name");
-                            xe1.Value = UiMethod.GetControlText(param.Label);
-                            noteuser.Attributes.Append(xe1);
+                            attribute = currentXML.CreateAttribute("Name");
+                            attribute.Value = UiMethod.GetControlText(param.Label);
+                            paramNode.Attributes.Append(attribute);
                         }
                     }
                     // Save replaces an existing file. Any failure from here or above shows the
@@ -426,10 +423,10 @@ namespace telreZo
                     {
                         // "//Param" matches Param elements anywhere in the document, not only
                         // direct children of the root that the save writes.
-                        XmlNodeList childNode = xmlele.SelectNodes("//Param");
-                        if (childNode != null)
+                        XmlNodeList paramNodes = xmlele.SelectNodes("//Param");
+                        if (paramNodes != null)
                         {
-                            foreach (XmlNode node in childNode)
+                            foreach (XmlNode node in paramNodes)
                             {
                                 if (node.Attributes == null)
                                 {
@@ -633,8 +630,7 @@ namespace telreZo
                 // removed. Example: "…\run1.xls" becomes "run1", but "…\run1.xlsx" becomes
                 // "run1x".
                 string sheetName = FileName.Substring(FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".xls", "");
-                string msg = LanguagePack.GetLanguageText(592, "正在执行中，请稍候...", null);
-                form.WaitingShow(ImgType.UpArrow, msg);
+                form.WaitingShow(ImgType.UpArrow, LanguagePack.GetLanguageText(592, "正在执行中，请稍候...", null));
                 Application.DoEvents();
 
                 IWorkbook workbook = new HSSFWorkbook();
@@ -714,9 +710,7 @@ namespace telreZo
 
                 for (int i = 0; i < form.gridvwRealData.RowCount; i++)
                 {
-                    int rowIndex = sheet.LastRowNum;
-                    int nowIndex = rowIndex + 1;
-                    IRow row = sheet.CreateRow(nowIndex);
+                    IRow row = sheet.CreateRow(sheet.LastRowNum + 1);
                     // A row is bold only when its default style tag reads exactly "Bold".
                     bool isBold = string.Concat(form.gridvwRealData.Rows[i].DefaultCellStyle.Tag) == "Bold";
                     for (int j = 0; j < form.gridvwRealData.Columns.Count; j++)
@@ -753,7 +747,7 @@ namespace telreZo
                             cell.CellStyle = isBold ? bodyBoldStyle : bodyStyle;
                         }
 
-                        float k = LanguagePack.LanguageName.Contains("中文") && j > 6 && j < 10 ? 2.5f : 1f; ;
+                        float k = LanguagePack.LanguageName.Contains("中文") && j > 6 && j < 10 ? 2.5f : 1f;
 
                         int length = Encoding.ASCII.GetBytes(string.Concat(rowValue)).Length;
                         length = length > 5 ? length : 5;
