@@ -1026,8 +1026,7 @@ namespace telreZo
 
         private void StartClock()
         {
-            TimerCallback timerDelegate = new TimerCallback(ClockTimerCall);
-            _clockTimer = new System.Threading.Timer(timerDelegate);
+            _clockTimer = new System.Threading.Timer(new TimerCallback(ClockTimerCall));
             // The timer fires once after 1 s. Any repeat has to be scheduled again from
             // ClockTimerCall.
             _clockTimer.Change(1000, Timeout.Infinite);
