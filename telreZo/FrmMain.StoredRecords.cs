@@ -265,19 +265,19 @@ namespace telreZo
         }
 
         #region //储存数据
-        private void SetGroupBox15Enabled(bool bl)
+        private void SetGroupBox15Enabled(bool enabled)
         {
-            UiMethod.SetControlEnabled(btnBMStimeRead, bl);
-            UiMethod.SetControlEnabled(btnBMStimeWrite, bl);
-            UiMethod.SetControlEnabled(btnStoreRead, bl);
-            UiMethod.SetControlEnabled(btnStoreSave, bl);
+            UiMethod.SetControlEnabled(btnBMStimeRead, enabled);
+            UiMethod.SetControlEnabled(btnBMStimeWrite, enabled);
+            UiMethod.SetControlEnabled(btnStoreRead, enabled);
+            UiMethod.SetControlEnabled(btnStoreSave, enabled);
             // Delete is enabled only for a logged-in user, even when the rest of the group is
             // enabled.
-            UiMethod.SetControlEnabled(btnStoreDelete, bl && IsLogin);
+            UiMethod.SetControlEnabled(btnStoreDelete, enabled && IsLogin);
             // Pause is the opposite of the other buttons: usable only while a read is running.
-            UiMethod.SetControlEnabled(btnStorePause, !bl);
+            UiMethod.SetControlEnabled(btnStorePause, !enabled);
 
-            if (!bl)
+            if (!enabled)
             {
                 LanguagePack.GetLanguageText(596, "暂停", btnStorePause);
             }
@@ -297,12 +297,11 @@ namespace telreZo
             string storeRange;
             ushort start = 0;
             ushort end = 0;
-            bool b1 =UInt16.TryParse(txtStoreBegin.Text, out start) && UInt16.TryParse(txtStoreEnd.Text, out end);
+            bool isParsed =UInt16.TryParse(txtStoreBegin.Text, out start) && UInt16.TryParse(txtStoreEnd.Text, out end);
             // A ushort is never above 0xFFFF, so only the lower bound of 1 can fail here.
-            bool b2 = start >= 0x01 && start <= 0xFFFF;
-            bool b3 = end >= 0x01 && end <= 0xFFFF;
-            bool b = b1 && b2 && b3;
-            if (!b)
+            bool isStartValid = start >= 0x01 && start <= 0xFFFF;
+            bool isEndValid = end >= 0x01 && end <= 0xFFFF;
+            if (!(isParsed && isStartValid && isEndValid))
             {
                 storeRange = String.Format(LanguagePack.GetLanguageText(651, "范围值必须1~65535"), 1, 65535);
                 WaitingShowThenClose(ImgType.No, storeRange, 500);
@@ -339,7 +338,7 @@ namespace telreZo
                     _isStorageReadRestart = true;
                     Thread.Sleep(400);
                 }
-                b1 = UInt16.TryParse(txtStoreBegin.Text, out start) && UInt16.TryParse(txtStoreEnd.Text, out end);
+                isParsed = UInt16.TryParse(txtStoreBegin.Text, out start) && UInt16.TryParse(txtStoreEnd.Text, out end);
                 // The boxes are parsed again because the out parameters were reset by the failed
                 // parse path only in theory; here both succeed, so start and end hold the typed
                 // 1-based values before the shift below.
@@ -783,15 +782,15 @@ namespace telreZo
             {
                 // The record time comes as six dash-separated fields and is rebuilt as "yyyy-MM-dd
                 // HH:mm:ss". Any other shape leaves the cell empty.
-                string[] t = row.time.Split('-');
-                string tStr = "";
-                if (t.Length == 6)
+                string[] timeParts = row.time.Split('-');
+                string timeText = "";
+                if (timeParts.Length == 6)
                 {
-                    tStr = t[0] + "-" + t[1] + "-" + t[2] + " " + t[3] + ":" + t[4] + ":" + t[5];
+                    timeText = timeParts[0] + "-" + timeParts[1] + "-" + timeParts[2] + " " + timeParts[3] + ":" + timeParts[4] + ":" + timeParts[5];
                 }
                 c.ValueType = typeof (DateTime);
-                c.Tag = tStr;
-                c.Value = tStr;
+                c.Tag = timeText;
+                c.Value = timeText;
                 gridvwStorageInfo.Rows[index1].Cells[colnum++] = c;
 
                 //整箱电流
@@ -865,7 +864,7 @@ namespace telreZo
                 Thread thrd1 = new Thread(new ParameterizedThreadStart((obj) =>
                     {
                         MonitorPause();
-                        _result = _result = PortWrite(fmInfo);
+                        _result = PortWrite(fmInfo);
                         MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
                         string s = ResultDeal(_result);
@@ -905,13 +904,13 @@ namespace telreZo
         /// <param name="mDataView">DatagridView对象</param>     
         public void DataToExcel(DataGridView mDataView, bool isStorageData = false)
         {
-            string[] str = lblVersion.Text.Split('-');
+            string[] versionParts = lblVersion.Text.Split('-');
             string saveFileName = "";
             // The default file name uses the part of the version label after the first dash. A
             // label without a dash leaves the name empty.
-            if (str.Length > 1)
+            if (versionParts.Length > 1)
             {
-                saveFileName = str[1].Trim() + tabPage2.Text.Replace(" ", "").Replace(".", "");
+                saveFileName = versionParts[1].Trim() + tabPage2.Text.Replace(" ", "").Replace(".", "");
             }
             // saveFileDialog 为新建的保存文件的对话框控件
             SaveFileDialog saveFileDialog = new SaveFileDialog
@@ -922,8 +921,7 @@ namespace telreZo
                 FileName = saveFileName
             };
 
-            DialogResult result = saveFileDialog.ShowDialog();
-            if (result != DialogResult.OK)
+            if (saveFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
