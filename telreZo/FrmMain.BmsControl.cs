@@ -113,8 +113,7 @@ namespace telreZo
             sfd.Filter = string.Format("{0}(*.xml) |*.xml ", LanguagePack.GetLanguageText(138, "xml文件", null));
             sfd.FilterIndex = 1;
             sfd.FileName = tabpgParamsSetting.Text + "(" + DateTime.Now.ToString("yyyy-MM-dd HHmmss") + ")";
-            DialogResult rs = sfd.ShowDialog(this);
-            if (rs != DialogResult.OK) return;
+            if (sfd.ShowDialog(this) != DialogResult.OK) return;
             // The control list is built on the UI thread before queueing the work; the worker only
             // reads it.
             var paramsControlList = InitSystemParams();
@@ -158,8 +157,7 @@ namespace telreZo
                 RestoreDirectory = true,
                 FilterIndex = 1
             };
-            DialogResult rs = openFileDialog.ShowDialog(this);
-            if (rs != DialogResult.OK) return;
+            if (openFileDialog.ShowDialog(this) != DialogResult.OK) return;
             Thread j = new Thread(delegate (object msg)
             {
                 string result;
@@ -224,8 +222,7 @@ namespace telreZo
             // the UI thread, because it touches controls.
             if (btnOpenOrClose.InvokeRequired)
             {
-                OpenOrClosePortCallBack d = new OpenOrClosePortCallBack(OpenOrClosePort);
-                return (bool)this.Invoke(d, new object[] { toOpen, isShowMsg });
+                return (bool)this.Invoke(new OpenOrClosePortCallBack(OpenOrClosePort), new object[] { toOpen, isShowMsg });
             }
 
             // Both counters are reset on every open and close so that a new session starts
@@ -334,7 +331,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -377,7 +374,7 @@ namespace telreZo
 
                         if (ManualSendAndReply(fmInfo2))
                         {
-                            cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                            cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                         }
                         #endregion
@@ -407,7 +404,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -448,7 +445,7 @@ namespace telreZo
 
                         if (ManualSendAndReply(fmInfo2))
                         {
-                            cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                            cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                         }
                         #endregion
@@ -477,7 +474,7 @@ namespace telreZo
                     // Buzzer, limit, light and sleep commands wait 8 times the base MOS wait plus
                     // the receive delay. For example, a base of 500 with a delay of 100 gives
                     // 4100.
-                    cmdSetMos(data, 5, LanguagePack.GetLanguageText(512, "打开蜂鸣", null), "3349", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 5, LanguagePack.GetLanguageText(512, "打开蜂鸣", null), "3349", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
                 };
 
                 System.Threading.ThreadPool.QueueUserWorkItem(callback, null);
@@ -490,7 +487,7 @@ namespace telreZo
                 {
                     byte[] data = new byte[1];
                     data[0] = 12;
-                    cmdSetMos(data, 6, LanguagePack.GetLanguageText(513, "关闭蜂鸣", null), "3350", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 6, LanguagePack.GetLanguageText(513, "关闭蜂鸣", null), "3350", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
                 };
                 System.Threading.ThreadPool.QueueUserWorkItem(callback2, null);
                 System.Threading.Thread.Sleep(1);
@@ -510,7 +507,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 3, LanguagePack.GetLanguageText(591, "限制充电", null), "349", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 3, LanguagePack.GetLanguageText(591, "限制充电", null), "349", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -525,7 +522,7 @@ namespace telreZo
                 {
                     byte[] data = new byte[1];
                     data[0] = 11;
-                    cmdSetMos(data, 4, LanguagePack.GetLanguageText(592, "允许充电", null), "350", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 4, LanguagePack.GetLanguageText(592, "允许充电", null), "350", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
                 };
                 System.Threading.ThreadPool.QueueUserWorkItem(callback2, null);
                 System.Threading.Thread.Sleep(1);
@@ -543,7 +540,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 9, LanguagePack.GetLanguageText(758.2, "开启灯光", null), "3361", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 9, LanguagePack.GetLanguageText(758.2, "开启灯光", null), "3361", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -557,7 +554,7 @@ namespace telreZo
                 {
                     byte[] data = new byte[1];
                     data[0] = 7;
-                    cmdSetMos(data, 10, LanguagePack.GetLanguageText(758.3, "开启警示", null), "3362", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                    cmdSetMos(data, 10, LanguagePack.GetLanguageText(758.3, "开启警示", null), "3362", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
                 };
                 System.Threading.ThreadPool.QueueUserWorkItem(callback2, null);
                 System.Threading.Thread.Sleep(1);
@@ -573,7 +570,7 @@ namespace telreZo
             {
                 SetControlEnabledByContainEnabled(sender, false);
 
-                cmdSetMos(data, 7, LanguagePack.GetLanguageText(599.1, "开启休眠", null), "351", 8 * _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                cmdSetMos(data, 7, LanguagePack.GetLanguageText(599.1, "开启休眠", null), "351", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                 SetControlEnabledByContainEnabled(sender, true);
             };
@@ -830,12 +827,12 @@ namespace telreZo
             txt_AdminPwd.Focus();
         }
 
-        private void SetAdminStatus(UserType ptype)
+        private void SetAdminStatus(UserType userType)
         {
             // User1Login means Admin only, while IsLogin covers both Admin and Operator.
             // Visibility rules below use User1Login and enable rules mostly use IsLogin.
-            User1Login = (ptype == UserType.Admin);
-            IsLogin = (ptype != UserType.None);
+            User1Login = (userType == UserType.Admin);
+            IsLogin = (userType != UserType.None);
 
             // Admin always sees this button. For other users, CurrentSetting flags greater than 0
             // decide whether it shows, and the same pattern applies to the groups below.
@@ -1024,7 +1021,7 @@ namespace telreZo
             {
                 SetControlEnabledByContainEnabled(sender, false);
 
-                cmdSetMos(data, 11, LanguagePack.GetLanguageText(600, "电流校准", null), "340", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                cmdSetMos(data, 11, LanguagePack.GetLanguageText(600, "电流校准", null), "340", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                 SetControlEnabledByContainEnabled(sender, true);
             };
@@ -1058,7 +1055,7 @@ namespace telreZo
             {
                 SetControlEnabledByContainEnabled(sender, false);
 
-                cmdSetMos(data, 12, LanguagePack.GetLanguageText(601, "电压校准", null), "341", _mosStatus0x02RWaitTimeLong + (Convert.ToInt32(_delayRecvTimeMs)), sender);
+                cmdSetMos(data, 12, LanguagePack.GetLanguageText(601, "电压校准", null), "341", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
 
                 SetControlEnabledByContainEnabled(sender, true);
             };
@@ -1075,8 +1072,7 @@ namespace telreZo
         /// </summary>
         private void AnalysisTimerStart()
         {
-            TimerCallback tcb = new TimerCallback(AnalysisTimerCall);
-            _analysisTimer = new System.Threading.Timer(tcb);
+            _analysisTimer = new System.Threading.Timer(new TimerCallback(AnalysisTimerCall));
             // One-shot timer: the due time is 1 ms and the period is Infinite, so the callback
             // fires once and re-arms itself in its finally block. A slow pass therefore never
             // overlaps the next one, unlike a periodic timer.
