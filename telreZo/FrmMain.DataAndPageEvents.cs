@@ -162,75 +162,75 @@ namespace telreZo
                 byte fault1 = data[j++];  //故障
                 byte alarm2= data[j++];//告警
                 byte alarm3 = data[j++];
-                string all = "";
+                string protection = "";
                 string fault = "";
-                string rrr = "";
+                string alarm = "";
                 // Each set bit appends its language text plus a comma. Bits are tested from low to
                 // high, so the text order follows the bit order.
                 if ((protect1 & 1) == 1)
                 {
-                    all = all + LanguagePack.GetLanguageText(152, null, null)+",";
+                    protection = protection + LanguagePack.GetLanguageText(152, null, null)+",";
                 }
                 if ((protect1 & 2) == 2)
                 {
-                    all = all + LanguagePack.GetLanguageText(153, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(153, null, null) + ",";
                 }
                 if ((protect1 & 4) == 4)
                 {
-                    all = all + LanguagePack.GetLanguageText(154, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(154, null, null) + ",";
                 }
                 if ((protect1 & 8) == 8)
                 {
-                    all = all + LanguagePack.GetLanguageText(155, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(155, null, null) + ",";
                 }
                 if ((protect1 & 0x10) == 0x10)
                 {
-                    all = all + LanguagePack.GetLanguageText(156, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(156, null, null) + ",";
                 }
                 if ((protect1 & 0x20) == 0x20)
                 {
-                    all = all + LanguagePack.GetLanguageText(157, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(157, null, null) + ",";
                 }
                 if ((protect1 & 0x40) == 0x40)
                 {
-                    all = all + LanguagePack.GetLanguageText(158, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(158, null, null) + ",";
                 }
                 if ((protect1 & 0x80) == 0x80)
                 {
-                    all = all + LanguagePack.GetLanguageText(158.1, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(158.1, null, null) + ",";
                 }
                 ///保护状态2      1 温度不均衡;2 压差过大;3 SOC低;4 放电低温;5 放电高温;6 充电高温;7 总压高压;8保留
                 if ((protect2 & 1) == 1)
                 {
-                    all = all + LanguagePack.GetLanguageText(171.5, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(171.5, null, null) + ",";
                 }
                 if ((protect2 & 2) == 2)
                 {
-                    all = all + LanguagePack.GetLanguageText(171.4, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(171.4, null, null) + ",";
                 }
                 if ((protect2 & 4) == 4)
                 {
-                    all = all + LanguagePack.GetLanguageText(171.3, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(171.3, null, null) + ",";
                 }
                 if ((protect2 & 8) == 8)
                 {
-                    all = all + LanguagePack.GetLanguageText(171.2, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(171.2, null, null) + ",";
                 }
                 if ((protect2 & 0x10) == 0x10)
                 {
-                    all = all + LanguagePack.GetLanguageText(171.1, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(171.1, null, null) + ",";
                 }
                 if ((protect2 & 0x20) == 0x20)
                 {
-                    all = all + LanguagePack.GetLanguageText(172, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(172, null, null) + ",";
                 }
                 if ((protect2 & 0x40) == 0x40)
                 {
-                    all = all + LanguagePack.GetLanguageText(173, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(173, null, null) + ",";
                 }
                 if ((protect2 & 0x80) == 0x80)
                 {
-                    all = all + LanguagePack.GetLanguageText(173.1, null, null) + ",";
+                    protection = protection + LanguagePack.GetLanguageText(173.1, null, null) + ",";
                 }
                 //故障状态1      1 采样线;2 均衡线;3 充电MOS;4 放电MOS;5 电流传感器异常;6 压力传感器异常;7电池欠压;8预留
                 if ((fault1 & 1) == 1)
@@ -264,84 +264,84 @@ namespace telreZo
                 //告警状态2      1 总压欠压;2 单体不均衡;3 总压不均衡;4 上位机锁定;5 对时;6LTC6803通讯异常;7充电MOS烧坏;8放电MOS烧坏      
                 if ((alarm2 & 1) == 1)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(159, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(159, null, null) + ",";
                 }
                 if ((alarm2 & 2) == 2)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(160, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(160, null, null) + ",";
                 }
                 if ((alarm2 & 4) == 4)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(161, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(161, null, null) + ",";
                 }
                 if ((alarm2 & 8) == 8)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(162, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(162, null, null) + ",";
                 }
                 if ((alarm2 & 0x10) == 0x10)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164, null, null) + ",";
                 }
                 if ((alarm2 & 0x20) == 0x20)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.1, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.1, null, null) + ",";
                 }
                 // alarm3 bits are appended to the same alarm string as alarm2, after alarm2's
                 // entries.
                 if ((alarm3 & 1) == 1)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.5, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.5, null, null) + ",";
                 }
                 if ((alarm3 & 2) == 2)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.6, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.6, null, null) + ",";
                 }
                 if ((alarm3 & 4) == 4)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.7, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.7, null, null) + ",";
                 }
                 if ((alarm3 & 8) == 8)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.8, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.8, null, null) + ",";
                 }
                 if ((alarm3 & 0x10) == 0x10)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.9, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.9, null, null) + ",";
                 }
                 if ((alarm3 & 0x20) == 0x20)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.11, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.11, null, null) + ",";
                 }
                 if ((alarm3 & 0x40) == 0x40)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.12, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.12, null, null) + ",";
                 }
                 if ((alarm3 & 0x80) == 0x80)
                 {
-                    rrr = rrr + LanguagePack.GetLanguageText(164.13, null, null) + ",";
+                    alarm = alarm + LanguagePack.GetLanguageText(164.13, null, null) + ",";
                 }
 
-                if (!string.IsNullOrEmpty(all))
+                if (!string.IsNullOrEmpty(protection))
                 {
                     // Collapses a doubled comma, which an empty language text would leave, and
                     // removes the trailing comma, e.g. "A,B," becomes "A,B".
-                    all = all.Replace(",,", ",").TrimEnd(',');
+                    protection = protection.Replace(",,", ",").TrimEnd(',');
                 }
                 if (!string.IsNullOrEmpty(fault))
                 {
                     fault = fault.Replace(",,", ",").TrimEnd(',');
                 }
-                if (!string.IsNullOrEmpty(rrr))
+                if (!string.IsNullOrEmpty(alarm))
                 {
-                    rrr = rrr.Replace(",,", ",").TrimEnd(',');
+                    alarm = alarm.Replace(",,", ",").TrimEnd(',');
                 }
                 // Each status field ends as an empty string, never null, when no bit is set.
-                if (string.IsNullOrEmpty(all)) all = "";
+                if (string.IsNullOrEmpty(protection)) protection = "";
                 if (string.IsNullOrEmpty(fault)) fault = "";
-                if (string.IsNullOrEmpty(rrr)) rrr = "";
-                storageRow.aegis = all;
+                if (string.IsNullOrEmpty(alarm)) alarm = "";
+                storageRow.aegis = protection;
                 storageRow.fault = fault;
-                storageRow.alarm = rrr;
+                storageRow.alarm = alarm;
 
                 //将数据行增加到界面中
                 SetStorageInfoGridView(gridvwStorageInfo, storageRow);
@@ -524,11 +524,10 @@ namespace telreZo
         //UI实时显示时钟的开启
         private void UiShowTimerStart()
         {
-            var timerCallback = new TimerCallback(UiShowTimerCall);
-            _uiShowTimer=new Timer(timerCallback);
+            _uiShowTimer=new Timer(new TimerCallback(UiShowTimerCall));
             // The timer is one-shot (period -1). The callback re-arms it in finally after 1500 ms,
             // so callbacks never overlap.
-            _uiShowTimer.Change(1000,-1);
+            _uiShowTimer.Change(1000,Timeout.Infinite);
         }
         //UI实时显示时钟的回调
         private void UiShowTimerCall(object obj)
@@ -594,7 +593,7 @@ namespace telreZo
                 }               
 
                 // Re-arming sits in finally so an exception in the body cannot stop the timer.
-                _uiShowTimer.Change(1500, -1);
+                _uiShowTimer.Change(1500, Timeout.Infinite);
             }
         }
 
@@ -611,7 +610,7 @@ namespace telreZo
             // cleared first so old responses are not matched to this request.
             byte[] data = new byte[1] { 2 };
             byte layer = 0;
-            FrameInfo fmInfo = new FrameInfo { OperationType = OperationType.RevCmd, PurposeType = PurposeType.Request, InfoBytes = data, Adr = layer, Cmd = (byte)0xff };
+            FrameInfo fmInfo = new FrameInfo { OperationType = OperationType.RevCmd, PurposeType = PurposeType.Request, InfoBytes = data, Adr = layer, Cmd = 0xff };
 
             // The request runs on its own thread to keep the UI responsive.
             Thread th = new Thread((obj) =>
@@ -642,9 +641,9 @@ namespace telreZo
                 bool exist = false;
                 int match = 0;
                 var items = new List<string>();
-                foreach (object th in cmbox.Items)
+                foreach (object itemObject in cmbox.Items)
                 {
-                    string item = (string)th;
+                    string item = (string)itemObject;
                     items.Add(item);
                 }
                 if (items.Contains(text))
@@ -719,8 +718,7 @@ namespace telreZo
         {
             if (cmbx.InvokeRequired)
             {
-                var read = new CmbxAddEventCallBack(CmbxAddEvent);
-                cmbx.Invoke(read, cmbx, type);
+                cmbx.Invoke(new CmbxAddEventCallBack(CmbxAddEvent), cmbx, type);
             }
             else
             {
@@ -747,12 +745,12 @@ namespace telreZo
             }
 
             byte[] data=new byte[2];
-            ushort temValue;
-            ushort.TryParse(cmbxStartCurrent.Text,out temValue);
+            ushort startCurrent;
+            ushort.TryParse(cmbxStartCurrent.Text,out startCurrent);
             // The value is encoded big-endian, e.g. 300 gives 0x01, 0x2C. Text that doesn't parse
             // as ushort sends 0.
-            data[0] = (byte)(temValue >> 8);
-            data[1] = (byte)(temValue & 0xff);
+            data[0] = (byte)(startCurrent >> 8);
+            data[1] = (byte)(startCurrent & 0xff);
             ThreadPool.QueueUserWorkItem((obj) => { ChangeTransactionStartCurrent(data); });
             Thread.Sleep(1);
         }
@@ -760,7 +758,7 @@ namespace telreZo
         private void btnStartCurrentRead_Click(object sender, EventArgs e)
         {          
             if (_isManualRequesting) return;          
-            var fmInfo = new FrameInfo { OperationType = OperationType.RevCmd, PurposeType = PurposeType.Read, InfoBytes = null, Cmd = (byte)0xed };
+            var fmInfo = new FrameInfo { OperationType = OperationType.RevCmd, PurposeType = PurposeType.Read, InfoBytes = null, Cmd = 0xed };
 
             Thread th = new Thread((obj) =>
             {
@@ -796,25 +794,24 @@ namespace telreZo
         public UpperSetting LoadUpperSetting()
         {
             var upperDal = new UpperDal();
-            var curSetting = upperDal.GetUpdateSetting();
-            CurrentSetting = curSetting;//当前设置的全局属性更新,包括下来上位机设置文件和当地设置文件
+            CurrentSetting = upperDal.GetUpdateSetting();//当前设置的全局属性更新,包括下来上位机设置文件和当地设置文件
 
              //语言相关配置---------
-            string defaultLag = "";
+            string defaultLanguage = "";
             switch (CurrentSetting.DefaultLanguage)
             {
                 // "By PC" picks Simplified Chinese when the system language name contains 中文,
                 // otherwise English.
                 case "By PC":
-                    defaultLag = LanguagePack.SystemLanguage ?? "";
-                    defaultLag = defaultLag.Contains("中文") ? "中文(简体)" : "English";
+                    defaultLanguage = LanguagePack.SystemLanguage ?? "";
+                    defaultLanguage = defaultLanguage.Contains("中文") ? "中文(简体)" : "English";
                     break;
                 default:
-                    defaultLag = CurrentSetting.DefaultLanguage;
+                    defaultLanguage = CurrentSetting.DefaultLanguage;
                     break;
             }
             //加载语言包和界面操作
-            LanguagePack.LoadLanguagePack(defaultLag);//加载语言包
+            LanguagePack.LoadLanguagePack(defaultLanguage);//加载语言包
             // The language pack must be loaded before texts are applied to the controls.
             LanguagePack.LanguageShowToUi(this, this.Controls, true);
 
@@ -828,8 +825,7 @@ namespace telreZo
             string file = AppDomain.CurrentDomain.BaseDirectory + LanguagePack.GetLanguageText(3.2, "获取国旗图标路径", null);
             // The flag image path comes from the language pack, relative to the application base
             // directory.
-            var img = Image.FromFile(file);
-            UiMethod.SetPcitureBoxImg(picLanguage, img);
+            UiMethod.SetPcitureBoxImg(picLanguage, Image.FromFile(file));
           
 
             //判断上位机是否需要握手
@@ -921,24 +917,22 @@ namespace telreZo
                 WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(659.2,"请在上面的列表中选择要删除的表。"),1200);
                 return;
             }
-            string tb = lstTableNames.SelectedItem + "";
+            string tableName = lstTableNames.SelectedItem + "";
             // The table currently used for auto-save cannot be deleted.
-            if (tb == this._autoSaveTableName)
+            if (tableName == this._autoSaveTableName)
             {
                 WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(304, "这是当前上位机正在使用的表，不允许删除。"), 1200);
                 return;
             }
             var frm = new FrmAsk { Msg = LanguagePack.GetLanguageText(303, "表删除后将无法恢复，确定要删除吗？") };
-            var dr = frm.ShowDialog(this);
-            if (dr != DialogResult.OK) return;
+            if (frm.ShowDialog(this) != DialogResult.OK) return;
             var op = new PaceDbHelper(null);
             //将表删除
-            bool ret = op.DeleteTableName(new List<string>() { tb });
-            if (ret)//表删除成功
+            if (op.DeleteTableName(new List<string>() { tableName }))//表删除成功
             {
                 // The list entry is removed only after the database delete succeeds. The first
                 // remaining table is then selected.
-                lstTableNames.Items.Remove(tb);//删除可从列表框中移除
+                lstTableNames.Items.Remove(tableName);//删除可从列表框中移除
                 if (lstTableNames.Items.Count > 0)
                 {
                     lstTableNames.SelectedIndex = 0;
