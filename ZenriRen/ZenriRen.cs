@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace ZenriRen
 {
-    public class Mm
+    public class UserInfo
     {
         private int id;
         private string str;

@@ -129,7 +129,7 @@ namespace telreZo
                 {
                     // The log text differs only by login type: an admin save is logged as a file
                     // compatible with the host software.
-                    if (User1Login)
+                    if (IsAdminLogin)
                     {
                         OpLog.Instance.AddOpLog(OpType.参数操作, LanguagePack.GetLanguageText(532.1, "保存符合上位机的XML文件-{0}", null).FormatWith(sfd.FileName), XmlCatType.Op);
                     }
@@ -774,7 +774,7 @@ namespace telreZo
 #region  权限设置
         private void txt_AdminPwd_TextChanged(object sender, EventArgs e)
         {
-            Mm mm = new Mm();
+            UserInfo mm = new UserInfo();
             IsTemPwd = false;
             // The text is lower-cased before checking, so stored passwords are compared in lower
             // case.
@@ -829,28 +829,28 @@ namespace telreZo
 
         private void SetAdminStatus(UserType userType)
         {
-            // User1Login means Admin only, while IsLogin covers both Admin and Operator.
-            // Visibility rules below use User1Login and enable rules mostly use IsLogin.
-            User1Login = (userType == UserType.Admin);
+            // IsAdminLogin means Admin only, while IsLogin covers both Admin and Operator.
+            // Visibility rules below use IsAdminLogin and enable rules mostly use IsLogin.
+            IsAdminLogin = (userType == UserType.Admin);
             IsLogin = (userType != UserType.None);
 
             // Admin always sees this button. For other users, CurrentSetting flags greater than 0
             // decide whether it shows, and the same pattern applies to the groups below.
-            btnParamsSetDefault.Visible = (User1Login || CurrentSetting.IsSetDefaultShow > 0);
+            btnParamsSetDefault.Visible = (IsAdminLogin || CurrentSetting.IsSetDefaultShow > 0);
             btnParamsSetDefault.Enabled = IsLogin;
 
-            grpCurr.Visible = (User1Login || CurrentSetting.IsCurrGroupShow > 0);
-            grpVolt.Visible = (User1Login || CurrentSetting.IsVoltGroupShow > 0);
-            grpbxIP.Visible = (User1Login || CurrentSetting.IsIpShow > 0);
+            grpCurr.Visible = (IsAdminLogin || CurrentSetting.IsCurrGroupShow > 0);
+            grpVolt.Visible = (IsAdminLogin || CurrentSetting.IsVoltGroupShow > 0);
+            grpbxIP.Visible = (IsAdminLogin || CurrentSetting.IsIpShow > 0);
 
-            lblHandShake.Visible = (User1Login && !IsTemPwd);
-            chkHandShake.Visible = (User1Login && !IsTemPwd);
-            txtUpperName.Enabled = (User1Login && !IsTemPwd);
-            txtCode.Visible = (User1Login && !IsTemPwd);
-            btnCreate.Visible = (User1Login && !IsTemPwd);
-            txtExcelPwd.Visible = (User1Login && !IsTemPwd);
-            btnExcelPwdCreate.Visible = (User1Login && !IsTemPwd);
-            chkIsShowLogo.Enabled = (User1Login && !IsTemPwd);
+            lblHandShake.Visible = (IsAdminLogin && !IsTemPwd);
+            chkHandShake.Visible = (IsAdminLogin && !IsTemPwd);
+            txtUpperName.Enabled = (IsAdminLogin && !IsTemPwd);
+            txtCode.Visible = (IsAdminLogin && !IsTemPwd);
+            btnCreate.Visible = (IsAdminLogin && !IsTemPwd);
+            txtExcelPwd.Visible = (IsAdminLogin && !IsTemPwd);
+            btnExcelPwdCreate.Visible = (IsAdminLogin && !IsTemPwd);
+            chkIsShowLogo.Enabled = (IsAdminLogin && !IsTemPwd);
             btnReSaveRealData.Visible = IsLogin;
 
             label166.Visible = IsLogin;
@@ -882,13 +882,13 @@ namespace telreZo
 
             txt_AdminPwd.BackColor = (IsLogin ? Color.Green : Color.White);
 
-            pnlStoreRowSelectedSet.Visible = User1Login;
-            pnlRowSelectedSet.Visible = User1Login;
-            grpbxSetting.Visible = User1Login;
-            gridvwRealData.ContextMenuStrip = User1Login ? ctxtMsp : null;
-            button9.Visible = User1Login;
-            label125.Visible = comboBox3.Visible = button21.Visible = User1Login;
-            if (User1Login)
+            pnlStoreRowSelectedSet.Visible = IsAdminLogin;
+            pnlRowSelectedSet.Visible = IsAdminLogin;
+            grpbxSetting.Visible = IsAdminLogin;
+            gridvwRealData.ContextMenuStrip = IsAdminLogin ? ctxtMsp : null;
+            button9.Visible = IsAdminLogin;
+            label125.Visible = comboBox3.Visible = button21.Visible = IsAdminLogin;
+            if (IsAdminLogin)
             {
                 // An admin login fills this box with a fixed value and a logout clears it.
                 textBox68.Text = "43210";

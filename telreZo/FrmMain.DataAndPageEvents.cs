@@ -460,7 +460,7 @@ namespace telreZo
         private void btnPack_Click(object sender, EventArgs e)
         {
             // Manual pack selection only works for FF devices while monitoring is running.
-            if(!_isFf)return;//非FF时不处理
+            if(!_isAllPacks)return;//非FF时不处理
             if (!HasMonitorStart) return;
             Button btn=sender as Button;
             // The pack number comes from the control name, e.g. "btnPack7" gives 7.
@@ -482,7 +482,7 @@ namespace telreZo
             {
                 // Buttons 1..15 are fixed. A pack number of 0 or above 15 leaves every button
                 // grey.
-                if (_isFf && packNo> _packCount) return;
+                if (_isAllPacks && packNo> _packCount) return;
                 List<Button> btns = new List<Button>();
                 btns.AddRange(new[]{btnPack1,btnPack2,btnPack3,btnPack4,btnPack5,btnPack6,btnPack7,btnPack8,btnPack9,btnPack10,btnPack11,btnPack12,btnPack13,btnPack14,btnPack15});
                 for (int i = 1; i < 16; i++)

@@ -150,8 +150,8 @@ namespace telreZo
             this.lblVersion.Text = " ";
             this.lblVersion.TextAlign = ContentAlignment.MiddleLeft;
             this.lblVersion.DoubleClick += new EventHandler(this.lblVersion_DoubleClick);
-            this.lblVersion.MouseLeave += new EventHandler(this.textBox_MouseLeave);
-            this.lblVersion.MouseMove += new MouseEventHandler(this.textBox_MouseMove);
+            this.lblVersion.MouseLeave += new EventHandler(this.ToolTip_MouseLeave);
+            this.lblVersion.MouseMove += new MouseEventHandler(this.ToolTip_MouseMove);
             this.lblBarcodelbl.Anchor = AnchorStyles.Right;
             this.lblBarcodelbl.AutoSize = true;
             this.lblBarcodelbl.Font = new Font("微软雅黑", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
@@ -173,8 +173,8 @@ namespace telreZo
             this.lblBarcode.TabIndex = 1;
             this.lblBarcode.Text = "  ";
             this.lblBarcode.DoubleClick += new EventHandler(this.lblBarcode_DoubleClick);
-            this.lblBarcode.MouseLeave += new EventHandler(this.textBox_MouseLeave);
-            this.lblBarcode.MouseMove += new MouseEventHandler(this.textBox_MouseMove);
+            this.lblBarcode.MouseLeave += new EventHandler(this.ToolTip_MouseLeave);
+            this.lblBarcode.MouseMove += new MouseEventHandler(this.ToolTip_MouseMove);
             this.lblMsglbl.Anchor = AnchorStyles.Right;
             this.lblMsglbl.AutoSize = true;
             this.lblMsglbl.Font = new Font("微软雅黑", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
@@ -250,8 +250,8 @@ namespace telreZo
             this.lblButtomSn.TabIndex = 1;
             this.lblButtomSn.TextAlign = ContentAlignment.MiddleLeft;
             this.lblButtomSn.DoubleClick += new EventHandler(this.lblButtomSn_DoubleClick);
-            this.lblButtomSn.MouseLeave += new EventHandler(this.textBox_MouseLeave);
-            this.lblButtomSn.MouseMove += new MouseEventHandler(this.textBox_MouseMove);
+            this.lblButtomSn.MouseLeave += new EventHandler(this.ToolTip_MouseLeave);
+            this.lblButtomSn.MouseMove += new MouseEventHandler(this.ToolTip_MouseMove);
             this.btnCutImage.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
             this.btnCutImage.BackColor = Color.DodgerBlue;
             this.btnCutImage.Cursor = Cursors.Hand;
@@ -265,8 +265,8 @@ namespace telreZo
             this.btnCutImage.TabIndex = 4;
             this.btnCutImage.TabStop = false;
             this.btnCutImage.Click += new EventHandler(this.btnCutImage_Click);
-            this.btnCutImage.MouseLeave += new EventHandler(this.textBox_MouseLeave);
-            this.btnCutImage.MouseMove += new MouseEventHandler(this.textBox_MouseMove);
+            this.btnCutImage.MouseLeave += new EventHandler(this.ToolTip_MouseLeave);
+            this.btnCutImage.MouseMove += new MouseEventHandler(this.ToolTip_MouseMove);
             this.picLanguage.Anchor = AnchorStyles.None;
             this.picLanguage.BackColor = Color.White;
             this.picLanguage.Cursor = Cursors.Hand;
@@ -279,8 +279,8 @@ namespace telreZo
             this.picLanguage.TabIndex = 4;
             this.picLanguage.TabStop = false;
             this.picLanguage.Click += new EventHandler(this.picLanguage_Click);
-            this.picLanguage.MouseLeave += new EventHandler(this.textBox_MouseLeave);
-            this.picLanguage.MouseMove += new MouseEventHandler(this.textBox_MouseMove);
+            this.picLanguage.MouseLeave += new EventHandler(this.ToolTip_MouseLeave);
+            this.picLanguage.MouseMove += new MouseEventHandler(this.ToolTip_MouseMove);
             this.picLock.Anchor = AnchorStyles.Left;
             this.picLock.BackColor = Color.White;
             this.picLock.BackgroundImage = Properties.Resources.lock2;
@@ -303,8 +303,8 @@ namespace telreZo
             this.picLogo.SizeMode = PictureBoxSizeMode.Zoom;
             this.picLogo.TabIndex = 4;
             this.picLogo.TabStop = false;
-            this.picLogo.MouseLeave += new EventHandler(this.textBox_MouseLeave);
-            this.picLogo.MouseMove += new MouseEventHandler(this.textBox_MouseMove);
+            this.picLogo.MouseLeave += new EventHandler(this.ToolTip_MouseLeave);
+            this.picLogo.MouseMove += new MouseEventHandler(this.ToolTip_MouseMove);
             this.lblTimeAutoWriteStatus.Anchor = AnchorStyles.Right;
             this.lblTimeAutoWriteStatus.AutoSize = true;
             this.lblTimeAutoWriteStatus.Font = new Font("微软雅黑", 15f, FontStyle.Bold, GraphicsUnit.Point, 134);
@@ -328,8 +328,8 @@ namespace telreZo
             base.Opacity = 0.95;
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "PbmsTools";
-            base.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
-            base.Load += new EventHandler(this.Form1_Load);
+            base.FormClosing += new FormClosingEventHandler(this.FrmMain_FormClosing);
+            base.Load += new EventHandler(this.FrmMain_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabpgParamsSetting.ResumeLayout(false);
             this.tbpnlParamsAll.ResumeLayout(false);

@@ -240,8 +240,8 @@ namespace telreZo
         /// </summary>
         private void gridvwRealData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Highlighting works only when User1Login is set.
-            if (!User1Login) return;
+            // Highlighting works only when IsAdminLogin is set.
+            if (!IsAdminLogin) return;
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             DataGridViewCell cell = gridvwRealData.Rows[e.RowIndex].Cells[e.ColumnIndex];
             DataGridViewRow row = gridvwRealData.Rows[e.RowIndex];
@@ -542,7 +542,7 @@ namespace telreZo
 
         private void Params_DoubleClick(object sender, EventArgs e)
         {
-            if (!User1Login) return;
+            if (!IsAdminLogin) return;
             var lbl = sender as Label;
             var listSystemParams = InitSystemParams();
             // The double-clicked label is matched by Name with the labels of InitSystemParams.
@@ -821,7 +821,7 @@ namespace telreZo
         /// </summary>
         private void picLanguage_Click(object sender, EventArgs e)
         {
-            bool oldLogin = User1Login;
+            bool oldLogin = IsAdminLogin;
             var frmChangeLanuage = new FrmChangeLanuage { LanguageName = LanguagePack.LanguageName };
             if (frmChangeLanuage.ShowDialog() == DialogResult.OK)
             {
@@ -844,20 +844,20 @@ namespace telreZo
         /// <summary>
         /// 鼠标离开控件
         /// </summary>
-        public void textBox_MouseLeave(object sender, EventArgs e)
+        public void ToolTip_MouseLeave(object sender, EventArgs e)
         {
             // The tooltip is disposed each time the mouse leaves and is created again on the next
-            // move. Resetting _x makes sure the next move shows it.
+            // move. Resetting _toolTipX makes sure the next move shows it.
             if (_toolTip1 == null) return;
             _toolTip1.Hide(sender as Control);
             _toolTip1.Dispose();
             _toolTip1 = null;
-            _x = 0;
+            _toolTipX = 0;
         }
         /// <summary>
         /// 鼠标移动时显示提示
         /// </summary>
-        public void textBox_MouseMove(object sender, MouseEventArgs e)
+        public void ToolTip_MouseMove(object sender, MouseEventArgs e)
         {
             string contextTip = "";
             var ctl = sender as Control;
@@ -891,8 +891,8 @@ namespace telreZo
             int x = e.X + 20;
             // The tooltip is shown again only when the X position changes, so a purely vertical
             // move does not refresh it.
-            if (_x == x) return;
-            _x = x;
+            if (_toolTipX == x) return;
+            _toolTipX = x;
             if (_toolTip1 == null)
             {
                 _toolTip1 = new ToolTip
@@ -901,7 +901,7 @@ namespace telreZo
                                     UseFading = true//设置工具提示效果
                                 };
             }
-            _toolTip1.Show(contextTip, ctl, new Point(_x, e.Y + 20));
+            _toolTip1.Show(contextTip, ctl, new Point(_toolTipX, e.Y + 20));
         }
         /// <summary>
         /// 是否展示监控
@@ -909,7 +909,7 @@ namespace telreZo
         private void chkIsMonitor_CheckedChanged(object sender, EventArgs e)
         {
             IsShowMonitor = chkIsMonitor.Checked;
-            if (IsPortOpen && User1Login)
+            if (IsPortOpen && IsAdminLogin)
             {
                 if (IsShowMonitor)
                 {

@@ -41,7 +41,7 @@ namespace telreZo
         private Form frmDialog;
 
         private ToolTip _toolTip1;
-        private int _x;
+        private int _toolTipX;
 
         [DllImport("kernel32.dll")]
         private static extern bool SetProcessWorkingSetSize(IntPtr h, int min, int max);
@@ -75,7 +75,7 @@ namespace telreZo
         private bool _uhaoleng = false;
         private int _errorCount = 0;
         private int _resetTime = 0;
-        private bool _isFf = false;
+        private bool _isAllPacks = false;
         private int _packCount = 1;
         private int _monitorCount = 0;
         private bool _isMonitorstartAnew = false;
@@ -347,7 +347,7 @@ namespace telreZo
         private void SendMessage(ePro_Cid2 cid2)
         {
             if (cid2 != ePro_Cid2.LanguageSet) return;
-            new UpperSettingLoadTask { oldLogin = User1Login, pwd = UiMethod.GetControlText(txt_AdminPwd), form = this }.Run(null);
+            new UpperSettingLoadTask { oldLogin = IsAdminLogin, pwd = UiMethod.GetControlText(txt_AdminPwd), form = this }.Run(null);
         }
 
         #endregion
@@ -445,7 +445,7 @@ namespace telreZo
         /// <summary>
         /// DataGridView 导出为 .xls
         /// </summary>
-        public void oldMethod(DataGridView mDataView, string fileName, string sheetName, bool isStorageData)
+        public void ExportGridToExcel(DataGridView mDataView, string fileName, string sheetName, bool isStorageData)
         {
             new GridExcelExportTask { mDataView = mDataView, FileName = fileName, sheetName = sheetName, isStorageData = isStorageData, form = this }.Run(null);
         }
@@ -473,7 +473,7 @@ namespace telreZo
         #region 登录
 
         private bool IsLogin = false;
-        private bool User1Login = false;
+        private bool IsAdminLogin = false;
         private bool IsTemPwd = false;
         private int TemPwdTimeLeng = 0;
 

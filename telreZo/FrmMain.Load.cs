@@ -21,7 +21,7 @@ namespace telreZo
 
         public LogHelper _log = new LogHelper();
 
-        private string _prMsg = "";
+        private string _commStatusMsg = "";
         public bool HasMonitorStart = false;
         public readonly Queue<Entity> _manualRecEntityQue = new Queue<Entity>();
         public readonly Queue<Entity> _storageRecEntityQue = new Queue<Entity>();
@@ -36,7 +36,7 @@ namespace telreZo
         private bool _hasMosTemp = true;
 
         private bool _isEnable = true;
-        private Dictionary<string, ParamSetting> _dicconfig = new Dictionary<string, ParamSetting>(); //配置项目集合，用字典保存方便取值
+        private Dictionary<string, ParamSetting> _configParams = new Dictionary<string, ParamSetting>(); //配置项目集合，用字典保存方便取值
         private Dictionary<string, ParamSetting> _paramsRange = new Dictionary<string, ParamSetting>(); //个参数的上下限
         private string _bootPath = "";
         private int packShowLen = 20;
@@ -201,7 +201,7 @@ namespace telreZo
 
         #region 加载
 
-        void Form1_Load(object sender, EventArgs e)
+        void FrmMain_Load(object sender, EventArgs e)
         {
             WaitFormInit();
             LoadUpperSetting();
@@ -245,10 +245,10 @@ namespace telreZo
                     _bootPath = AppDomain.CurrentDomain.BaseDirectory;
                     var bookPath = _bootPath + @"Config/Image/book.jpg";
                     // A missing or unreadable picture is logged and skipped: Image.FromFile would
-                    // throw on this pool thread and end the process before LoadMmList and LoadParams.
+                    // throw on this pool thread and end the process before LoadUserInfoList and LoadParams.
                     try { UiMethod.SetPcitureBoxImg(picBook, Image.FromFile(bookPath)); }
                     catch (Exception ex) { _log.WriteErrorLog(ex.Message, ex); }
-                    UiMethod.LoadMmList();
+                    UiMethod.LoadUserInfoList();
                     LoadParams();
                 });
 
@@ -416,7 +416,7 @@ namespace telreZo
                     para = param;
                     // Dictionary.Add throws on a repeated name, and the catch below then logs it
                     // and stops loading every parameter after it.
-                    _dicconfig.Add(para.ParamName, para);
+                    _configParams.Add(para.ParamName, para);
                 }
 
                 foreach (var param in rang)

@@ -442,15 +442,15 @@ namespace telreZo
                         case Communication.MosStatus:
 
                             msg = LanguagePack.GetLanguageText(651.6,"山寨板",null);
-                            if (!string.IsNullOrEmpty(_prMsg))
+                            if (!string.IsNullOrEmpty(_commStatusMsg))
                             {
-                                msg += "(" + _prMsg + ")";
+                                msg += "(" + _commStatusMsg + ")";
                             }
                             UiMethod.SetControlTag(prBar, 666 + "");
                             UiMethod.SetControlText(prBar, msg);
-                            // Without User1Login, a MOS status freezes the bar in red and disables
+                            // Without IsAdminLogin, a MOS status freezes the bar in red and disables
                             // the UI. With it, the bar keeps going as if the status were normal.
-                            if (User1Login)
+                            if (IsAdminLogin)
                             {
                                 SetBarColor(Color.FromArgb(46, 197, 102));
                                 SetProgressBarValue();
@@ -469,9 +469,9 @@ namespace telreZo
                             if (_errorCount < 1)
                             {
                                 msg = LanguagePack.GetLanguageText(666, "正常",null);
-                                if (!string.IsNullOrEmpty(_prMsg))
+                                if (!string.IsNullOrEmpty(_commStatusMsg))
                                 {
-                                    msg += "(" + _prMsg + ")";
+                                    msg += "(" + _commStatusMsg + ")";
                                 }
                                 UiMethod.SetControlTag(prBar, 666 + "");
                                 UiMethod.SetControlText(prBar, msg);
@@ -486,9 +486,9 @@ namespace telreZo
                             if (!IsConnectTrying)
                             {
                                 msg = LanguagePack.GetLanguageText(79.1, "解析失败", null);
-                                if (!string.IsNullOrEmpty(_prMsg))
+                                if (!string.IsNullOrEmpty(_commStatusMsg))
                                 {
-                                    msg = _prMsg;
+                                    msg = _commStatusMsg;
                                 }
                                 UiMethod.SetControlTag(prBar, 79.1 + "");
                                 UiMethod.SetControlText(prBar, msg);
@@ -585,14 +585,14 @@ namespace telreZo
             // other text must parse as a byte, otherwise Byte.Parse throws.
             if (cmbCurrentPackNo.Text.ToLower() == "ff")
             {
-                _isFf = true;
+                _isAllPacks = true;
                 _displayPackNo = 1;
                 _monitoringPack = 0xff;
                 txt_PackCount.Text = "";
             }
             else
             {
-                _isFf = false;
+                _isAllPacks = false;
                 txt_PackCount.Text = "1";
                 _packCount = 1;
                 _displayPackNo = Byte.Parse(cmbCurrentPackNo.Text);
@@ -602,8 +602,8 @@ namespace telreZo
             ShowCurrentPackBtnColor(_displayPackNo);
             // Polling is only allowed in "ff" mode, and it is unchecked when a single pack is
             // chosen.
-            if (!_isFf) chkPolling.Checked = false;
-            chkPolling.Enabled = _isFf;
+            if (!_isAllPacks) chkPolling.Checked = false;
+            chkPolling.Enabled = _isAllPacks;
         }
 
         /// <summary>
@@ -854,7 +854,7 @@ namespace telreZo
                         break;
                     case RequestResult.AnalysisWithMosError:
                         UpdateMonitorCommStatus(Communication.MosStatus, response.Msg);
-                        if (User1Login)
+                        if (IsAdminLogin)
                         {
                             if (IsMonitoring)
                             {

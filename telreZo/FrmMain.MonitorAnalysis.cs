@@ -210,10 +210,10 @@ namespace telreZo
                         PacksInfoDic = new Dictionary<int, PackInfo>();
                         var recPackCount = 1;
                         var getAddrIndex = 0;
-                        // In _isFf mode, byte 1 is the number of packs in the reply, with a
+                        // In _isAllPacks mode, byte 1 is the number of packs in the reply, with a
                         // minimum of 1. Otherwise the reply covers one pack, and byte 1 is its
                         // index. A 0 in that case falls back to the frame address.
-                        if (_isFf)
+                        if (_isAllPacks)
                         {
                             recPackCount = recDatas[1];
                             if (recPackCount < 1) recPackCount = 1;
@@ -394,8 +394,8 @@ namespace telreZo
                         int alarmPackCount = 1;
                         byte getIndex = 0;
                         // Pack count and index follow the same rules as in the analog reply. Here,
-                        // however, a count of 0 in _isFf mode means no pack is processed.
-                        if (_isFf)
+                        // however, a count of 0 in _isAllPacks mode means no pack is processed.
+                        if (_isAllPacks)
                         {
                             alarmPackCount = recDatas[1];
                         }

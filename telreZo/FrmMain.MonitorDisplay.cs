@@ -21,8 +21,8 @@ namespace telreZo
             try
             {
                 // While the board is flagged counterfeit (Monitoring = MosStatus), the panel is
-                // refreshed only for an admin (User1Login); otherwise this returns at once.
-                if (MonitorCommStatus == EnumObj.Communication.Monitoring && !User1Login)
+                // refreshed only for an admin (IsAdminLogin); otherwise this returns at once.
+                if (MonitorCommStatus == EnumObj.Communication.Monitoring && !IsAdminLogin)
                 { return; }
                 if (!UiPacksInfoDic.ContainsKey(packNo))
                 { return; }

@@ -584,7 +584,7 @@ namespace telreZo
             var msg = "";
 
             // The dictionary indexer throws if this key is absent from the loaded config.
-            var paramRange = _dicconfig["VoltageReference"];
+            var paramRange = _configParams["VoltageReference"];
 
             // Range and parse failures both show the same range text, so the user sees the allowed
             // Min..Max either way.
@@ -634,7 +634,7 @@ namespace telreZo
 
             var msg = "";
 
-            var paramRange = _dicconfig["TotalVoltage"];
+            var paramRange = _configParams["TotalVoltage"];
 
             int par;
 
@@ -703,7 +703,7 @@ namespace telreZo
 
             var msg = "";
 
-            var paramRange = _dicconfig["ChgCurrent"];
+            var paramRange = _configParams["ChgCurrent"];
 
             int par;
             // The input must be a whole number. TryParse rejects decimals such as 10.5 and falls
@@ -749,7 +749,7 @@ namespace telreZo
             var msg = "";
 
             //---  HDsgCurrent 放电电流
-            var paramRange = _dicconfig["HDsgCurrent"];
+            var paramRange = _configParams["HDsgCurrent"];
 
             int par;
             if (int.TryParse(textBox68.Text, out par))
@@ -796,7 +796,7 @@ namespace telreZo
 
             // This is the low-current range key, kept separate from HDsgCurrent so the two can
             // have different limits.
-            var paramRange = _dicconfig["LDsgCurrent"];
+            var paramRange = _configParams["LDsgCurrent"];
 
             int par;
             if (int.TryParse(textBox69.Text, out par))
@@ -849,7 +849,7 @@ namespace telreZo
 
 
             //设计容量
-            var paramRange = _dicconfig["DesignCapacity"];
+            var paramRange = _configParams["DesignCapacity"];
             // The range hint is refreshed on every click, so a config change shows up without
             // reopening the form.
             this.lblDesignMsg.Text = string.Format("{0}~{1}mAH", paramRange.Min, paramRange.Max);
@@ -872,7 +872,7 @@ namespace telreZo
             }
 
             //剩余容量
-            paramRange = _dicconfig["RemainCapacity"];
+            paramRange = _configParams["RemainCapacity"];
             this.lblRemainMsg.Text = string.Format("{0}~{1}mAH", paramRange.Min, paramRange.Max);
             uint remainCapacity;
             if (!uint.TryParse(textBox71.Text, out remainCapacity) || remainCapacity > paramRange.Max || remainCapacity < paramRange.Min)
@@ -888,7 +888,7 @@ namespace telreZo
             }
 
             //满电容量
-            paramRange = _dicconfig["TotalCapacity"];
+            paramRange = _configParams["TotalCapacity"];
             this.lblFullMsg.Text = string.Format("{0}~{1}mAH", paramRange.Min, paramRange.Max);
             uint fullCapacity;
             if (!uint.TryParse(textBox70.Text, out fullCapacity) || fullCapacity > paramRange.Max || fullCapacity < paramRange.Min)

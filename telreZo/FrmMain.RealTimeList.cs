@@ -101,7 +101,7 @@ namespace telreZo
 					}
 
 					// 批量写入的变量，如果同一数据与上一行存在2个差以上者，字体加粗，并以红色提示（2015-12-30），  
-					if (User1Login && gridvwRealData.RowCount > 1 && gridvwRealData.RowCount > rows.Count) {
+					if (IsAdminLogin && gridvwRealData.RowCount > 1 && gridvwRealData.RowCount > rows.Count) {
 						// The batch occupies the last rows.Count rows; starting at startRow + 1
 						// compares each new row with the one above it, so the first new row is
 						// checked against the last row of the previous batch. E.g. 10 rows after

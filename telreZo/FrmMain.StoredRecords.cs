@@ -810,8 +810,8 @@ namespace telreZo
                 gridvwStorageInfo.Rows[index1].Cells[colnum++].Value = row.fault;
 
                 // Rows with any alarm, protection or fault text are shown in red only when
-                // User1Login is set.
-                if ((!string.IsNullOrEmpty(row.alarm) || !string.IsNullOrEmpty(row.aegis) || !string.IsNullOrEmpty(row.fault))&&User1Login)
+                // IsAdminLogin is set.
+                if ((!string.IsNullOrEmpty(row.alarm) || !string.IsNullOrEmpty(row.aegis) || !string.IsNullOrEmpty(row.fault))&&IsAdminLogin)
                 {
                     gridvwStorageInfo.Rows[index1].DefaultCellStyle = new DataGridViewCellStyle
                     {
@@ -937,7 +937,7 @@ namespace telreZo
                 {
                     // A file that can't be written ends with the failure message, not an
                     // exception that ends the program.
-                    try { oldMethod(mDataView, FileName, sheetName, isStorageData); }
+                    try { ExportGridToExcel(mDataView, FileName, sheetName, isStorageData); }
                     catch (Exception ex) { WaitingShowThenClose(ImgType.No, LanguagePack.GetLanguageText(65, "操作失败。") + ex.Message, 1500); }
                 }));
             thrd1.Start();

@@ -212,7 +212,7 @@ namespace telreZo
                     }
                     PackInfo packinfo = UiPacksInfoDic[i];
 
-                    // _prMsg holds the message of the last pack found, not the message of the pack
+                    // _commStatusMsg holds the message of the last pack found, not the message of the pack
                     // that decided the returned status.
                     msg = packinfo.Msg;
 
@@ -235,7 +235,7 @@ namespace telreZo
                             break;
                     }
                 }
-                _prMsg = msg;
+                _commStatusMsg = msg;
 
                 if (runningCount > 0) return Communication.Running;
                 if (portErrorCount > 0) return Communication.PortError;
@@ -1010,7 +1010,7 @@ namespace telreZo
             catch { }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The read and monitor events are reset before exit so background loops block instead
             // of using the port while the process ends.

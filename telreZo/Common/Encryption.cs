@@ -43,15 +43,15 @@ namespace telreZo.Common
         }
 
         /// <summary>
-        /// 输入的密码（已小写）与 UiMethod.LoadMmList 读出的列表比对，成功时 mm 为对应的用户
+        /// 输入的密码（已小写）与 UiMethod.LoadUserInfoList 读出的列表比对，成功时 mm 为对应的用户
         /// </summary>
-        public bool IsOK(string pwd, string key, out Mm mm)
+        public bool IsOK(string pwd, string key, out UserInfo mm)
         {
             mm = null;
             if (string.IsNullOrEmpty(pwd)) return false;
-            if (UiMethod.MmList.Count < 1) UiMethod.LoadMmList();
+            if (UiMethod.UserInfoList.Count < 1) UiMethod.LoadUserInfoList();
             string str = EncryptDES(pwd, key);
-            mm = UiMethod.MmList.FirstOrDefault(m => m.Str == str);
+            mm = UiMethod.UserInfoList.FirstOrDefault(m => m.Str == str);
             return mm != null;
         }
 
@@ -60,12 +60,12 @@ namespace telreZo.Common
         /// </summary>
         public bool UpdatePwd(string oldPwd, string newPwd, string key)
         {
-            Mm mm;
+            UserInfo mm;
             if (string.IsNullOrEmpty(newPwd) || !IsOK((oldPwd ?? "").ToLower(), key, out mm)) return false;
             string str = EncryptDES(newPwd.ToLower(), key);
-            if (UiMethod.MmList.Any(m => m.Id != mm.Id && m.Str == str)) return false;
-            bool ret = new PaceDaL.MmDal().UpdateStr(mm.Id, str);
-            UiMethod.LoadMmList();
+            if (UiMethod.UserInfoList.Any(m => m.Id != mm.Id && m.Str == str)) return false;
+            bool ret = new PaceDaL.UserInfoDal().UpdateStr(mm.Id, str);
+            UiMethod.LoadUserInfoList();
             return ret;
         }
     }

@@ -9,19 +9,19 @@ namespace telreZo
     public static partial class UiMethod
     {
         /// <summary>
-        /// 密码列表，由 LoadMmList 从数据库读出，Encryption.IsOK 用它比对
+        /// 密码列表，由 LoadUserInfoList 从数据库读出，Encryption.IsOK 用它比对
         /// </summary>
-        public static List<Mm> MmList = new List<Mm>();
+        public static List<UserInfo> UserInfoList = new List<UserInfo>();
 
-        public static void LoadMmList()
+        public static void LoadUserInfoList()
         {
             try
             {
-                MmList = new PaceDaL.MmDal().GetMmList();
+                UserInfoList = new PaceDaL.UserInfoDal().GetUserInfoList();
             }
             catch (Exception)
             {
-                MmList = new List<Mm>();
+                UserInfoList = new List<UserInfo>();
             }
         }
 

@@ -7,11 +7,11 @@ namespace telreZo
 {
     /// <summary>
     /// 界面公共方法：控件读写都可以在非界面线程调用（需要时 Invoke 到控件所在线程）。
-    /// 密码表 LoadMmList 和 GetExcelPwd 在 UiMethod.Data.cs。
+    /// 密码表 LoadUserInfoList 和 GetExcelPwd 在 UiMethod.Data.cs。
     /// </summary>
     public static partial class UiMethod
     {
-        // 握手密钥不属于本项目（见 hidden.md）：这里只是占位，不生成、不解码任何密钥。
+        // 握手密钥不属于本项目：这里只是占位，不生成、不解码任何密钥。
         public static byte[] SlpJDOSAJIFDSA = new byte[0];
         public static byte[] ALDSZJIDk = new byte[0];
 

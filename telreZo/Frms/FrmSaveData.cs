@@ -93,7 +93,7 @@ namespace telreZo.Frms
         }
 
         /// <summary>
-        /// 把表写成 .xls：列标题为行键的语言文字，由 FrmMain.oldMethod 写出
+        /// 把表写成 .xls：列标题为行键的语言文字，由 FrmMain.ExportGridToExcel 写出
         /// </summary>
         private void SaveExcel(string fileName)
         {
@@ -109,7 +109,7 @@ namespace telreZo.Frms
                 {
                     grid.Rows.Add(row.ItemArray);
                 }
-                _owner.oldMethod(grid, fileName, _tableName.Replace(':', '-'), false);
+                _owner.ExportGridToExcel(grid, fileName, _tableName.Replace(':', '-'), false);
             }
         }
 

@@ -82,7 +82,7 @@ namespace telreZo.Tests
             var host = FormHost.Shared;
             var grid = host.Get<DataGridView>("gridvwRealData");
             FieldInfo autoSave = typeof(FrmMain).GetField("_isAutoSave", BindingFlags.Instance | BindingFlags.NonPublic);
-            FieldInfo login = typeof(FrmMain).GetField("User1Login", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo login = typeof(FrmMain).GetField("IsAdminLogin", BindingFlags.Instance | BindingFlags.NonPublic);
             string file = Path.Combine(Path.GetTempPath(), "grid" + Environment.TickCount + ".xls");
             try
             {

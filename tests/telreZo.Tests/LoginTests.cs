@@ -28,7 +28,7 @@ namespace telreZo.Tests
         {
             Type("USER123"); // compared in lower case
             Assert.True(Flag("IsLogin"));
-            Assert.False(Flag("User1Login"));
+            Assert.False(Flag("IsAdminLogin"));
             Assert.True(WriteEnabled);
             Assert.False(Has("tabControl1", "tbpgUpperSetting"));
             H.Call("btnClearPwd_Click", null, EventArgs.Empty);
@@ -40,7 +40,7 @@ namespace telreZo.Tests
         public void AdminShowsAdminPagesUntilDoubleClick()
         {
             Type("admin123");
-            Assert.True(Flag("User1Login"));
+            Assert.True(Flag("IsAdminLogin"));
             Assert.True(WriteEnabled);
             Assert.True(Has("tabControl1", "tbpgCmd"));
             Assert.True(Has("tabControl1", "tbpgUpperSetting"));
@@ -69,7 +69,7 @@ namespace telreZo.Tests
             var code = H.Ui(() => H.Get<TextBox>("txtCode").Text);
             Assert.Equal(5, code.Length);
             Type(code);
-            Assert.True(Flag("User1Login"));
+            Assert.True(Flag("IsAdminLogin"));
             Assert.True(Flag("IsTemPwd"));
             // a temporary admin makes no codes itself
             Assert.False(H.Ui(() => H.Get<Button>("btnCreate").Visible));

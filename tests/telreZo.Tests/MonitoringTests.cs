@@ -57,7 +57,7 @@ namespace telreZo.Tests
         public void AllPacksModeParsesEachPackWithScalingAndTexts()
         {
             Set("IsConnectTrying", true);
-            Set("_isFf", true);
+            Set("_isAllPacks", true);
             Set("_monitorInfo", new PackInfo { HasGetBarCode = true, Version = "1.2", Barcode = "BC1" });
             try
             {
@@ -108,7 +108,7 @@ namespace telreZo.Tests
         public void OnePackModeTakesTheFrameAddressAndRejectsMoreThan16Cells()
         {
             Set("IsConnectTrying", true);
-            Set("_isFf", false);
+            Set("_isAllPacks", false);
             Set("_monitorInfo", new PackInfo());
             try
             {

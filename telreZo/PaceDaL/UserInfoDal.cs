@@ -8,14 +8,14 @@ namespace PaceDaL
     /// <summary>
     /// 密码列表（表 UserInfo）：Str 为密码的 DES 密文，UserType 为 "Admin" 或 "Operator"
     /// </summary>
-    public class MmDal
+    public class UserInfoDal
     {
-        public List<Mm> GetMmList()
+        public List<UserInfo> GetUserInfoList()
         {
-            var list = new List<Mm>();
+            var list = new List<UserInfo>();
             foreach (DataRow row in SqliteDb.Query("SELECT Id, Str, UserType FROM UserInfo ORDER BY Id").Rows)
             {
-                list.Add(new Mm
+                list.Add(new UserInfo
                 {
                     Id = Convert.ToInt32(row["Id"]),
                     Str = Convert.ToString(row["Str"]),
