@@ -55,7 +55,7 @@ namespace ZenriRen
         /// <summary>
         /// 保护文字。
         /// </summary>
-        public string aegis;
+        public string protect;
 
         /// <summary>
         /// 故障文字。

@@ -227,7 +227,7 @@ namespace telreZo
 
             // Both counters are reset on every open and close so that a new session starts
             // counting from zero.
-            UiRefreshNum = 0;
+            _uiRefreshCount = 0;
             _bmsWriteTimeNum = 0;
             if (!toOpen)
             {
@@ -331,7 +331,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -374,7 +374,7 @@ namespace telreZo
 
                         if (ManualSendAndReply(fmInfo2))
                         {
-                            cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                            cmdSetMos(data, 1, LanguagePack.GetLanguageText(510, "打开充电", null), "347", _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                         }
                         #endregion
@@ -404,7 +404,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -445,7 +445,7 @@ namespace telreZo
 
                         if (ManualSendAndReply(fmInfo2))
                         {
-                            cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                            cmdSetMos(data, 2, LanguagePack.GetLanguageText(511, "关闭充电", null), "348", _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                         }
                         #endregion
@@ -474,7 +474,7 @@ namespace telreZo
                     // Buzzer, limit, light and sleep commands wait 8 times the base MOS wait plus
                     // the receive delay. For example, a base of 500 with a delay of 100 gives
                     // 4100.
-                    cmdSetMos(data, 5, LanguagePack.GetLanguageText(512, "打开蜂鸣", null), "3349", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 5, LanguagePack.GetLanguageText(512, "打开蜂鸣", null), "3349", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
                 };
 
                 System.Threading.ThreadPool.QueueUserWorkItem(callback, null);
@@ -487,7 +487,7 @@ namespace telreZo
                 {
                     byte[] data = new byte[1];
                     data[0] = 12;
-                    cmdSetMos(data, 6, LanguagePack.GetLanguageText(513, "关闭蜂鸣", null), "3350", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 6, LanguagePack.GetLanguageText(513, "关闭蜂鸣", null), "3350", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
                 };
                 System.Threading.ThreadPool.QueueUserWorkItem(callback2, null);
                 System.Threading.Thread.Sleep(1);
@@ -507,7 +507,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 3, LanguagePack.GetLanguageText(591, "限制充电", null), "349", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 3, LanguagePack.GetLanguageText(591, "限制充电", null), "349", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -522,7 +522,7 @@ namespace telreZo
                 {
                     byte[] data = new byte[1];
                     data[0] = 11;
-                    cmdSetMos(data, 4, LanguagePack.GetLanguageText(592, "允许充电", null), "350", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 4, LanguagePack.GetLanguageText(592, "允许充电", null), "350", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
                 };
                 System.Threading.ThreadPool.QueueUserWorkItem(callback2, null);
                 System.Threading.Thread.Sleep(1);
@@ -540,7 +540,7 @@ namespace telreZo
                 {
                     SetControlEnabledByContainEnabled(sender, false);
 
-                    cmdSetMos(data, 9, LanguagePack.GetLanguageText(758.2, "开启灯光", null), "3361", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 9, LanguagePack.GetLanguageText(758.2, "开启灯光", null), "3361", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                     SetControlEnabledByContainEnabled(sender, true);
                 };
@@ -554,7 +554,7 @@ namespace telreZo
                 {
                     byte[] data = new byte[1];
                     data[0] = 7;
-                    cmdSetMos(data, 10, LanguagePack.GetLanguageText(758.3, "开启警示", null), "3362", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                    cmdSetMos(data, 10, LanguagePack.GetLanguageText(758.3, "开启警示", null), "3362", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
                 };
                 System.Threading.ThreadPool.QueueUserWorkItem(callback2, null);
                 System.Threading.Thread.Sleep(1);
@@ -570,7 +570,7 @@ namespace telreZo
             {
                 SetControlEnabledByContainEnabled(sender, false);
 
-                cmdSetMos(data, 7, LanguagePack.GetLanguageText(599.1, "开启休眠", null), "351", 8 * _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                cmdSetMos(data, 7, LanguagePack.GetLanguageText(599.1, "开启休眠", null), "351", 8 * _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                 SetControlEnabledByContainEnabled(sender, true);
             };
@@ -588,7 +588,7 @@ namespace telreZo
             if (_isStorageReadPause)
             {
                 MonitorPause();
-                SetGroupBox15Enabled(false);
+                SetStoreReadControlsEnabled(false);
                 _isStoreReading = true;
                 // The event is set before the flag changes so the read loop resumes as soon as
                 // monitoring has paused.
@@ -604,7 +604,7 @@ namespace telreZo
                 // A read in progress may still be displaying and saving its last record, so it is
                 // given 50 ms to finish before the save and pause controls are re-enabled.
                 Thread.Sleep(50);//因为流程中可能会读取完最后一条数据进行显示并保存，等该流程走完就设置暂停可用与保存可用。所以，该处需等流程走完
-                SetGroupBox15Enabled(true);
+                SetStoreReadControlsEnabled(true);
                 LanguagePack.GetLanguageText(597, "继续", btnStorePause);
                 UiMethod.SetControlEnabled(btnStorePause, true);
                 LanguagePack.GetLanguageText(596, "暂停", lblStoreMsg);
@@ -1021,7 +1021,7 @@ namespace telreZo
             {
                 SetControlEnabledByContainEnabled(sender, false);
 
-                cmdSetMos(data, 11, LanguagePack.GetLanguageText(600, "电流校准", null), "340", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                cmdSetMos(data, 11, LanguagePack.GetLanguageText(600, "电流校准", null), "340", _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                 SetControlEnabledByContainEnabled(sender, true);
             };
@@ -1055,7 +1055,7 @@ namespace telreZo
             {
                 SetControlEnabledByContainEnabled(sender, false);
 
-                cmdSetMos(data, 12, LanguagePack.GetLanguageText(601, "电压校准", null), "341", _mosStatus0x02RWaitTimeLong + _delayRecvTimeMs, sender);
+                cmdSetMos(data, 12, LanguagePack.GetLanguageText(601, "电压校准", null), "341", _controlWaitBaseMs + _delayRecvTimeMs, sender);
 
                 SetControlEnabledByContainEnabled(sender, true);
             };

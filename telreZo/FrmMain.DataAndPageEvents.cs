@@ -339,7 +339,7 @@ namespace telreZo
                 if (string.IsNullOrEmpty(protection)) protection = "";
                 if (string.IsNullOrEmpty(fault)) fault = "";
                 if (string.IsNullOrEmpty(alarm)) alarm = "";
-                storageRow.aegis = protection;
+                storageRow.protect = protection;
                 storageRow.fault = fault;
                 storageRow.alarm = alarm;
 
@@ -357,29 +357,29 @@ namespace telreZo
             }
         }
 
-        private void ToListView()
+        private void RealRowsToGrid()
         {
             try
             {
                 // The count check outside the lock is only a quick exit. The count is read again
                 // under the lock and exactly that many rows are dequeued, so rows enqueued
                 // meanwhile wait for the next tick.
-                if (_realRowsToListViewQue.Count  < 1) return;
+                if (_realRowsToGridQue.Count  < 1) return;
                 var rows=new List<Dictionary<double, string>>();
                 int count;
-                lock (_realRowsToListViewQue)
+                lock (_realRowsToGridQue)
                 {
-                    count = _realRowsToListViewQue.Count;
+                    count = _realRowsToGridQue.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        rows.Add(_realRowsToListViewQue.Dequeue());
+                        rows.Add(_realRowsToGridQue.Dequeue());
                     }
                 }
                 // Rows are dequeued even when not shown. With auto-save off, or while settings are
                 // saving, that batch is dropped from the list view.
                 if (rows.Count > 0 && _isAutoSave && !IsSettingSaving)
                 {
-                    RealTimeDataToListView(rows);
+                    RealTimeDataToGrid(rows);
                 }
             }
             catch (Exception exception)
@@ -534,7 +534,7 @@ namespace telreZo
         {
             try
             {
-                _showNum++;
+                _uiShowTickCount++;
                 if (IsMonitoring)
                 {
                     if (!_isDiasplayPackChanging)//当前不是改变显示组时
@@ -543,12 +543,12 @@ namespace telreZo
                         ShowMonitorInfoToUi(_displayPackNo);
                     }
                     //监控进程的帧之间的类型转至UI
-                    ToListView();
+                    RealRowsToGrid();
                 }
                 // Rows are flushed to the database while the table has under 5 rows, on every
                 // second tick, when the backlog exceeds 40, or once monitoring stops, so the last
                 // rows are not left queued.
-                if ( _totalRecordRowCount < 5 || _showNum > 1 || _realRowsToDataBaseQue.Count > 40 || !IsMonitoring)
+                if ( _totalRecordRowCount < 5 || _uiShowTickCount > 1 || _realRowsToDataBaseQue.Count > 40 || !IsMonitoring)
                 {
                     int count = _realRowsToDataBaseQue.Count;
                     if (count > 0)
@@ -566,7 +566,7 @@ namespace telreZo
                             AutoSaveToDatabase(rows);
                         }
                     }
-                    _showNum = 0;
+                    _uiShowTickCount = 0;
                 }
                 ShowRecSendData();
             }

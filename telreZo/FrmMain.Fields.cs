@@ -79,11 +79,11 @@ namespace telreZo
         private int _packCount = 1;
         private int _monitorCount = 0;
         private bool _isMonitorstartAnew = false;
-        private int UiRefreshNum = 0;
+        private int _uiRefreshCount = 0;
         private int _analogCellCount = 0;
         private int _analogTempCount = 0;
         private bool _isDiasplayPackChanging = false;
-        private int _showNum = 0;
+        private int _uiShowTickCount = 0;
         private bool _isAutoPolling = false;
         private bool IsAutoWriteBmsTime = false;
         private int _bmsWriteTimeNum = 0;
@@ -96,7 +96,7 @@ namespace telreZo
         private ResponseInfo _result;
         private byte[] _serBuff;
         private int _manualRec;
-        private int _mosStatus0x02RWaitTimeLong = 0;
+        private int _controlWaitBaseMs = 0;
         private int _delayRecvTimeMs = 0;
         private bool IsPackSnNoRepeat = false;
         private bool IsBmsNotRepeat = false;
@@ -188,7 +188,7 @@ namespace telreZo
         /// <summary>
         /// 失败提示：应答消息，为空时为"通讯超时"
         /// </summary>
-        private string ResultDeal(ResponseInfo r)
+        private string GetResultMsg(ResponseInfo r)
         {
             return r == null || string.IsNullOrEmpty(r.Msg) ? LanguagePack.GetLanguageText(79, "通讯超时") : r.Msg;
         }
@@ -384,7 +384,7 @@ namespace telreZo
         /// <summary>
         /// 读取参数后显示到参数界面
         /// </summary>
-        private void UpdatePackConfigLanguageUi(PackInfo packInfo)
+        private void ShowParamsReadValues(PackInfo packInfo)
         {
             // 值来自 AnalysisParamsRead（_paramsReadValues），显示后清空，下次读取重新收集
             Dictionary<string, double> values;

@@ -39,9 +39,9 @@ namespace telreZo
         private Dictionary<string, ParamSetting> _configParams = new Dictionary<string, ParamSetting>(); //配置项目集合，用字典保存方便取值
         private Dictionary<string, ParamSetting> _paramsRange = new Dictionary<string, ParamSetting>(); //个参数的上下限
         private string _bootPath = "";
-        private int packShowLen = 20;
+        private int _shownPackSnLength = 20;
 
-        private Queue<Dictionary<double, string>> _realRowsToListViewQue =
+        private Queue<Dictionary<double, string>> _realRowsToGridQue =
             new Queue<Dictionary<double, string>>();
 
         private Queue<Dictionary<double, string>> _realRowsToDataBaseQue =
@@ -54,14 +54,14 @@ namespace telreZo
         /// <summary>
         /// 单元格显示内容的字体
         /// </summary>
-        private readonly Font _listviewContentFont = new Font("宋体", 11, FontStyle.Regular);
+        private readonly Font _gridContentFont = new Font("宋体", 11, FontStyle.Regular);
         // ForeColor is given because Mono draws the rows' text in this grid-wide row style's
         // colour, and an empty colour leaves the text invisible.
         DataGridViewCellStyle _realDataGvwContentCellStyle = new DataGridViewCellStyle() { Font = new Font("宋体", 11, FontStyle.Regular), ForeColor = Color.Black, Tag = "Regular" };
         /// <summary>
         /// 当前表格显示粗体字体
         /// </summary>
-        private readonly Font _listviewBoldFont = new Font("宋体", 11, FontStyle.Bold);
+        private readonly Font _gridBoldFont = new Font("宋体", 11, FontStyle.Bold);
         DataGridViewCellStyle _gridvwCellStyle_red = new DataGridViewCellStyle() { ForeColor = Color.Red, Tag = Color.Red.ToString() };
 
         #endregion

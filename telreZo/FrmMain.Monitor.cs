@@ -251,7 +251,7 @@ namespace telreZo
                     }
                     if (passCount > 2)
                     {
-                        BtnShowDefault();
+                        EnablePortControls();
                         var msg = LanguagePack.GetLanguageText(27, "尝试连接，请接入有效串口。", prBar);
                         WaitingShowThenClose(ImgType.Error, msg, 500);
                         break;
@@ -274,7 +274,7 @@ namespace telreZo
             }
         }
 
-        private void BtnShowDefault()
+        private void EnablePortControls()
         {
             UiMethod.SetControlEnabled(btnOpenOrClose, true);
             UiMethod.SetControlEnabled(cmbPort, true);
@@ -501,7 +501,7 @@ namespace telreZo
                         case Communication.Timeout:
                             if (!IsConnectTrying)
                             {
-                                UiRefreshNum = 0;
+                                _uiRefreshCount = 0;
                                 // A timeout also clears the auto-write counter and hides its
                                 // label.
                                 if (_bmsWriteTimeNum > 0)
@@ -1081,7 +1081,7 @@ namespace telreZo
                             if (readCmdList.Count < 1)
                             {
                                 _hasMosTemp = _monitorInfo.HasMosTemp;
-                                UpdatePackConfigLanguageUi(_monitorInfo);
+                                ShowParamsReadValues(_monitorInfo);
                                 CopyPackInfoToUiPackInfo(1, _monitorInfo);
                                 ShowUiPackInfo(1);
                             }

@@ -60,14 +60,14 @@ namespace telreZo
                     return;
                 // The counter stops at 200 so it cannot overflow. It is only compared with 1
                 // below.
-                if (UiRefreshNum < 200)
-                    UiRefreshNum++;
+                if (_uiRefreshCount < 200)
+                    _uiRefreshCount++;
                 UiMethod.SetControlText(txtAdr, _addr.ToString());
                 // The serial-length label and combo box are rewritten only when the length
                 // changes, not on every reading.
-                if (packShowLen != _packSnLength)
+                if (_shownPackSnLength != _packSnLength)
                 {
-                    packShowLen = _packSnLength;
+                    _shownPackSnLength = _packSnLength;
                     UiMethod.SetControlText(lblPkLength, "(" + _packSnLength + ")");
                     UiMethod.SetComboBoxItem(cmbxPksn, "" + _packSnLength);
                 }
@@ -82,7 +82,7 @@ namespace telreZo
                 UiMethod.SetControlVisible(tableLayoutPanel26, _hasMosTemp);
                 // The BMS clock is written only from the second refresh on, and only while
                 // _bmsWriteTimeNum is below 3.
-                if (IsAutoWriteBmsTime && UiRefreshNum > 1 && _bmsWriteTimeNum < 3)
+                if (IsAutoWriteBmsTime && _uiRefreshCount > 1 && _bmsWriteTimeNum < 3)
                 {
                     AutoWriteBmsTime();
                 }
@@ -729,9 +729,9 @@ namespace telreZo
                     {
                         _realRowsToDataBaseQue.Clear();
                     }
-                    lock (_realRowsToListViewQue)
+                    lock (_realRowsToGridQue)
                     {
-                        _realRowsToListViewQue.Clear();
+                        _realRowsToGridQue.Clear();
                     }
                     IsClearRealTb = false;
                     return;
@@ -745,12 +745,12 @@ namespace telreZo
             {
                 // Both queues receive the same dictionary objects. A change made to a row through
                 // one queue is seen through the other.
-                lock (_realRowsToListViewQue)
+                lock (_realRowsToGridQue)
                 {
                     foreach (var item1 in validRowList)
                     {
                         //插入监控界面数据行
-                        _realRowsToListViewQue.Enqueue(item1);
+                        _realRowsToGridQue.Enqueue(item1);
                     }
                 }
             }

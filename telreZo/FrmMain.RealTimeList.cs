@@ -23,7 +23,7 @@ namespace telreZo
 		/// 实时数据显示处理
 		/// </summary>
 		/// <param name="rows"></param>
-		private void RealTimeDataToListView(System.Collections.Generic.List<System.Collections.Generic.Dictionary<double, string>> rows)
+		private void RealTimeDataToGrid(System.Collections.Generic.List<System.Collections.Generic.Dictionary<double, string>> rows)
 		{
 			if (!_isAutoSave || rows.Count < 1)
 				return;
@@ -31,7 +31,7 @@ namespace telreZo
 			// Grid updates must run on the UI thread; calls from other threads are re-dispatched
 			// synchronously.
 			if (gridvwRealData.InvokeRequired) {
-				var callBack = new RealTimeDataToListViewCallBack(RealTimeDataToListView);
+				var callBack = new RealTimeDataToGridCallBack(RealTimeDataToGrid);
 				gridvwRealData.Invoke(callBack, new object[] { rows });
 			} else {
 				try {
@@ -146,7 +146,7 @@ namespace telreZo
 
 							// The font is reset on every checked row, so a row without any jump is
 							// explicitly shown as regular.
-							gridvwRealData.Rows[rowIndex].DefaultCellStyle.Font = (hasDiffGt2 ? _listviewBoldFont : _listviewContentFont);
+							gridvwRealData.Rows[rowIndex].DefaultCellStyle.Font = (hasDiffGt2 ? _gridBoldFont : _gridContentFont);
 							gridvwRealData.Rows[rowIndex].DefaultCellStyle.Tag = (hasDiffGt2 ? "Bold" : "Regular");
 						}
 					}

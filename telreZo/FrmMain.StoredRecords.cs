@@ -34,7 +34,7 @@ namespace telreZo
                         _result = PortWrite(fmInfo);
                         MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
-                        string s = ResultDeal(_result);
+                        string s = GetResultMsg(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                         {
                             WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541, "读取成功"));
@@ -117,7 +117,7 @@ namespace telreZo
                         _result = PortWrite(fmInfo);
                         MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
-                        string s = ResultDeal(_result);
+                        string s = GetResultMsg(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                         {
                             WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(618.1, "写入成功，正在重启..."), 2000);
@@ -173,7 +173,7 @@ namespace telreZo
                     _result = PortWrite(fmInfo);
                     MonitorContinue();
                     OutPutInfo((sender as Control).Text, _result.OutPutArray);
-                    string s = ResultDeal(_result);
+                    string s = GetResultMsg(_result);
                     if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                     {
                         WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541.1, "设置成功"));
@@ -211,7 +211,7 @@ namespace telreZo
                     _result = PortWrite(fmInfo);
                     MonitorContinue();
                     OutPutInfo((sender as Control).Text, _result.OutPutArray);
-                    string s = ResultDeal(_result);
+                    string s = GetResultMsg(_result);
                     if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                     {
                         WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541, "读取成功"));
@@ -248,7 +248,7 @@ namespace telreZo
                     _result = PortWrite(fmInfo);
                     MonitorContinue();
                     OutPutInfo((sender as Control).Text, _result.OutPutArray);
-                    string s = ResultDeal(_result);
+                    string s = GetResultMsg(_result);
                     if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                     {
                         WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541, "读取成功"));
@@ -265,7 +265,7 @@ namespace telreZo
         }
 
         #region //储存数据
-        private void SetGroupBox15Enabled(bool enabled)
+        private void SetStoreReadControlsEnabled(bool enabled)
         {
             UiMethod.SetControlEnabled(btnBMStimeRead, enabled);
             UiMethod.SetControlEnabled(btnBMStimeWrite, enabled);
@@ -366,7 +366,7 @@ namespace telreZo
             try
             {
                 _isStoreReading = true;
-                SetGroupBox15Enabled(false);
+                SetStoreReadControlsEnabled(false);
                 //--如果读数据的时候在执行监控命令的话，可能导致串口数据有问题
                 //--暂停监控命令的反复发送
                 MonitorPause();
@@ -513,7 +513,7 @@ namespace telreZo
                 }
                 else
                 {
-                    SetGroupBox15Enabled(true);
+                    SetStoreReadControlsEnabled(true);
                     _isStoreReading = false;
                     MonitorContinue();
                 }
@@ -806,12 +806,12 @@ namespace telreZo
                 //最小单体电压
                 gridvwStorageInfo.Rows[index1].Cells[colnum++].Value = row.minCell;
                 gridvwStorageInfo.Rows[index1].Cells[colnum++].Value = row.alarm;
-                gridvwStorageInfo.Rows[index1].Cells[colnum++].Value = row.aegis;
+                gridvwStorageInfo.Rows[index1].Cells[colnum++].Value = row.protect;
                 gridvwStorageInfo.Rows[index1].Cells[colnum++].Value = row.fault;
 
                 // Rows with any alarm, protection or fault text are shown in red only when
                 // IsAdminLogin is set.
-                if ((!string.IsNullOrEmpty(row.alarm) || !string.IsNullOrEmpty(row.aegis) || !string.IsNullOrEmpty(row.fault))&&IsAdminLogin)
+                if ((!string.IsNullOrEmpty(row.alarm) || !string.IsNullOrEmpty(row.protect) || !string.IsNullOrEmpty(row.fault))&&IsAdminLogin)
                 {
                     gridvwStorageInfo.Rows[index1].DefaultCellStyle = new DataGridViewCellStyle
                     {
@@ -867,7 +867,7 @@ namespace telreZo
                         _result = PortWrite(fmInfo);
                         MonitorContinue();
                         OutPutInfo((sender as Control).Text, _result.OutPutArray);
-                        string s = ResultDeal(_result);
+                        string s = GetResultMsg(_result);
                         if (_result.Result == ZenriRen.EnumObj.RequestResult.Success)
                         {
                             WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(379, "删除成功"));

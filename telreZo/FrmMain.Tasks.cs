@@ -22,7 +22,7 @@ namespace telreZo
     {
         #region 变量
 
-        private delegate void RealTimeDataToListViewCallBack(List<Dictionary<double, string>> rows);
+        private delegate void RealTimeDataToGridCallBack(List<Dictionary<double, string>> rows);
         private delegate void SelectTabPageCallBack();
         private delegate bool OpenOrClosePortCallBack(bool toOpen,bool isShowMsg);
 

@@ -87,7 +87,7 @@ namespace telreZo.Tests
             try
             {
                 host.Ui(() => autoSave.SetValue(host.Form, true));
-                host.Call("RealTimeDataToListView", Rows(new Dictionary<double, string> { { 601, "t1" }, { 602, "1" }, { 612, "3600" }, { 613, "3700" } },
+                host.Call("RealTimeDataToGrid", Rows(new Dictionary<double, string> { { 601, "t1" }, { 602, "1" }, { 612, "3600" }, { 613, "3700" } },
                     new Dictionary<double, string> { { 601, "t2" }, { 602, "1" }, { 612, "3650" }, { 613, "3500" } }));
                 host.Ui(() => grid.Rows[1].Cells[3].Style = new DataGridViewCellStyle { ForeColor = Color.Red, Tag = Color.Red.ToString() });
                 // a logged-in user's double-click on a column header (row -1) marks nothing

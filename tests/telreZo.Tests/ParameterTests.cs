@@ -56,7 +56,7 @@ namespace telreZo.Tests
             {
                 Host.Ui(() => tryField.SetValue(Host.Form, false));
             }
-            Host.Call("UpdatePackConfigLanguageUi", new PackInfo());
+            Host.Call("ShowParamsReadValues", new PackInfo());
             Assert.Equal(new[] { "3.65", "3.75", "3.40", "1000" }, Host.Ui(() => new[] { Param(1).Text, Param(2).Text, Param(3).Text, Param(4).Text }));
             Assert.Equal("3.65", Host.Ui(() => Param(1).SelectedItem));
             Assert.False(Host.Ui(() => Host.Get<CheckBox>("checkBox1").Checked));
