@@ -376,7 +376,7 @@ namespace telreZo
                     }
                 }
                 // Rows are dequeued even when not shown. With auto-save off, or while settings are
-                // saving, that batch is dropped from the list view.
+                // saving, that batch is dropped from the grid.
                 if (rows.Count > 0 && _isAutoSave && !IsSettingSaving)
                 {
                     RealTimeDataToGrid(rows);

@@ -9,17 +9,8 @@ using DevComponents.DotNetBar;
 using telreZo.Properties;
 using ZenriRen;
 
-using telreZo;
-using ZenriRen;
 using ZenriRen.EnumObj;
 using System.Collections.Concurrent;
-using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using telreZo.Properties;
-using ZenriRen;
-using System.Threading;
 
 namespace telreZo
 {

@@ -10,7 +10,6 @@ using DevComponents.DotNetBar;
 using System.Media;
 using System.Xml.Serialization;
 using System.Net.Sockets;
-using telreZo;
 namespace telreZo
 {
     public partial class FrmMain : Form
@@ -719,7 +718,7 @@ namespace telreZo
                 validRow[610] = dtValid.AlarmPackNinfo.ProtectStr;
                 validRow[611] = dtValid.AlarmPackNinfo.FaultStr;
                 #region 定时清理数据表
-                // When the clear flag is set, the table is cleared, the database and list-view
+                // When the clear flag is set, the table is cleared, the database and grid
                 // queues are emptied, and the method returns. No row from this batch is queued,
                 // including rows already built for earlier packs.
                 if (IsClearRealTb)
