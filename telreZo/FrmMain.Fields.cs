@@ -141,13 +141,13 @@ namespace telreZo
         /// <summary>
         /// 校准类命令：发送 fmInfo（点击的按钮作为 sender）
         /// </summary>
-        private sealed class OperationAdjustZero
+        private sealed class CalibrationOperation
         {
             private readonly FrmMain _form;
             private readonly object _sender;
             public FrameInfo fmInfo;
 
-            public OperationAdjustZero(object sender)
+            public CalibrationOperation(object sender)
             {
                 _sender = sender;
                 Control ctrl = sender as Control;

@@ -602,7 +602,7 @@ namespace telreZo
 
                 // Each calibration command gets its own operation object built around the clicked
                 // button, and runs on a dedicated thread.
-                var myOperation = new OperationAdjustZero(sender);
+                var myOperation = new CalibrationOperation(sender);
                 // Example: 3000 gives 0x0B, 0xB8.
                 var bytes = new[] { (byte)(par >> 8), (byte)par };
                 myOperation.fmInfo = new ZenriRen.FrameInfo
@@ -647,7 +647,7 @@ namespace telreZo
                     return;
                 }
 
-                var myOperation = new OperationAdjustZero(sender);
+                var myOperation = new CalibrationOperation(sender);
                 // Same two-byte big-endian encoding as the voltage reference.
                 var bytes = new[] { (byte)(par >> 8), (byte)par };
                 myOperation.fmInfo = new ZenriRen.FrameInfo
@@ -679,7 +679,7 @@ namespace telreZo
         {
             if (_isManualRequesting) return;
 
-            var myOperation = new OperationAdjustZero(sender);
+            var myOperation = new CalibrationOperation(sender);
 
             myOperation.fmInfo = new ZenriRen.FrameInfo
             {
@@ -717,7 +717,7 @@ namespace telreZo
                     return;
                 }
 
-                var myOperation = new OperationAdjustZero(sender);
+                var myOperation = new CalibrationOperation(sender);
                 //由于校准电流使用0.1A设置, 故设置参数除以10
                 par = par / 10;
                 var bytes = new[] { (byte)(par >> 8), (byte)par };
@@ -761,7 +761,7 @@ namespace telreZo
                     return;
                 }
 
-                var myOperation = new OperationAdjustZero(sender);
+                var myOperation = new CalibrationOperation(sender);
                 //由于校准电流使用0.1A设置, 故设置参数除以10
                 par = par / 10;
                 // Example after the /10 step: 5000 becomes 500 = 0x01, 0xF4.
@@ -808,7 +808,7 @@ namespace telreZo
                     return;
                 }
 
-                var myOperation = new OperationAdjustZero(sender);
+                var myOperation = new CalibrationOperation(sender);
                 //由于校准电流使用0.1A设置, 故设置参数除以10
                 par = par / 10;
                 var bytes = new[] { (byte)(par >> 8), (byte)par };
@@ -912,7 +912,7 @@ namespace telreZo
             }
 
             //写入设置容量
-            var myOperation = new OperationAdjustZero(sender);
+            var myOperation = new CalibrationOperation(sender);
             // One frame carries all three capacities, so the device never receives a partial set.
             myOperation.fmInfo = new ZenriRen.FrameInfo
             {
